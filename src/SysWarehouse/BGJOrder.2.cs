@@ -1,0 +1,60 @@
+using System;
+using System.Windows.Forms;
+using TALTANO.YJ.LogisticsSystemBll.dispatchop;
+using TALTANO.YJ.LogisticsSystem.SysSettings;
+using TALTANO.YJ.LogisticsSystemBll.order;
+using TALTANO.YJ.LogisticsSystem.SysWarehouse.UCWarehouse;
+using TALTANO.YJ.LogisticsSystem.SysWarehouse.WarehouseModel;
+using TALTANO.YJ.LogisticsSystem.SysSettings.UCSysSettings;
+using TALTANO.YJ.LogisticsSystem.SysSettings.LogisticsSetModel;
+using TALTANO.YJ.LogisticsSystem.SysSettings.WarehouseModel;
+using TALTANO.YJ.LogisticsSystem.New;
+using TALTANO.YJ.LogisticsSystem.SysReport.UCReport;
+using TALTANO.YJ.LogisticsSystem.SysReport.ReportModel;
+using Microsoft.Reporting.WinForms;
+using TALTANO.YJ.LogisticsSystem.SysOrder.UCOrder;
+using TALTANO.YJ.LogisticsSystem.SysReport.UCDataEntry.Model;
+
+namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
+{
+    public partial class BGJOrder : CCWin.CCSkinMain
+    {
+        private void btn_sove_Click(object sender, EventArgs e)
+        {
+            SaveOrderAndPrint(1);
+        }
+
+        #region 保存订单信息和记录并打开(登记地址)界面
+
+        /// <summary>
+        /// 保存订单信息并保存入仓信息
+        /// </summary>
+        private void SaveOrderAndPrint(int isshowhjg)
+        {
+            // The button stays disabled for the whole save, so a second click cannot start a
+            // duplicate entry. It is re-enabled only after the catch.
+            btn_sove.Enabled = false;
+
+            try
+            {
+                // Each new entry goes in front of the existing text, so the log reads newest
+                // first.
+                msgtxtb.Text = DateTime.Now + "开始入仓!\r\n" + msgtxtb.Text;
+                // Only exceptions from SaveRecord are caught here. The completion entry, button
+                // re-enable and form reset below run whether the save succeeded or failed.
+                this.SaveRecord(isshowhjg);
+            }
+            catch (Exception exp)
+            {
+                msgtxtb.Text = System.DateTime.Now + "开始保存入仓失败，错误信息：" + exp + "\r\n" + msgtxtb.Text;
+                MessageBox.Show(exp.ToString());
+            }
+            msgtxtb.Text = DateTime.Now + "执行完成！" + "\r\n" + msgtxtb.Text;
+            btn_sove.Enabled = true;
+
+            // The form is reset even after a failed save, which clears whatever was entered.
+            this.InitCtrl();
+        }
+        #endregion
+    }
+}

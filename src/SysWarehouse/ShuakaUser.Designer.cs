@@ -1,0 +1,14 @@
+namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
+{
+    using System.Windows.Forms;
+    using LogisticsSystemBll.Helper;
+
+    public static class ShuakaUser
+    {
+        public static int msgNum { get; set; }
+        public static long UserId { get; set; }
+        public static bool isuser { get; set; }
+        public static string MyName { get; set; }
+        public static string IdNumber { get; set; }
+    }
+}

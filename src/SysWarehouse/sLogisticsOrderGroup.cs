@@ -1,0 +1,168 @@
+using pub;
+using System;
+using System.Drawing.Printing;
+using System.Text;
+using System.Windows.Forms;
+
+namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
+{
+
+    public partial class sLogisticsOrderGroup : CCWin.CCSkinMain
+    {
+        /// <summary>
+        /// Clears both grids and disables the button up front so a repeat click cannot start a
+        /// second lookup; finally always re-enables it, even after the early return for an unknown
+        /// mobile.
+        /// </summary>
+        private void btn_Seach_Click(object sender, EventArgs e)
+        {
+            dg_MemberList.DataSource = null;
+            dg_OrderGroup.DataSource = null;
+            btn_Seach.Enabled = false;
+            try
+            {
+                // An empty mobile box skips the lookup and reloads members for the salesperson
+                // already held in adminId.
+                if(!string.IsNullOrEmpty(txt_Mobile.Text))
+                {
+                    Map row = global::SysWarehouse.Socket.Common.Util.Admin.GetAdminInfo(0, txt_Mobile.Text);
+                    if (row != null)
+                    {
+                        int id = Convert.ToInt32(row.get("Id"));
+                        // Same salesperson as last time: cached fields are kept and Init is
+                        // skipped, but the member grid is still reloaded below.
+                        if (id == adminId)
+                        {
+                            btn_Seach.Enabled = true;
+                        }
+                        else
+                        {
+                            adminId = id;
+                            mobile = (row.get("Mobile")).ToString();
+                            adminName = (row.get("RealName")).ToString();
+                            lab_DistName.Text = adminName;
+                            txt_Mobile.Text = mobile;
+                            Init();
+                        }
+                    }
+                    else
+                    {
+                        lab_DistName.Text = "无此业务员";
+                        btn_Seach.Enabled = true;
+                        return;
+                    }
+                }
+                InitMemberDG();
+                mc_startTime.Hide();
+                sf = false;
+                mc_stopTime.Hide();
+                df = false;
+            }
+            catch (Exception)
+            {
+            }
+            finally
+            {
+                btn_Seach.Enabled = true;
+            }
+        }
+        public void InitPrint()
+        {
+            // Adds a handler on each call, so calling InitPrint twice would draw every page twice.
+            orderPrinter.PrintPage += new PrintPageEventHandler(PrintPage);//通过PrintPage方法来绘制页面
+
+            orderPrinter.PrinterSettings.PrinterName = config.orderPrinter;//指定具体的打印机
+
+        }
+     
+        private void btn_All_Click(object sender, EventArgs e)
+        {
+            for (int i = 0; i < dg_OrderGroup.Rows.Count; i++)
+            {
+                dg_OrderGroup.Rows[i].Cells[0].Value = 1;
+            }
+            updateCheckCount();
+        }
+
+        private void btn_UnAll_Click(object sender, EventArgs e)
+        {
+
+            // Inverts each row's check: any non-zero value counts as checked and becomes 0.
+            for (int i = 0; i < dg_OrderGroup.Rows.Count; i++)
+            {
+                int val = Convert.ToInt32(dg_OrderGroup.Rows[i].Cells[0].Value);
+                if (val == 0)
+                    dg_OrderGroup.Rows[i].Cells[0].Value = 1;
+                else
+                    dg_OrderGroup.Rows[i].Cells[0].Value = 0;
+            }
+            updateCheckCount();
+        }
+        private void btn_CreateGroup_Click(object sender, EventArgs e)
+        {
+            pic.Show();
+            try
+            {
+                // The selection count is read back from the label kept by updateCheckCount, so
+                // that label must stay numeric.
+                int cNum = Convert.ToInt32(lab_checkNum.Text);
+                if (cNum <= 0)
+                {
+                    MessageBox.Show("请先选择一行");
+                     
+                    return;
+                }
+                // One delivery note holds at most seven orders; 8 checked rows are refused before
+                // anything is sent.
+                if (cNum > 7)
+                {
+                    MessageBox.Show("同一发货单最多7条物流单");
+
+                    return;
+
+                }
+                if (dg_MemberList.SelectedRows.Count != 1)
+                {
+                    MessageBox.Show("请选择一个会员");
+
+                    return;
+                }
+
+
+                int memId = Convert.ToInt32(dg_MemberList.SelectedRows[0].Cells[0].Value);
+                string GradeName = Convert.ToString(dg_MemberList.SelectedRows[0].Cells["GradeName1"].Value);
+                DataGridViewRowCollection drs = dg_OrderGroup.Rows;
+                if (drs.Count <= 0)
+                {
+                    MessageBox.Show("无订单数据");
+                    
+                    return;
+                }
+                StringBuilder sb = new StringBuilder();
+                // Collects checked LogisId values as "a,b,c,"; the trailing comma is trimmed
+                // before the call, e.g. "12,15," becomes "12,15".
+                for (int i = 0; i < dg_OrderGroup.Rows.Count; i++)
+                {
+                    int val = Convert.ToInt32(dg_OrderGroup.Rows[i].Cells[0].Value);
+                    if (val == 1)
+                    {
+                        string logisId = dg_OrderGroup.Rows[i].Cells["LogisId"].Value.ToString();
+                        sb.Append(logisId + ",");
+                    }
+                }
+
+                CreateOrdeGroup(memId, sb.ToString().Trim(','),GradeName);
+                Init();
+            }
+            catch(Exception exp){ throw exp; }
+            finally { 
+                // Runs on every exit, including validation failures, so the grids are always
+                // reloaded after a create attempt.
+                btn_Seach_Click(null, null);
+                pic.Hide();
+            }
+        }
+
+
+    }
+}
