@@ -1,0 +1,55 @@
+#!/bin/bash
+# One entry point:  ./run.sh build | test | start [Login]
+set -e
+cd "$(dirname "$0")"
+ROOT=$PWD
+OUT=$ROOT/src/bin/Debug
+DATA=${DATA:-$ROOT/.data}
+export MONO_IOMAP=all
+export FONTCONFIG_FILE=$ROOT/stubs/fonts.conf
+
+build() {
+  dotnet build stubs/Hosts/Hosts.csproj -nologo -v q
+  dotnet build tests/LogisticsSystem.Tests/LogisticsSystem.Tests.csproj -nologo -v q
+  [ ! -f stubs/winspool/winspool.c ] || gcc -shared -fPIC -o "$OUT/libwinspool.Drv.so" stubs/winspool/winspool.c
+  [ ! -f stubs/winspool/winspool.c ] || cp "$OUT/libwinspool.Drv.so" tests/LogisticsSystem.Tests/bin/Debug/
+}
+
+printer() {
+  # CUPS with the PDF printer as the default printer; jobs land in $HOME/PDF
+  if command -v cupsd >/dev/null; then
+    pgrep -x cupsd >/dev/null || cupsd
+    for i in $(seq 20); do lpstat -r >/dev/null 2>&1 && break; sleep 0.5; done
+    lpstat -p PDF >/dev/null 2>&1 || lpadmin -p PDF -E -v cups-pdf:/ -m lsb/usr/cups-pdf/CUPS-PDF_opt.ppd 2>/dev/null || lpadmin -p PDF -E -v cups-pdf:/
+    lpadmin -d PDF
+  fi
+}
+
+hosts() {
+  mkdir -p "$DATA"
+  pkill -f "Hosts.dll" 2>/dev/null || true
+  dotnet stubs/Hosts/bin/Debug/Hosts.dll "$DATA" "$ROOT/db" > "$DATA/hosts.log" 2>&1 &
+  for i in $(seq 60); do grep -q "ready" "$DATA/hosts.log" 2>/dev/null && return; sleep 0.5; done
+  echo "stand-in hosts did not start"; cat "$DATA/hosts.log"; exit 1
+}
+
+case "$1" in
+  build) build ;;
+  test)
+    build; printer; DATA=$(mktemp -d); hosts
+    T=tests/LogisticsSystem.Tests/bin/Debug
+    set +e
+    xvfb-run -a mono "$T/runner/xunit.console.exe" "$T/LogisticsSystem.Tests.dll" -noshadow -parallel none -xml "$DATA/results.xml"
+    rc=$?
+    pkill -f "Hosts.dll"
+    python3 - "$DATA/results.xml" <<'PY'
+import sys, xml.etree.ElementTree as E
+a = E.parse(sys.argv[1]).getroot().find('assembly')
+print(f"{int(a.get('passed'))} passed, {int(a.get('failed'))+int(a.get('errors', 0))} failed")
+PY
+    exit $rc ;;
+  start)
+    build; printer; hosts
+    cd "$OUT" && mono LogisticsSystem.exe "${@:2}" ;;
+  *) echo "usage: ./run.sh build | test | start [Login]"; exit 2 ;;
+esac

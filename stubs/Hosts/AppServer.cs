@@ -1,0 +1,4 @@
+static class AppServer
+{
+    public static void Start(int port) { }
+}

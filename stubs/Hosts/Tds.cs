@@ -1,0 +1,4 @@
+static class Tds
+{
+    public static void Start(string schemaDir, int port) { }
+}

@@ -1,0 +1,4 @@
+static class WebServices
+{
+    public static void Start(int port) { }
+}

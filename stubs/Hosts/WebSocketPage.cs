@@ -1,0 +1,4 @@
+static class WebSocketPage
+{
+    public static void Start(int port) { }
+}
