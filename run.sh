@@ -18,7 +18,7 @@ build() {
 printer() {
   # CUPS with the PDF printer as the default printer; jobs land in $HOME/PDF
   if command -v cupsd >/dev/null; then
-    pgrep -x cupsd >/dev/null || cupsd
+    lpstat -r >/dev/null 2>&1 || cupsd
     for i in $(seq 20); do lpstat -r >/dev/null 2>&1 && break; sleep 0.5; done
     lpstat -p PDF >/dev/null 2>&1 || lpadmin -p PDF -E -v cups-pdf:/ -m lsb/usr/cups-pdf/CUPS-PDF_opt.ppd 2>/dev/null || lpadmin -p PDF -E -v cups-pdf:/
     lpadmin -d PDF
@@ -36,7 +36,7 @@ hosts() {
 case "$1" in
   build) build ;;
   test)
-    build; printer; DATA=$(mktemp -d); hosts
+    [ -n "$NOBUILD" ] || build; printer; DATA=$(mktemp -d); hosts
     T=tests/LogisticsSystem.Tests/bin/Debug
     set +e
     xvfb-run -a mono "$T/runner/xunit.console.exe" "$T/LogisticsSystem.Tests.dll" -noshadow -parallel none -xml "$DATA/results.xml"
