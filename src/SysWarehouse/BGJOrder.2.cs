@@ -1,19 +1,6 @@
 using System;
 using System.Windows.Forms;
-using TALTANO.YJ.LogisticsSystemBll.dispatchop;
-using TALTANO.YJ.LogisticsSystem.SysSettings;
-using TALTANO.YJ.LogisticsSystemBll.order;
-using TALTANO.YJ.LogisticsSystem.SysWarehouse.UCWarehouse;
-using TALTANO.YJ.LogisticsSystem.SysWarehouse.WarehouseModel;
-using TALTANO.YJ.LogisticsSystem.SysSettings.UCSysSettings;
-using TALTANO.YJ.LogisticsSystem.SysSettings.LogisticsSetModel;
-using TALTANO.YJ.LogisticsSystem.SysSettings.WarehouseModel;
-using TALTANO.YJ.LogisticsSystem.New;
-using TALTANO.YJ.LogisticsSystem.SysReport.UCReport;
-using TALTANO.YJ.LogisticsSystem.SysReport.ReportModel;
 using Microsoft.Reporting.WinForms;
-using TALTANO.YJ.LogisticsSystem.SysOrder.UCOrder;
-using TALTANO.YJ.LogisticsSystem.SysReport.UCDataEntry.Model;
 
 namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
 {

@@ -21,10 +21,12 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 // A new connection is opened for every message, and only one message is ever sent
                 // on it, so nothing is reused between calls.
                 WebSocket4Net.WebSocket webSocket4NetClient = new WebSocket4Net.WebSocket("ws://127.0.0.1:50000");
+                bool sent = false;
                 webSocket4NetClient.Opened += (object sender, EventArgs e) =>
                    {
                        // Open is asynchronous, so sending has to wait until this event fires.
                        webSocket4NetClient.Send(msg);
+                       sent = true;
                        webSocket4NetClient.Close();
                        webSocket4NetClient.Dispose();
                    };
@@ -33,10 +35,10 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 // Connection failures arrive through this event rather than the catch below.
                 webSocket4NetClient.Error += (object sender, SuperSocket.ClientEngine.ErrorEventArgs e) =>
                     MessageBox.Show("入仓打快递服务出错了: " + e.Exception.Message);
-                // Closed also fires after the normal Close above, so a successful send still pops
-                // this message.
+                // Closed also fires after the normal Close above; the message is shown only when
+                // nothing was sent.
                 webSocket4NetClient.Closed += (object sender, EventArgs e) =>
-                   MessageBox.Show("入仓打快递服务已关闭，请启动服务");
+                   { if (!sent) MessageBox.Show("入仓打快递服务已关闭，请启动服务"); };
                 webSocket4NetClient.Open();
             }
             catch (Exception Ex)

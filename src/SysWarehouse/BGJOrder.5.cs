@@ -1,10 +1,6 @@
 using CCWin;
-using LogisticsNetPrint;
-using LogisticsPrintHelper.CommonHelper;
-using LogisticsSystemBll.BLL;
 using LogisticsSystemBll.Helper;
 using LogisticsSystemBll.Model;
-using LogisticsSystemBll.PrintDal;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Data;
@@ -504,7 +500,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                         if (exsitbancount > 0)
                         {
                             string exsceibansql = string.Format(@"select count(1) from yinorder y inner join OrderFlag oof on y.flag=oof.flagid inner join DaBan db on y.dabanid=db.id  
-                        where (db.flag=60  or y.flag=63 or y.UnusualStatus is not null or (y.flag>=16 and y.flag<=23))  and db.flag not in (62,61,65,66,31,32,33,34,35,36) and  db.BanNo='{0}'  and db.mydate>=y.createdate-2", EscapeSqlText(orderBean.DaBanNo));
+                        where not (db.flag=60  or y.flag=63 or y.UnusualStatus is not null or (y.flag>=16 and y.flag<=23))  and db.flag not in (62,61,65,66,31,32,33,34,35,36) and  db.BanNo='{0}'  and db.mydate>=y.createdate-2", EscapeSqlText(orderBean.DaBanNo));
                             int exsceibancount = LogisticsSystemBll.Helper.DBHelper.ExecuteScalar(exsceibansql, LogisticsSystemBll.Helper.DBHelper.cytconnstr);
                             if (exsceibancount == 0)
                             {
@@ -599,7 +595,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                 string exsceibansql = string.Format(@"select count(1) from yinorder y inner
                                                                 join OrderFlag oof on y.flag = oof.flagid inner
                                                                 join DzDaBan db on y.dabanid = db.banid
-                            where (db.flag = 60  or y.flag = 63 or y.UnusualStatus is not null or(y.flag >= 16 and y.flag <= 23) ) and db.flag not in (62,61,65,66,31,32,33,34,35,36) and db.BanNo = '{0}'  and db.cdate>=y.createdate-2  ", EscapeSqlText(orderBean.DaBanNo));
+                            where not (db.flag = 60  or y.flag = 63 or y.UnusualStatus is not null or(y.flag >= 16 and y.flag <= 23) ) and db.flag not in (62,61,65,66,31,32,33,34,35,36) and db.BanNo = '{0}'  and db.cdate>=y.createdate-2  ", EscapeSqlText(orderBean.DaBanNo));
                                 int exsceibancount = LogisticsSystemBll.Helper.DBHelper.ExecuteScalar(exsceibansql, LogisticsSystemBll.Helper.DBHelper.cytconnstr);
                                 if (exsceibancount == 0)
                                 {
@@ -711,7 +707,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                 if (exsitbancount > 0)
                                 {
                                     string exsceibansql = string.Format(@"select count(1) from yinorder y inner join OrderFlag oof on y.flag=oof.flagid inner join LunDaBan db on y.dabanid=db.id  
-                            where (db.flag=60  or y.flag=63 or y.UnusualStatus is not null or (y.flag>=16 and y.flag<=23) ) and db.flag not in (62,61,65,66,31,32,33,34,35,36) and  db.BanNo='{0}'  and  db.mydate>=y.createdate-2 ", EscapeSqlText(orderBean.DaBanNo));
+                            where not (db.flag=60  or y.flag=63 or y.UnusualStatus is not null or (y.flag>=16 and y.flag<=23) ) and db.flag not in (62,61,65,66,31,32,33,34,35,36) and  db.BanNo='{0}'  and  db.mydate>=y.createdate-2 ", EscapeSqlText(orderBean.DaBanNo));
                                     int exsceibancount = LogisticsSystemBll.Helper.DBHelper.ExecuteScalar(exsceibansql, LogisticsSystemBll.Helper.DBHelper.cytconnstr);
                                     if (exsceibancount == 0)
                                     {
@@ -826,7 +822,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                         string exsceibansql = string.Format(@"select count(1) from yinorder y inner
                                                                 join OrderFlag oof on y.flag = oof.flagid inner
                                                                 join mpdaban db on y.dabanid = db.banid
-                            where (db.flag = 60  or y.flag = 63 or y.UnusualStatus is not null or(y.flag >= 16 and y.flag <= 23) ) and db.flag not in (62,61,65,66,31,32,33,34,35,36) and db.BanNo = '{0}'  and db.cdate>=y.createdate-2  ", EscapeSqlText(orderBean.DaBanNo));
+                            where not (db.flag = 60  or y.flag = 63 or y.UnusualStatus is not null or(y.flag >= 16 and y.flag <= 23) ) and db.flag not in (62,61,65,66,31,32,33,34,35,36) and db.BanNo = '{0}'  and db.cdate>=y.createdate-2  ", EscapeSqlText(orderBean.DaBanNo));
                                         int exsceibancount = LogisticsSystemBll.Helper.DBHelper.ExecuteScalar(exsceibansql, LogisticsSystemBll.Helper.DBHelper.cytconnstr);
                                         if (exsceibancount == 0)
                                         {

@@ -3,9 +3,11 @@ using LogisticsSystemBll;
 using LogisticsSystemBll.Helper;
 using Newtonsoft.Json;
 using pub;
+using SysWarehouse.Common;
 using SysWarehouse.Model;
 using static SysWarehouse.Socket.Common.Util;
 using System;
+using System.Configuration;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
@@ -16,6 +18,102 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
 {
     public partial class BGJOrder : CCSkinMain
     {
+        string UserId = ConfigurationManager.AppSettings["UserId"];
+        string ThirdPlatformId = ConfigurationManager.AppSettings["ThirdPlatformId"];
+        int RoleId = Convert.ToInt32(ConfigurationManager.AppSettings["RoleId"]);
+        public readonly string UserName = ConfigurationManager.AppSettings["UserName"] == null ? "" : ConfigurationManager.AppSettings["UserName"];
+
+        private sLogisticsOrder orderBean = null; // 需保存的实体
+
+        int ThirdPlatformID = 0;
+        string ThirdPlatformName = "";
+        string SupplierId = "";
+        string BeanOrderNo = "";
+
+        //两个大版列表的数据、大版号
+        DataTable dt1 = null;
+        DataTable dt2 = null;
+        string bgdaban1Str = "";
+        string bgdaban2Str = "";
+        int IsOkByClosing1 = 0;
+        int IsOkByClosing2 = 0;
+
+        //实例化钩子并注册事件
+        ScanerHook listener = new ScanerHook();
+        // 实例化订单BLL
+        LogisticsOrderBll orderBll = new LogisticsOrderBll();
+
+        //实例化线程锁
+        private Object l_o = new Object();
+
+        public BGJOrder()
+        {
+            InitializeComponent();
+            listener.ScanerEvent += scanerEvent;
+        }
+
+        private void BGJOrder_Load(object sender, EventArgs e)
+        {
+            listener.Start();
+            this.txt_selectValue.Focus();
+        }
+
+        private void BGJOrder_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            //窗体关闭，停掉钩子服务
+            listener.Stop();
+        }
+
+        /// <summary>
+        /// 初始化控件
+        /// </summary>
+        public void InitCtrl()
+        {
+            txt_selectValue.Select();
+            txt_selectValue.Text = "";
+            txt_selectValue.Focus();
+        }
+
+        //查询订单
+        private void query()
+        {
+            if (string.IsNullOrEmpty(txt_selectValue.Text.Trim()))
+            {
+                MessageBox.Show("请输入订单号！");
+                msgtxtb.Text = DateTime.Now + "请输入订单号！\r\n" + msgtxtb.Text;
+                InitCtrl();
+                return;
+            }
+            string tempOrderNo = txt_selectValue.Text.Trim();
+            YinorderSorder.Id = 0;
+            if (tempOrderNo.Contains("#")) //子单入仓
+            {
+                tempOrderNo = tempOrderNo.Split('#')[0].Split('-')[0];
+            }
+            else if (tempOrderNo.Contains("-"))
+            {
+                string[] strs = tempOrderNo.Split('-');
+                YinorderSorder.Id = long.Parse(strs[1]);
+                tempOrderNo = strs[0];
+            }
+            msgtxtb.Text = DateTime.Now + "开始查询，订单号：" + txt_selectValue.Text.Trim() + "\r\n" + msgtxtb.Text;
+
+            Param.Clear();
+            Param.put("orderNO", tempOrderNo);
+            Param.put("roleId", RoleId);
+            Param.put("Type", 0);
+            Map map = Order.GetOrderByThirdPlatfrom(Param);//查找订单信息
+            if (!map.containKey("data"))
+            {
+                msgtxtb.Text = DateTime.Now + "没有查到订单信息，错误信息：" + map.get("errMsg") + "\r\n" + msgtxtb.Text;
+                MessageBox.Show(map.get("errMsg"));
+                InitCtrl();
+                return;
+            }
+            BeanOrderNo = tempOrderNo;
+            msgtxtb.Text = DateTime.Now + "查询完成!\r\n" + msgtxtb.Text;
+            GetOrderInfo(map.get("data"));
+        }
 
         /// <summary>
         /// This handles one scanned order. It checks the card and order number, age and readiness,
@@ -62,7 +160,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     return;
                 }
                 orderBean = new sLogisticsOrder();
-                BeanOrderNo = sData.LanrarelMallId;
+                BeanOrderNo = sData.CytMallId;
                 // For these product titles a previously set sub-order id is cleared, so the scan
                 // is treated as a whole order. The sub-order id is then omitted from the log and
                 // the sheet queries.
@@ -89,9 +187,9 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     InitCtrl();
                     return;
                 }
-                // BeanOrderNo was just copied from LanrarelMallId, so both halves test the same
+                // BeanOrderNo was just copied from CytMallId, so both halves test the same
                 // value. An empty, null or "0" id is rejected.
-                if ((string.IsNullOrEmpty(BeanOrderNo) || BeanOrderNo.Equals("0")) && (sData.LanrarelMallId == null || sData.LanrarelMallId.Equals("0")))
+                if ((string.IsNullOrEmpty(BeanOrderNo) || BeanOrderNo.Equals("0")) && (sData.CytMallId == null || sData.CytMallId.Equals("0")))
                 {
                     msgtxtb.Text = System.DateTime.Now + "订单信息有误!" + "\r\n" + msgtxtb.Text;
                     msgtxtb.ScrollToCaret();
@@ -102,7 +200,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
 
                 // The query is logged before any step is written, so refused scans also leave a
                 // log entry.
-                orderBll.SaveLoginfo(ShuakaUser.MyName, ShuakaUser.MyName + "-扫码入仓-查询订单-不干胶大版操作，订单号：" + sData.LanrarelMallId + (YinorderSorder.Id==0? "" : "，子订单："+ YinorderSorder.Id)+",生产订单号：" + sData.ThirdPlatformOrderNo);
+                orderBll.SaveLoginfo(ShuakaUser.MyName, ShuakaUser.MyName + "-扫码入仓-查询订单-不干胶大版操作，订单号：" + sData.CytMallId + (YinorderSorder.Id==0? "" : "，子订单："+ YinorderSorder.Id)+",生产订单号：" + sData.ThirdPlatformOrderNo);
 
                 #region
                 // hjgflag holds the printcount of the row being examined, not a boolean.
@@ -178,7 +276,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                 DialogResult dr1 =  CustomMessageBox.Show("订单【"+ sData.ThirdPlatformOrderNo + "】已打过特殊后工标签了，但未打领取货物卡，是否一步完成自动领取、自动完成所有工序？",  "确认是否一键领取及完成所有工序提示",30);
                                 if (dr1 == DialogResult.OK)
                                 {
-                                    orderBll.SaveLoginfo(ShuakaUser.MyName, ShuakaUser.MyName + "-扫码入仓-选择是一步领取完成所有工序-不干胶窗口操作，订单号：" + sData.LanrarelMallId  + ",生产订单号：" + sData.ThirdPlatformOrderNo);
+                                    orderBll.SaveLoginfo(ShuakaUser.MyName, ShuakaUser.MyName + "-扫码入仓-选择是一步领取完成所有工序-不干胶窗口操作，订单号：" + sData.CytMallId  + ",生产订单号：" + sData.ThirdPlatformOrderNo);
 
                                     processsql2 = @"INSERT INTO [dbo].[AfterprocessTime]([AfterprocessId],[UserCardID],[UserName],[CreateDate],ProcessName) 
                                                             Values(@id,@cardid,@username,getdate(),'入仓自动领取货件')";
@@ -385,8 +483,8 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     // The whole order is flagged as unusual with the message built from hjgstr.
                     // The composite queries below skip unusual orders through "UnusualStatus is
                     // null", so this order drops out of the sheet lists.
-                    sql1 = @"update yinorder set UnusualStatus='异常备注',UnusualUser=@user,UnusualRemark=@remark where LanrarelMallId=@cytmallid";
-                    DBHelper.ExcuteNonQuery(sql1, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@user", UserName ?? ""), new SqlParameter("@remark", "入仓软件自动识别添加:" + hjgstr), new SqlParameter("@cytmallid", sData.LanrarelMallId) }); 
+                    sql1 = @"update yinorder set UnusualStatus='异常备注',UnusualUser=@user,UnusualRemark=@remark where cytmallid=@cytmallid";
+                    DBHelper.ExcuteNonQuery(sql1, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@user", UserName ?? ""), new SqlParameter("@remark", "入仓软件自动识别添加:" + hjgstr), new SqlParameter("@cytmallid", sData.CytMallId) }); 
                     // printcount is set to 1 on every Afterprocess row of the order. The next scan
                     // of the same order then takes the elapsed-time branch at line 117.
                     sql1 = @"update Afterprocess set updatedate=getdate(),printcount=1 where orderid=@orderid";
@@ -394,7 +492,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     if (IsNewPrint.IsNewP)
                     {
                         PrintOrder.PrintProNew(Convert.ToString(sData.ThirdPlatformOrderNo), Convert.ToString(sData.UserId),
-                            Convert.ToString(sData.LanrarelMallId), hjgstr,
+                            Convert.ToString(sData.CytMallId), hjgstr,
                           sData.QitemTitle, System.Convert.ToString(sData.PrintFileName), Convert.ToString(sData.CountAndItem),
                            YinorderSorder.Id, sData.StartDate.ToString("yyyy-MM-dd HH:mm:ss"));
                         // The spoken reminder is built the same way after either printer call, so
@@ -421,7 +519,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     else
                     {
                         PrintOrder.PrintPro(Convert.ToString(sData.ThirdPlatformOrderNo), Convert.ToString(sData.UserId),
-                            Convert.ToString(sData.LanrarelMallId), hjgstr,
+                            Convert.ToString(sData.CytMallId), hjgstr,
                           sData.QitemTitle, System.Convert.ToString(sData.PrintFileName), Convert.ToString(sData.CountAndItem),
                            YinorderSorder.Id, sData.StartDate.ToString("yyyy-MM-dd HH:mm:ss"));
 
@@ -444,7 +542,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     }
                     // The flagged order is logged with the full message, then the form is reset
                     // and intake stops.
-                    orderBll.SaveLoginfo(ShuakaUser.MyName, ShuakaUser.MyName + "-扫码入仓-异常备注-不干胶大版操作，订单号：" + sData.LanrarelMallId + (YinorderSorder.Id == 0 ? "" : "，子订单：" + YinorderSorder.Id) + ",生产订单号：" + sData.ThirdPlatformOrderNo + "备注："+hjgstr);
+                    orderBll.SaveLoginfo(ShuakaUser.MyName, ShuakaUser.MyName + "-扫码入仓-异常备注-不干胶大版操作，订单号：" + sData.CytMallId + (YinorderSorder.Id == 0 ? "" : "，子订单：" + YinorderSorder.Id) + ",生产订单号：" + sData.ThirdPlatformOrderNo + "备注："+hjgstr);
 
                     InitCtrl();
 
@@ -557,7 +655,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     IsOkByClosing1 = 0;
                     IsOkByClosing2 = 0;
                     sql1 = @"select y.id,cytmallid,uid,oof.title,y.kuans,y.shuliang,db.banno from yinorder y inner join OrderFlag oof on y.flag=oof.flagid 
-            inner join DzDaBan db on y.dabanid=db.banid where db.flag!=60 and y.UnusualStatus is null and  banid = (select dabanid from yinorder where LanrarelMallId=@cytmallid) and db.CDate>=y.createdate-1 order by y.flag";
+            inner join DzDaBan db on y.dabanid=db.banid where db.flag!=60 and y.UnusualStatus is null and  banid = (select dabanid from yinorder where cytmallid=@cytmallid) and db.CDate>=y.createdate-1 order by y.flag";
                     // Sub-order queries insert YinorderSorder.Id with string.Format instead of a
                     // parameter. The value is an int, so only digits reach the SQL text.
                     if (YinorderSorder.Id != 0)
@@ -565,7 +663,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                         sql1 = string.Format(@"select y.id,cytmallid,uid,oof.title,y.kuans,y.shuliang,db.banno from yinorder y inner join OrderFlag oof on y.flag=oof.flagid 
             inner join DzDaBan db on y.dabanid=db.banid where db.flag!=60  and y.UnusualStatus is null and  db.banid=(select banid from [Yinorder_Sorder] where id={0}) order by y.flag", YinorderSorder.Id);
                     }
-                    var listtzorder = DBHelper.GetDataTable(sql1, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@cytmallid", sData.LanrarelMallId) });
+                    var listtzorder = DBHelper.GetDataTable(sql1, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@cytmallid", sData.CytMallId) });
                     if (listtzorder != null && listtzorder.Rows != null && listtzorder.Rows.Count > 0)
                     {
                         // Two panels each show one sheet. A sheet already shown in a panel is
@@ -607,13 +705,13 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     else
                     {
                         sql1 = @"select y.id,cytmallid,uid,oof.title,y.kuans,y.shuliang,db.banno from yinorder y inner join OrderFlag oof on y.flag=oof.flagid 
-            inner join DaBan db on y.dabanid=db.id where (db.flag!=60 ) and y.UnusualStatus is null and db.id = (select dabanid from yinorder where LanrarelMallId=@cytmallid)  and db.mydate>=y.createdate-1 order by y.flag";
+            inner join DaBan db on y.dabanid=db.id where (db.flag!=60 ) and y.UnusualStatus is null and db.id = (select dabanid from yinorder where cytmallid=@cytmallid)  and db.mydate>=y.createdate-1 order by y.flag";
                         if (YinorderSorder.Id != 0)
                         {
                             sql1 = string.Format(@"select y.id,cytmallid,uid,oof.title,y.kuans,y.shuliang,db.banno from yinorder y inner join OrderFlag oof on y.flag=oof.flagid 
             inner join DaBan db on y.dabanid=db.id where (db.flag!=60 ) and y.UnusualStatus is null and  DabanID=(select banid from [Yinorder_Sorder] where id={0}) order by y.flag", YinorderSorder.Id);
                         }
-                        var listtzorder1 = DBHelper.GetDataTable(sql1, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@cytmallid", sData.LanrarelMallId) });
+                        var listtzorder1 = DBHelper.GetDataTable(sql1, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@cytmallid", sData.CytMallId) });
                         if (listtzorder1 != null && listtzorder1.Rows != null && listtzorder1.Rows.Count > 0)
                         {
                             var bako = listtzorder1.Rows[0]["banno"].ToString();
@@ -695,13 +793,13 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                             // the sheet number. In the new-order path at line 865, DaBan is tried
                             // first instead.
                             sql1 = @"select y.id,cytmallid,uid,oof.title,y.kuans,y.shuliang,db.banno from yinorder y inner join OrderFlag oof on y.flag=oof.flagid 
-            inner join LunDaBan db on y.dabanid=db.id where (db.flag!=60 ) and y.UnusualStatus is null and db.id =(select dabanid from yinorder where LanrarelMallId=@cytmallid) and db.mydate>=y.createdate-1 order by y.flag";
+            inner join LunDaBan db on y.dabanid=db.id where (db.flag!=60 ) and y.UnusualStatus is null and db.id =(select dabanid from yinorder where cytmallid=@cytmallid) and db.mydate>=y.createdate-1 order by y.flag";
                             if (YinorderSorder.Id != 0)
                             {
                                 sql1 = string.Format(@"select y.id,cytmallid,uid,oof.title,y.kuans,y.shuliang,db.banno from yinorder y inner join OrderFlag oof on y.flag=oof.flagid 
             inner join LunDaBan db on y.dabanid=db.id where (db.flag!=60 ) and y.UnusualStatus is null and  DabanID=(select banid from [Yinorder_Sorder] where id={0}) order by y.flag", YinorderSorder.Id);
                             }
-                            var listtzorder2 = DBHelper.GetDataTable(sql1, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@cytmallid", sData.LanrarelMallId) });
+                            var listtzorder2 = DBHelper.GetDataTable(sql1, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@cytmallid", sData.CytMallId) });
                             if (listtzorder2 != null && listtzorder2.Rows != null && listtzorder2.Rows.Count > 0)
                             {
                                 var bako = listtzorder2.Rows[0]["banno"].ToString();
@@ -777,8 +875,8 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                 // YinorderSorder.Id is ignored here. If it also returns no rows,
                                 // DaBanNo is left unset and the panels are unchanged.
                                 sql1 = @"select y.id,cytmallid,uid,oof.title,y.kuans,y.shuliang,db.banno from yinorder y inner join OrderFlag oof on y.flag=oof.flagid 
-            inner join mpDaBan db on y.dabanid=db.banid where (db.flag!=60 ) and y.UnusualStatus is null and db.banid=(select dabanid from yinorder where LanrarelMallId=@cytmallid) and db.CDate>=y.createdate-1 order by y.flag";
-                                var listtzorder3 = DBHelper.GetDataTable(sql1, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@cytmallid", sData.LanrarelMallId) });
+            inner join mpDaBan db on y.dabanid=db.banid where (db.flag!=60 ) and y.UnusualStatus is null and db.banid=(select dabanid from yinorder where cytmallid=@cytmallid) and db.CDate>=y.createdate-1 order by y.flag";
+                                var listtzorder3 = DBHelper.GetDataTable(sql1, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@cytmallid", sData.CytMallId) });
                                 if (listtzorder3 != null && listtzorder3.Rows != null && listtzorder3.Rows.Count > 0)
                                 {
                                     var bako = listtzorder3.Rows[0]["banno"].ToString();
@@ -861,7 +959,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                         string errmsg = "";
                         if (Order.AdditionGoodsQtyByYC(Convert.ToInt32(UserId), Convert.ToInt32(item.Id),
                             Convert.ToInt32(LogisticsStatus.RuCang), Convert.ToInt32(item.Goods_Qty),
-                            dates, out errmsg))
+                            dates, ref errmsg))
                         {
                             // A printing failure is shown and logged, but the intake log entry and
                             // the reset still run afterwards.
@@ -915,7 +1013,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                 msgtxtb.Text = System.DateTime.Now + "名片自动入仓出错!报错信息：\r\n" + ex + "\r\n" + msgtxtb.Text;
                                 msgtxtb.ScrollToCaret();
                             }
-                            orderBll.SaveLoginfo(ShuakaUser.MyName, ShuakaUser.MyName + "-扫码入仓-追加入仓-不干胶大版操作，订单号：" + sData.LanrarelMallId + (YinorderSorder.Id == 0 ? "" : "，子订单：" + YinorderSorder.Id) + ",生产订单号：" + sData.ThirdPlatformOrderNo);
+                            orderBll.SaveLoginfo(ShuakaUser.MyName, ShuakaUser.MyName + "-扫码入仓-追加入仓-不干胶大版操作，订单号：" + sData.CytMallId + (YinorderSorder.Id == 0 ? "" : "，子订单：" + YinorderSorder.Id) + ",生产订单号：" + sData.ThirdPlatformOrderNo);
                             InitCtrl();
                             return;
                         }
@@ -974,6 +1072,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 orderBean.StartDate = sData.StartDate.ToString("yyyy-MM-dd HH:mm:ss.fff");
                 orderBean.GradeName = sData.GradeName;
                 string reveiveadd = System.Convert.ToString(orderBean.ReceiveAddress);
+                SupplierId = "";
                 if (sData.HeXuanOid.HasValue)
                 {
                     SupplierId = sData.HeXuanOid.ToString();
@@ -1007,9 +1106,10 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     orderBean.ThirdPlatformId = ThirdPlatformID;
                 }
                 orderBean.ThirdPlatformOrderNo = sData.ThirdPlatformOrderNo;
-                orderBean.LanrarelMallId = sData.LanrarelMallId;
+                orderBean.CytMallId = sData.CytMallId;
                 orderBean.LocalName = sData.LocalName;
                 orderBean.PrintFileName = sData.PrintFileName;
+                orderBean.Hjg = sData.Hjg;
                 // The stored string is the user id and the shipping type separated by a space, or
                 // empty when no type was found.
                 orderBean.UserIdAndFahuotype = sData.UserIdAndFahuoType == null ? "" : sData.UserId + " " + sData.UserIdAndFahuoType;
@@ -1032,14 +1132,14 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 }
 
                 sql1 = @"select y.id,cytmallid,uid,oof.title,y.kuans,y.shuliang,db.banno from yinorder y inner join OrderFlag oof on y.flag=oof.flagid 
-            inner join DaBan db on y.dabanid=db.id where (db.flag!=60 ) and y.UnusualStatus is null and db.id=(select dabanid from yinorder where LanrarelMallId=@cytmallid)  and db.mydate>=y.createdate-1 order by y.flag";
+            inner join DaBan db on y.dabanid=db.id where (db.flag!=60 ) and y.UnusualStatus is null and db.id=(select dabanid from yinorder where cytmallid=@cytmallid)  and db.mydate>=y.createdate-1 order by y.flag";
                 if (YinorderSorder.Id != 0)
                 {
                     sql1 = string.Format(@"select y.id,cytmallid,uid,oof.title,y.kuans,y.shuliang,db.banno from yinorder y inner join OrderFlag oof on y.flag=oof.flagid 
             inner join DaBan db on y.dabanid=db.id where (db.flag!=60 ) and y.UnusualStatus is null and  DabanID=(select banid from [Yinorder_Sorder] where id={0}) order by y.flag", YinorderSorder.Id);
                 }
 
-                var listdaban = DBHelper.GetDataTable(sql1, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@cytmallid", sData.LanrarelMallId) });
+                var listdaban = DBHelper.GetDataTable(sql1, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@cytmallid", sData.CytMallId) });
                 if (listdaban != null && listdaban.Rows != null && listdaban.Rows.Count > 0)
                 {
                     var bako = listdaban.Rows[0]["banno"].ToString();
@@ -1115,13 +1215,13 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     IsOkByClosing1 = 0;
                     IsOkByClosing2 = 0;
                     sql1 = @"select y.id,cytmallid,uid,oof.title,y.kuans,y.shuliang,db.banno from yinorder y inner join OrderFlag oof on y.flag=oof.flagid 
-            inner join DzDaBan db on y.dabanid=db.banid where (db.flag!=60  ) and y.UnusualStatus is null and db.banid=(select dabanid from yinorder where LanrarelMallId=@cytmallid)  and db.cdate>=y.createdate-1 order by y.flag";
+            inner join DzDaBan db on y.dabanid=db.banid where (db.flag!=60  ) and y.UnusualStatus is null and db.banid=(select dabanid from yinorder where cytmallid=@cytmallid)  and db.cdate>=y.createdate-1 order by y.flag";
                     if (YinorderSorder.Id != 0)
                     {
                         sql1 = string.Format(@"select y.id,cytmallid,uid,oof.title,y.kuans,y.shuliang,db.banno from yinorder y inner join OrderFlag oof on y.flag=oof.flagid 
             inner join DzDaBan db on y.dabanid=db.banid where db.flag!=60  and y.UnusualStatus is null and  banid=(select banid from [Yinorder_Sorder] where id={0}) order by y.flag", YinorderSorder.Id);
                     }
-                    var listtzorder1 = DBHelper.GetDataTable(sql1, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@cytmallid", sData.LanrarelMallId) });
+                    var listtzorder1 = DBHelper.GetDataTable(sql1, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@cytmallid", sData.CytMallId) });
                     if (listtzorder1 != null && listtzorder1.Rows != null && listtzorder1.Rows.Count > 0)
                     {
 
@@ -1196,8 +1296,8 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                         IsOkByClosing1 = 0;
                         IsOkByClosing2 = 0;
                         sql1 = @"select y.id,cytmallid,uid,oof.title,y.kuans,y.shuliang,db.banno from yinorder y inner join OrderFlag oof on y.flag=oof.flagid 
-            inner join LunDaBan db on y.dabanid=db.id where (db.flag!=60  ) and y.UnusualStatus is null and  db.id=(select dabanid from yinorder where LanrarelMallId=@cytmallid)  and db.mydate>=y.createdate-1 order by y.flag";
-                        var listtzorder2 = DBHelper.GetDataTable(sql1, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@cytmallid", sData.LanrarelMallId) });
+            inner join LunDaBan db on y.dabanid=db.id where (db.flag!=60  ) and y.UnusualStatus is null and  db.id=(select dabanid from yinorder where cytmallid=@cytmallid)  and db.mydate>=y.createdate-1 order by y.flag";
+                        var listtzorder2 = DBHelper.GetDataTable(sql1, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@cytmallid", sData.CytMallId) });
                         if (listtzorder2 != null && listtzorder2.Rows != null && listtzorder2.Rows.Count > 0)
                         {
                             var bako = listtzorder2.Rows[0]["banno"].ToString();
@@ -1271,8 +1371,8 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                             IsOkByClosing1 = 0;
                             IsOkByClosing2 = 0;
                             sql1 = @"select y.id,cytmallid,uid,oof.title,y.kuans,y.shuliang,db.banno from yinorder y inner join OrderFlag oof on y.flag=oof.flagid 
-            inner join mpDaBan db on y.dabanid=db.banid where (db.flag!=60  ) and y.UnusualStatus is null and  db.banid=(select dabanid from yinorder where LanrarelMallId=@cytmallid)  and db.cdate>=y.createdate-1 order by y.flag";
-                            var listtzorder = DBHelper.GetDataTable(sql1, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@cytmallid", sData.LanrarelMallId) });
+            inner join mpDaBan db on y.dabanid=db.banid where (db.flag!=60  ) and y.UnusualStatus is null and  db.banid=(select dabanid from yinorder where cytmallid=@cytmallid)  and db.cdate>=y.createdate-1 order by y.flag";
+                            var listtzorder = DBHelper.GetDataTable(sql1, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@cytmallid", sData.CytMallId) });
                             if (listtzorder != null && listtzorder.Rows != null && listtzorder.Rows.Count > 0)
                             {
 
