@@ -49,7 +49,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 try
                 {
                     // Only enabled employees match.
-                    string sql = " select IDIMEI,myname,idno,id    from [Cyt_System].[dbo].[Management]  where  Enabled=1 and  idno=@idno ";
+                    string sql = " select IDIMEI,myname,idno,id    from [Lanrarel_System].[dbo].[Management]  where  Enabled=1 and  idno=@idno ";
                     DataTable dt = DBHelper.GetDataTable(sql, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@idno", IDI) });
                     if (dt != null && dt.Rows.Count > 0)
                     {

@@ -285,7 +285,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                             // finishing steps. An empty result means it was already received, and
                             // control moves to the else branch.
                             string sql2 = @"select af.orderid,af.processlist,af.allprocessflag,af.id,isnull(af.printcount,0) printcount,af.Qitems
-                 from [Cyt_System].[dbo].[Afterprocess] af 
+                 from [Lanrarel_System].[dbo].[Afterprocess] af 
                 inner join yinorder yo on af.orderid=yo.id
                 left join receive_haogong hg on hg.AfterprocessId=af.id
                 where isrequire=1 and hg.id is null and allprocessflag is not null and allprocessflag>0 and (af.processlist like '%粘盒%' or af.processlist like '%粘牙签%'
@@ -368,7 +368,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                 string sql = string.Format(@"SELECT TOP 1000 rh.[id] ,rh.[OrderId] ,rh.[CreateDate] ,rh.[ManagerId] ,rh.[ManagerName] ,rh.[OkHaoGong]
       ,rh.[OkDate] ,rh.[AfterprocessId]  ,rh.[UserCardID] ,rh.[isallok] ,rh.[okprocessflag]
       ,rh.[hjgcostprice],af.processlist,af.allprocessflag,af.nowprocess,af.processflag
-  FROM [Cyt_System].[dbo].[receive_haogong] rh inner join [Afterprocess] af on rh.AfterprocessId=af.id where af.orderid={0} and rh.[OkHaoGong] is null ", SqlNumber(cytOrderId));
+  FROM [Lanrarel_System].[dbo].[receive_haogong] rh inner join [Afterprocess] af on rh.AfterprocessId=af.id where af.orderid={0} and rh.[OkHaoGong] is null ", SqlNumber(cytOrderId));
                                 DataTable dt2 = Helper.DBHelper.GetDataTable(sql, Helper.DBHelper.cytconnstr);
                                 // With open receive rows, and for any card but the excluded one,
                                 // all steps are completed. Otherwise the order moves forward by
@@ -498,7 +498,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
               //没处理完工序不能入仓
               bool isallokwc = true;
                 string sqly = string.Format(@"SELECT  nowprocess,processlist,isnull([allprocessflag],0) allprocessflag,isnull([processflag],0) processflag ,
-            isnull([isrequire],0) isrequire FROM [Cyt_System].[dbo].[Afterprocess] where    makedate>'2025-02-01' and [OrderId] = {0}", SqlNumber(sdata.ThirdPlatformOrderNo));
+            isnull([isrequire],0) isrequire FROM [Lanrarel_System].[dbo].[Afterprocess] where    makedate>'2025-02-01' and [OrderId] = {0}", SqlNumber(sdata.ThirdPlatformOrderNo));
                 DataTable dtytt = Helper.DBHelper.GetDataTable(sqly, Helper.DBHelper.cytconnstr);
                 string sql = "";
                 foreach (DataRow dr in dtytt.Rows)

@@ -241,7 +241,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
 
                 //根据获取的商城单号查找到Afterprocess表的对应订单
                 string japsql=@"select af.orderid,af.processlist,af.allprocessflag,af.id,isnull(af.printcount,0) printcount,af.Qitems
-                 from [Cyt_System].[dbo].[Afterprocess] af 
+                 from [Lanrarel_System].[dbo].[Afterprocess] af 
                 inner join yinorder yo on af.orderid=yo.id
                 left join receive_haogong hg on hg.AfterprocessId=af.id
                 where isrequire=1 and hg.id is null and allprocessflag is not null and allprocessflag>0 and (af.processlist like '%粘盒%' or af.processlist like '%粘牙签%'
@@ -280,7 +280,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                             // mentioning 总工序 is more than 60 minutes old. For example, an entry 61
                             // minutes old qualifies and one 59 minutes old does not. Only entries
                             // from the last 60 days are searched.
-                            string sqldaozhongxin = @"SELECT top 1 isnull([Date],'') dt  FROM [YSH_YJ].[dbo].[LogInfo] where    description like '%' + @OrderNo + '%' and description like '%总工序%'  and Date>getdate()-60  order by id desc";
+                            string sqldaozhongxin = @"SELECT top 1 isnull([Date],'') dt  FROM [NORVIVIA_YJ].[dbo].[LogInfo] where    description like '%' + @OrderNo + '%' and description like '%总工序%'  and Date>getdate()-60  order by id desc";
                             DataTable dtdzx = DBHelper.GetDataTable(sqldaozhongxin, DBHelper.yjconnstr, new SqlParameter[] { new SqlParameter("@OrderNo", Convert.ToString((object)BeanMainData.ThirdPlatformOrderNo)) });
                             object dtdaozhongxin = (dtdzx != null && dtdzx.Rows.Count > 0) ? dtdzx.Rows[0][0] : null;
                             if (dtdaozhongxin != null && dtdaozhongxin.ToString() != "")
@@ -371,7 +371,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     string strwhere = @"SELECT TOP 1000 rh.[id] ,rh.[OrderId] ,rh.[CreateDate] ,rh.[ManagerId] ,rh.[ManagerName] ,rh.[OkHaoGong]
       ,rh.[OkDate] ,rh.[AfterprocessId]  ,rh.[UserCardID] ,rh.[isallok] ,rh.[okprocessflag]
       ,rh.[hjgcostprice],af.processlist,af.allprocessflag,af.nowprocess,af.processflag
-  FROM [Cyt_System].[dbo].[receive_haogong] rh inner join [Afterprocess] af on rh.AfterprocessId=af.id where af.orderid=@OrderId and rh.[OkHaoGong] is null ";
+  FROM [Lanrarel_System].[dbo].[receive_haogong] rh inner join [Afterprocess] af on rh.AfterprocessId=af.id where af.orderid=@OrderId and rh.[OkHaoGong] is null ";
                     DataTable dt = DBHelper.GetDataTable(strwhere, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@OrderId", (object)BeanMainData.ThirdPlatformOrderNo ?? DBNull.Value) });
                     if (dt.Rows.Count > 0 && ShuakaUser.IDNo != "7157625")
                     {
@@ -414,7 +414,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 // flag stays true only if no required record still has steps left. A single
                 // unfinished record makes the order go down the exception path.
                 bool flag = true;
-                string sql = "SELECT  nowprocess,processlist,isnull([allprocessflag],0) allprocessflag,isnull([processflag],0) processflag ,\r\nisnull([isrequire],0) isrequire,id FROM [Cyt_System].[dbo].[Afterprocess] where  makedate>'2025-02-01' and [OrderId] = @OrderId";
+                string sql = "SELECT  nowprocess,processlist,isnull([allprocessflag],0) allprocessflag,isnull([processflag],0) processflag ,\r\nisnull([isrequire],0) isrequire,id FROM [Lanrarel_System].[dbo].[Afterprocess] where  makedate>'2025-02-01' and [OrderId] = @OrderId";
                 DataTable dtnew = DBHelper.GetDataTable(sql, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@OrderId", (object)BeanMainData.ThirdPlatformOrderNo ?? DBNull.Value) });
                 string msg = "";
                 foreach (DataRow dr in dtnew.Rows)
@@ -813,7 +813,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                         // This finds earlier auto-merged logistics orders whose merge list
                         // contains this mall id, newest first. Because of the LIKE, an id that
                         // appears inside a longer id also matches.
-                        string sqlmerge = @"SELECT CytMallId,MergeOrderIds,CreateDate FROM [YSH_YJ].[dbo].[LogisticsOrder] where MergeOrderIds is not null
+                        string sqlmerge = @"SELECT CytMallId,MergeOrderIds,CreateDate FROM [NORVIVIA_YJ].[dbo].[LogisticsOrder] where MergeOrderIds is not null
                                 and MergeOrderIds!='' and MergeOrderIds like '%' + @CytMallId + '%' and isauto=1 order by CreateDate desc";
                         DataTable dtmerge = DBHelper.GetDataTable(sqlmerge, DBHelper.yjconnstr, new SqlParameter[] { new SqlParameter("@CytMallId", Convert.ToString((object)orderBean.CytMallId)) });
                         if (dtmerge != null && dtmerge.Rows != null && dtmerge.Rows.Count > 0)
