@@ -506,7 +506,7 @@ static class Tds
                     case T.Decimal:
                         if (v == null) { Byte(0); break; }
                         {
-                            decimal d = Math.Round(Convert.ToDecimal(v, CultureInfo.InvariantCulture), c.Scale);
+                            decimal d = Math.Round(Convert.ToDecimal(v, CultureInfo.InvariantCulture), c.Scale, MidpointRounding.AwayFromZero);
                             var n = new BigInteger(Math.Abs(d) * (decimal)Math.Pow(10, c.Scale));
                             var b = new byte[16];
                             var nb = n.ToByteArray();
