@@ -11,7 +11,6 @@
 //   @Param                   -> @param (parameter names without regard to case)
 //   N'..'                    -> '..'
 // It also turns the CREATE TABLE statements of db/*.sql into SQLite tables.
-using System.Globalization;
 using System.Text;
 using System.Text.RegularExpressions;
 
@@ -34,8 +33,6 @@ static class TSqlRewrite
     {
         public List<Tok> T;
         public int[] Match;
-        public string Db;
-        public ISet<string> Dbs;
         public IDictionary<string, string> Types;
         public Func<string, bool> IsStringParam;
     }
@@ -44,7 +41,7 @@ static class TSqlRewrite
     /// types: T-SQL type of each column name of db/*.sql; isStringParam: whether @name (lower case) is a string.</summary>
     public static string Rewrite(string sql, string db, ISet<string> dbs, IDictionary<string, string> types, Func<string, bool> isStringParam)
     {
-        var c = new Ctx { T = Names(Tokenize(sql), db, dbs), Db = db, Dbs = dbs, Types = types, IsStringParam = isStringParam };
+        var c = new Ctx { T = Names(Tokenize(sql), db, dbs), Types = types, IsStringParam = isStringParam };
         c.Match = new int[c.T.Count];
         var stack = new Stack<int>();
         for (int i = 0; i < c.T.Count; i++)
@@ -204,7 +201,7 @@ static class TSqlRewrite
                     case "convert":
                         {
                             string type = t[Next(c, args[0].Item1, args[0].Item2)].Text.ToLowerInvariant();
-                            string x = Emit(c, args[1].Item1, args[1].Item2, out var kx);
+                            string x = Emit(c, args[1].Item1, args[1].Item2, out _);
                             string st = SqliteCast(type);
                             var xt = c.T[Next(c, args[1].Item1, args[1].Item2)];
                             var dec = st == "TEXT" && xt.Kind == K.Word && c.Types.TryGetValue(xt.Last, out var ty) ? Regex.Match(ty, @"^decimal\(\d+,(\d+)\)", RegexOptions.IgnoreCase) : Match.Empty;
