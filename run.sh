@@ -36,7 +36,7 @@ hosts() {
 case "$1" in
   build) build ;;
   test)
-    [ -n "$NOBUILD" ] || build; printer; DATA=$(mktemp -d); hosts
+    [ -n "$NOBUILD" ] || build; printer; export DATA=$(mktemp -d); hosts
     T=tests/LogisticsSystem.Tests/bin/Debug
     set +e
     xvfb-run -a mono "$T/runner/xunit.console.exe" "$T/LogisticsSystem.Tests.dll" -noshadow -parallel none -xml "$DATA/results.xml"

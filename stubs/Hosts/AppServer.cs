@@ -70,7 +70,7 @@ static class AppServer
         return Db.Rows(con, @"select y.id, y.cytmallid as LanrarelMallId, o.ExpressCompanyName, o.hexuanOid
             from yinorder y inner join Lanrarel_Mall.Himall_orders o on o.id = y.cytmallid
             where o.hexuanOid is not null
-              and not exists (select 1 from NORVIVIA_YJ.LogisticsOrder l where l.LanrarelMallId = y.cytmallid)
+              and not exists (select 1 from NORVIVIA_YJ.LogisticsOrder l where l.CytMallId = y.cytmallid)
             order by y.id");
     }
 
@@ -98,8 +98,11 @@ static class AppServer
     static JsonNode EnterWhareHourse(JsonObject p)
     {
         using var con = Db.OpenAll("NORVIVIA_YJ");
-        var mallId = Db.Value(p["LanrarelMallId"]);
-        if ((long)Db.Cmd(con, "select count(1) from LogisticsOrder where LanrarelMallId = @id", ("@id", mallId)).ExecuteScalar() > 0)
+        // 商城订单号在 LogisticsOrder 中的列名为 CytMallId
+        p["CytMallId"] = p["LanrarelMallId"]?.DeepClone();
+        p.Remove("LanrarelMallId");
+        var mallId = Db.Value(p["CytMallId"]);
+        if ((long)Db.Cmd(con, "select count(1) from LogisticsOrder where CytMallId = @id", ("@id", mallId)).ExecuteScalar() > 0)
             return new JsonObject { ["errMsg"] = "订单【" + mallId + "】已入仓" };
         var columns = Db.Rows(con, "select name from pragma_table_info('LogisticsOrder')")
             .Select(r => (string)r["name"]).ToHashSet(StringComparer.OrdinalIgnoreCase);
