@@ -1,5 +1,5 @@
 // 代替标签打印机 SDK（BPLA 指令集）：不连打印机，每条指令按调用的样子追加一行到
-// PrinterDll.OutputFile（默认工作目录下的 label.txt），以便读回打出的标签。
+// PrinterDll.OutputFile（默认程序目录下的 label.txt），以便读回打出的标签。
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -10,7 +10,7 @@ namespace TALTANO.YJ.LogisticsSystem.ComClass.ComClass
     public static class PrinterDll
     {
         /// <summary>记录打印指令的文本文件</summary>
-        public static string OutputFile = "label.txt";
+        public static string OutputFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "label.txt");
 
         public static int BPLA_Set(int a, int b, int c)
         {

@@ -1,6 +1,6 @@
 // 代替 ReportViewer（Microsoft.Reporting.WinForms）的 LocalReport：不读 .rdlc 版式，
 // Render 通过 CreateStreamCallback 交出一页最小的合法 EMF（EMR_HEADER + EMR_EOF，页面大小取自 deviceInfo），
-// 并把各数据源的行以文本追加到 LocalReport.OutputFile（默认工作目录下的 reports.txt），
+// 并把各数据源的行以文本追加到 LocalReport.OutputFile（默认程序目录下的 reports.txt），
 // 以便读回一张单据上印的内容。
 using System;
 using System.Collections.Generic;
@@ -33,7 +33,7 @@ namespace Microsoft.Reporting.WinForms
     public sealed class LocalReport
     {
         /// <summary>报表内容（数据源的行）写入的文本文件</summary>
-        public static string OutputFile = "reports.txt";
+        public static string OutputFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "reports.txt");
 
         private readonly List<ReportDataSource> dataSources = new List<ReportDataSource>();
 
