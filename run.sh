@@ -27,8 +27,8 @@ printer() {
 
 hosts() {
   mkdir -p "$DATA"
-  pkill -f "Hosts.dll" 2>/dev/null || true
   dotnet stubs/Hosts/bin/Debug/Hosts.dll "$DATA" "$ROOT/db" > "$DATA/hosts.log" 2>&1 &
+  HOSTS_PID=$!
   for i in $(seq 60); do grep -q "ready" "$DATA/hosts.log" 2>/dev/null && return; sleep 0.5; done
   echo "stand-in hosts did not start"; cat "$DATA/hosts.log"; exit 1
 }
@@ -41,7 +41,7 @@ case "$1" in
     set +e
     xvfb-run -a mono "$T/runner/xunit.console.exe" "$T/LogisticsSystem.Tests.dll" -noshadow -parallel none -xml "$DATA/results.xml"
     rc=$?
-    pkill -f "Hosts.dll"
+    kill $HOSTS_PID
     python3 - "$DATA/results.xml" <<'PY'
 import sys, xml.etree.ElementTree as E
 a = E.parse(sys.argv[1]).getroot().find('assembly')
@@ -49,7 +49,7 @@ print(f"{int(a.get('passed'))} passed, {int(a.get('failed'))+int(a.get('errors',
 PY
     exit $rc ;;
   start)
-    build; printer; hosts
+    build; printer; hosts; trap 'kill $HOSTS_PID' EXIT
     cd "$OUT" && mono LogisticsSystem.exe "${@:2}" ;;
   *) echo "usage: ./run.sh build | test | start [Login]"; exit 2 ;;
 esac
