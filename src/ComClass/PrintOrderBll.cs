@@ -29,7 +29,7 @@ namespace TALTANO.YJ.LogisticsSystem.ComClass
     /// to EMF pages that go to the Windows default printer. The layout numbers below are in printer
     /// dots.
     /// </summary>
-    public class PrintOrderBll
+    public partial class PrintOrderBll
     {
         
         LogisticsSystemBll.LogisticsOrderBll bll = new LogisticsSystemBll.LogisticsOrderBll();
