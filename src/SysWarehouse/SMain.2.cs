@@ -94,7 +94,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 }
 
                 orderBean = new sLogisticsOrder();
-                BeanOrderNo = orderMassage.LanrarelMallId;
+                BeanOrderNo = orderMassage.CytMallId;
 
                 int iaddround = 1;//更新后工的标志
                 // For these desk and digital accounts, an order whose flag is 19 is stored as a
@@ -121,14 +121,14 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     return;
                 }
                 // An order number that is empty or "0" cannot identify the shipment.
-                if ((string.IsNullOrEmpty(BeanOrderNo) || BeanOrderNo.Equals("0")) && (orderMassage.LanrarelMallId == null || orderMassage.LanrarelMallId.Equals("0")))
+                if ((string.IsNullOrEmpty(BeanOrderNo) || BeanOrderNo.Equals("0")) && (orderMassage.CytMallId == null || orderMassage.CytMallId.Equals("0")))
                 {
                     MessageBox.Show("订单信息有误");
                     return;
                 }
                 string logmsg = "登录人：" + UserName + (string.IsNullOrWhiteSpace(ShuakaUser.MyName) ? "" : "打卡人=" + ShuakaUser.MyName);
                 // The sub-order id is logged only when it is non-zero.
-                orderBll.SaveLoginfo(logmsg, logmsg + "-手工输入入仓-查询订单-主窗口操作，订单号：" + orderMassage.LanrarelMallId + (YinorderSorder.Id == 0 ? "" : "，子订单：" + YinorderSorder.Id) + ",生产订单号：" + orderMassage.ThirdPlatformOrderNo);
+                orderBll.SaveLoginfo(logmsg, logmsg + "-手工输入入仓-查询订单-主窗口操作，订单号：" + orderMassage.CytMallId + (YinorderSorder.Id == 0 ? "" : "，子订单：" + YinorderSorder.Id) + ",生产订单号：" + orderMassage.ThirdPlatformOrderNo);
 
                 int currentprocessflag = 0;
                 // Open finishing records for this order: those required, with steps, not yet
@@ -220,7 +220,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
 "已打过特殊后工标签了，但未打领取货物卡，是否一步完成自动领取、自动完成所有工序？",
             "确认是否一键领取及完成所有工序提示", 30))
                                 {
-                                    orderBll.SaveLoginfo(ShuakaUser.MyName, ShuakaUser.MyName + "-扫码入仓-选择是一步领取完成所有工序-主窗口操作，订单号：" + orderMassage.LanrarelMallId + ",生产订单号：" + orderMassage.ThirdPlatformOrderNo);
+                                    orderBll.SaveLoginfo(ShuakaUser.MyName, ShuakaUser.MyName + "-扫码入仓-选择是一步领取完成所有工序-主窗口操作，订单号：" + orderMassage.CytMallId + ",生产订单号：" + orderMassage.ThirdPlatformOrderNo);
 
                                     string lingqu = @"INSERT INTO [dbo].[AfterprocessTime]([AfterprocessId],[UserCardID],[UserName],[CreateDate],ProcessName) 
                                             Values(@AfterprocessId,@UserCardID,@UserName,getdate(),'入仓自动领取货件')";
@@ -456,24 +456,24 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     DBHelper.ExcuteNonQuery(sqprocess, DBHelper.cytconnstr,
                         new SqlParameter("@UnusualUser", (object)(UserName ?? "")),
                         new SqlParameter("@UnusualRemark", "入仓软件自动识别添加:" + orderstr),
-                        new SqlParameter("@LanrarelMallId", (object)orderMassage.LanrarelMallId ?? DBNull.Value));
+                        new SqlParameter("@LanrarelMallId", (object)orderMassage.CytMallId ?? DBNull.Value));
                     sqprocess = @"update Afterprocess set updatedate=getdate(),printcount=1 where orderid=@OrderNo";
                     DBHelper.ExcuteNonQuery(sqprocess, DBHelper.cytconnstr,
                         new SqlParameter("@OrderNo", (object)orderMassage.ThirdPlatformOrderNo ?? DBNull.Value));
                     if (IsNewPrint.IsNewP)
                     {
                         PrintOrder.PrintProNew(Convert.ToString(orderMassage.ThirdPlatformOrderNo), Convert.ToString(orderMassage.UserId),
-                        Convert.ToString(orderMassage.LanrarelMallId), orderstr, orderMassage.QitemTitle, Convert.ToString(orderMassage.PrintFileName),
+                        Convert.ToString(orderMassage.CytMallId), orderstr, orderMassage.QitemTitle, Convert.ToString(orderMassage.PrintFileName),
                           Convert.ToString(orderMassage.CountAndItem), YinorderSorder.Id, orderMassage.StartDate.ToString("yyyy-MM-dd HH:mm:ss"));
                     }
                     else
                     {
                         PrintOrder.PrintPro(Convert.ToString(orderMassage.ThirdPlatformOrderNo), Convert.ToString(orderMassage.UserId),
-                        Convert.ToString(orderMassage.LanrarelMallId), orderstr, orderMassage.QitemTitle, Convert.ToString(orderMassage.PrintFileName),
+                        Convert.ToString(orderMassage.CytMallId), orderstr, orderMassage.QitemTitle, Convert.ToString(orderMassage.PrintFileName),
                           Convert.ToString(orderMassage.CountAndItem), YinorderSorder.Id, orderMassage.StartDate.ToString("yyyy-MM-dd HH:mm:ss"));
                     }
 
-                    orderBll.SaveLoginfo(logmsg, logmsg + "-手工输入入仓-异常备注-主窗口操作，订单号：" + orderMassage.LanrarelMallId + (YinorderSorder.Id == 0 ? "" : "，子订单：" + YinorderSorder.Id) + ",生产订单号：" + orderMassage.ThirdPlatformOrderNo + "备注：" + orderstr);
+                    orderBll.SaveLoginfo(logmsg, logmsg + "-手工输入入仓-异常备注-主窗口操作，订单号：" + orderMassage.CytMallId + (YinorderSorder.Id == 0 ? "" : "，子订单：" + YinorderSorder.Id) + ",生产订单号：" + orderMassage.ThirdPlatformOrderNo + "备注：" + orderstr);
 
                     pic.Hide();
                     return;
@@ -501,7 +501,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                         {
                             try
                             {
-                                orderBll.SaveLoginfo(logmsg, logmsg + "-手工输入入仓-追加订单-主窗口操作，订单号：" + orderMassage.LanrarelMallId + ",生产订单号：" + orderMassage.ThirdPlatformOrderNo);
+                                orderBll.SaveLoginfo(logmsg, logmsg + "-手工输入入仓-追加订单-主窗口操作，订单号：" + orderMassage.CytMallId + ",生产订单号：" + orderMassage.ThirdPlatformOrderNo);
                                 if (IsNewPrint.IsNewP)
                                 {
                                     // The "-001" suffix is added to the shipment id for the repeat
@@ -531,7 +531,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
 
                             if (UserName != "赵一" || UserName != "钱二" || UserName != "孙三" || UserName != "李四" || UserName != "吴五" || UserName != "数码面单" || UserName != "数码不干胶发货")
                             {
-                                orderBll.SaveLoginfo(logmsg, logmsg + UserName + "-手工输入入仓-追加订单-主窗口操作，订单号：" + item.LanrarelMallId + ",生产订单号：" + item.ThirdPlatformOrderNo);
+                                orderBll.SaveLoginfo(logmsg, logmsg + UserName + "-手工输入入仓-追加订单-主窗口操作，订单号：" + item.CytMallId + ",生产订单号：" + item.ThirdPlatformOrderNo);
                             }
                             return;
                         }
@@ -623,7 +623,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             }
 
             orderBean.ThirdPlatformOrderNo = orderMassage.ThirdPlatformOrderNo;
-            orderBean.LanrarelMallId = orderMassage.LanrarelMallId;
+            orderBean.CytMallId = orderMassage.CytMallId;
             orderBean.LocalName = orderMassage.LocalName;
             orderBean.PrintFileName = orderMassage.PrintFileName;
             // Stored as "UserId type", or empty when no delivery type was found.
@@ -640,7 +640,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 orderBean.DistributorName = orderMassage.DeliverName;
                 orderBean.DistributorTelePhone = orderMassage.DeliverPhone;
                 orderBean.WarhoursCode = orderMassage.WareHouseId;
-                orderBean.WarhoursName = orderMassage.WareHouseName;
+                orderBean.WareHouseName = orderMassage.WareHouseName;
 
             }
             txtGoodsQty.Focus();
@@ -652,7 +652,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             }
             if (UserName != "赵一" || UserName != "钱二" || UserName != "孙三" || UserName != "李四" || UserName != "吴五" || UserName != "数码面单" || UserName != "数码不干胶发货")
             {
-                orderBll.SaveLoginfo(logmsg, logmsg + UserName + "-手工输入入仓-追加订单-主窗口操作，订单号：" + orderBean.LanrarelMallId + ",生产订单号：" + orderBean.ThirdPlatformOrderNo);
+                orderBll.SaveLoginfo(logmsg, logmsg + UserName + "-手工输入入仓-追加订单-主窗口操作，订单号：" + orderBean.CytMallId + ",生产订单号：" + orderBean.ThirdPlatformOrderNo);
             }
             pic.Hide();
         }

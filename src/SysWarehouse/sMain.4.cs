@@ -173,7 +173,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                             // row without records.
                             if (CustomMessageBox.Show("订单【" + orderBean.ThirdPlatformOrderNo + "】已打过特殊后工标签了，但未打领取货物卡，是否一步完成自动领取、自动完成所有工序？", "确认是否一键领取及完成所有工序提示", 30) == DialogResult.OK)
                             {
-                                orderBll.SaveLoginfo(ShuakaUser.MyName, ShuakaUser.MyName + "-扫码入仓-选择是一步领取完成所有工序-主窗口操作，订单号：" + orderBean.LanrarelMallId + ",生产订单号：" + orderBean.ThirdPlatformOrderNo);
+                                orderBll.SaveLoginfo(ShuakaUser.MyName, ShuakaUser.MyName + "-扫码入仓-选择是一步领取完成所有工序-主窗口操作，订单号：" + orderBean.CytMallId + ",生产订单号：" + orderBean.ThirdPlatformOrderNo);
 
                                 string shuangmianSql = @"INSERT INTO [dbo].[AfterprocessTime]([AfterprocessId],[UserCardID],[UserName],[CreateDate],ProcessName) 
                                                         Values(@afterId,@cardId,@userName,getdate(),'入仓自动领取货件')";
@@ -372,13 +372,13 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             if (!eff)
             {
                 sql = @"update yinorder set UnusualStatus='异常备注',UnusualUser=@unusualUser,UnusualRemark='入仓软件自动识别添加:'+@unusualRemark where LanrarelMallId=@mallId";
-                DBHelper.ExcuteNonQuery(sql, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@unusualUser", (object)UserName ?? ""), new SqlParameter("@unusualRemark", proErrMsg), new SqlParameter("@mallId", (object)orderBean.LanrarelMallId) });
+                DBHelper.ExcuteNonQuery(sql, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@unusualUser", (object)UserName ?? ""), new SqlParameter("@unusualRemark", proErrMsg), new SqlParameter("@mallId", (object)orderBean.CytMallId) });
                 sql = @"update Afterprocess set updatedate=getdate(),printcount=1 where orderid=@orderId";
                 DBHelper.ExcuteNonQuery(sql, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@orderId", (object)orderBean.ThirdPlatformOrderNo) });
 
                 if (IsNewPrint.IsNewP)
                 {
-                    Util.PrintOrder.PrintProNew(Convert.ToString(orderBean.ThirdPlatformOrderNo), Convert.ToString(orderBean.UserId), Convert.ToString(orderBean.LanrarelMallId), proErrMsg, Convert.ToString(orderBean.Qitems), Convert.ToString(orderBean.PrintFileName), Convert.ToString(orderBean.OrderNum), YinorderSorder.Id, orderBean.StartDate.ToString("yyyy-MM-dd HH:mm:ss"));
+                    Util.PrintOrder.PrintProNew(Convert.ToString(orderBean.ThirdPlatformOrderNo), Convert.ToString(orderBean.UserId), Convert.ToString(orderBean.CytMallId), proErrMsg, Convert.ToString(orderBean.Qitems), Convert.ToString(orderBean.PrintFileName), Convert.ToString(orderBean.OrderNum), YinorderSorder.Id, Convert.ToDateTime(orderBean.StartDate).ToString("yyyy-MM-dd HH:mm:ss"));
               
                     // The speech hint is built from every Hjg entry that mentions toothpicks, rope
                     // or the red ribbon, concatenated without a separator. It is spoken only when
@@ -399,7 +399,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 }
                 else
                 {
-                    Util.PrintOrder.PrintPro(Convert.ToString(orderBean.ThirdPlatformOrderNo), Convert.ToString(orderBean.UserId), Convert.ToString(orderBean.LanrarelMallId), proErrMsg, Convert.ToString(orderBean.Qitems), Convert.ToString(orderBean.PrintFileName), Convert.ToString(orderBean.OrderNum), YinorderSorder.Id, orderBean.StartDate.ToString("yyyy-MM-dd HH:mm:ss"));
+                    Util.PrintOrder.PrintPro(Convert.ToString(orderBean.ThirdPlatformOrderNo), Convert.ToString(orderBean.UserId), Convert.ToString(orderBean.CytMallId), proErrMsg, Convert.ToString(orderBean.Qitems), Convert.ToString(orderBean.PrintFileName), Convert.ToString(orderBean.OrderNum), YinorderSorder.Id, Convert.ToDateTime(orderBean.StartDate).ToString("yyyy-MM-dd HH:mm:ss"));
              
                     if (!string.IsNullOrWhiteSpace(orderBean.Hjg))
                     {
@@ -420,7 +420,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             {
                 // A non-empty result here means the order already belongs to an existing merged
                 // shipment. The merge fields on orderBean are cleared before saving.
-                IList<sTsHpOrder> hpOrders = Util.Order.GetOrderByHP(Convert.ToString(orderBean.LanrarelMallId));
+                IList<sTsHpOrder> hpOrders = Util.Order.GetOrderByHP(Convert.ToString(orderBean.CytMallId));
                 if (hpOrders != null && hpOrders.Count > 0)
                 {
                     orderBean.MergeOrderIdInfos = "";
@@ -430,14 +430,14 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     {
                         try
                         {
-                            orderBll.SaveLoginfo(UserInfo, UserInfo + "-手工输入入仓-保存入仓-主窗口操作，订单号：" + orderBean.LanrarelMallId + (YinorderSorder.Id == 0 ? "" : "，子订单：" + YinorderSorder.Id) + ",生产订单号：" + orderBean.ThirdPlatformOrderNo + ",入仓ID：" + saverecordid);
+                            orderBll.SaveLoginfo(UserInfo, UserInfo + "-手工输入入仓-保存入仓-主窗口操作，订单号：" + orderBean.CytMallId + (YinorderSorder.Id == 0 ? "" : "，子订单：" + YinorderSorder.Id) + ",生产订单号：" + orderBean.ThirdPlatformOrderNo + ",入仓ID：" + saverecordid);
 
                             // Loads auto-merged logistics orders whose merge list contains this
                             // mall id. The LIKE match can also hit ids that merely contain this
                             // one as a substring. Results are newest first.
                             sql = @"SELECT LanrarelMallId,MergeOrderIds,CreateDate FROM [NORVIVIA_YJ].[dbo].[LogisticsOrder] where MergeOrderIds is not null 
                                 and MergeOrderIds!='' and MergeOrderIds like '%'+@mallId+'%'  and isauto=1 order by CreateDate desc";
-                            DataTable mergeDt = DBHelper.GetDataTable(sql, DBHelper.yjconnstr, new SqlParameter[] { new SqlParameter("@mallId", Convert.ToString((object)orderBean.LanrarelMallId)) });
+                            DataTable mergeDt = DBHelper.GetDataTable(sql, DBHelper.yjconnstr, new SqlParameter[] { new SqlParameter("@mallId", Convert.ToString((object)orderBean.CytMallId)) });
                             if (mergeDt != null && mergeDt.Rows != null && mergeDt.Rows.Count > 0)
                             {
                                 string mergeOrderIds = "";
@@ -559,14 +559,14 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                     }
                                     // Shows the consignee details of the merged group for the
                                     // operator to confirm. This dialog blocks until it is closed.
-                                    sPromptBox promptBox = new sPromptBox(hpOrders[0].ids, hpOrders[0].ShipTo, hpOrders[0].CellPhone, hpOrders[0].RegionFullName + hpOrders[0].Address, saverecordid.ToString(), ThirdPlatformId, Convert.ToString(orderBean.LanrarelMallId), UserName);
+                                    sPromptBox promptBox = new sPromptBox(hpOrders[0].ids, hpOrders[0].ShipTo, hpOrders[0].CellPhone, hpOrders[0].RegionFullName + hpOrders[0].Address, saverecordid.ToString(), ThirdPlatformId, Convert.ToString(orderBean.CytMallId), UserName);
                                     promptBox.StartPosition = FormStartPosition.CenterParent;
                                     promptBox.ShowDialog();
                                 }
                             }
                             else
                             {
-                                sPromptBox promptBox = new sPromptBox(hpOrders[0].ids, hpOrders[0].ShipTo, hpOrders[0].CellPhone, hpOrders[0].RegionFullName + hpOrders[0].Address, saverecordid.ToString(), ThirdPlatformId, Convert.ToString(orderBean.LanrarelMallId), UserName);
+                                sPromptBox promptBox = new sPromptBox(hpOrders[0].ids, hpOrders[0].ShipTo, hpOrders[0].CellPhone, hpOrders[0].RegionFullName + hpOrders[0].Address, saverecordid.ToString(), ThirdPlatformId, Convert.ToString(orderBean.CytMallId), UserName);
                                 promptBox.StartPosition = FormStartPosition.CenterParent;
                                 promptBox.ShowDialog();
                             }
@@ -588,7 +588,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     {
                         try
                         {
-                            orderBll.SaveLoginfo(UserInfo, UserInfo + "-手工输入入仓-保存入仓-主窗口操作，订单号：" + orderBean.LanrarelMallId + (YinorderSorder.Id == 0 ? "" : "，子订单：" + YinorderSorder.Id) + ",生产订单号：" + orderBean.ThirdPlatformOrderNo + ",入仓ID：" + saverecordid);
+                            orderBll.SaveLoginfo(UserInfo, UserInfo + "-手工输入入仓-保存入仓-主窗口操作，订单号：" + orderBean.CytMallId + (YinorderSorder.Id == 0 ? "" : "，子订单：" + YinorderSorder.Id) + ",生产订单号：" + orderBean.ThirdPlatformOrderNo + ",入仓ID：" + saverecordid);
                             orderBll.SaveYinordersorder(YinorderSorder.Id);
                             if (ThirdPlatformId != "2")
                             {
@@ -601,7 +601,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                     if (orderBean.UserId == 77886)
                                     {
                                         sql = "select count(1) from Himall_OrderOperationLogs where OperateContent = '领淘调用接口下单成功' and orderid=@orderId";
-                                        int logCount = Convert.ToInt32(DBHelper.GetDataTable(sql, DBHelper.kiyconnstr, new SqlParameter[] { new SqlParameter("@orderId", (object)orderBean.LanrarelMallId) }).Rows[0][0]);
+                                        int logCount = Convert.ToInt32(DBHelper.GetDataTable(sql, DBHelper.kiyconnstr, new SqlParameter[] { new SqlParameter("@orderId", (object)orderBean.CytMallId) }).Rows[0][0]);
                                         if (logCount == 0)
                                         {
                                             wsCount = 0;
@@ -610,21 +610,21 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                         {
                                             sql = @"select count(1) from [Lanrarel_System].[dbo].[YinOrder] yo inner join cytmall.Lanrarel_Mall.dbo.himall_orders ho on yo.cytmallid=ho.id 
                                     where (ho.MergeOrderIds is null or ho.MergeOrderIds='') and isnull(yo.pinbantype,'')='轮转机拼版'   and ho.remindtype=1  and  yo.cytmallid=@mallId";
-                                            wsCount = Convert.ToInt32(DBHelper.GetDataTable(sql, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@mallId", (object)orderBean.LanrarelMallId) }).Rows[0][0]);
+                                            wsCount = Convert.ToInt32(DBHelper.GetDataTable(sql, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@mallId", (object)orderBean.CytMallId) }).Rows[0][0]);
                                         }
                                     }
                                     else
                                     {
                                         sql = @"select count(1) from [Lanrarel_System].[dbo].[YinOrder] yo inner join cytmall.Lanrarel_Mall.dbo.himall_orders ho on yo.cytmallid=ho.id 
                                     where (ho.MergeOrderIds is null or ho.MergeOrderIds='') and isnull(yo.pinbantype,'')='轮转机拼版'   and ho.remindtype=1  and  yo.cytmallid=@mallId";
-                                        wsCount = Convert.ToInt32(DBHelper.GetDataTable(sql, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@mallId", (object)orderBean.LanrarelMallId) }).Rows[0][0]);
+                                        wsCount = Convert.ToInt32(DBHelper.GetDataTable(sql, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@mallId", (object)orderBean.CytMallId) }).Rows[0][0]);
                                     }
                                 }
                                 // Such orders send a socket message with a fixed suffix instead of
                                 // printing a label.
                                 if (wsCount > 0)
                                 {
-                                    ToWebSocket(orderBean.LanrarelMallId.ToString() + "|99999999");
+                                    ToWebSocket(orderBean.CytMallId.ToString() + "|99999999");
                                 }
                                 else
                                 {

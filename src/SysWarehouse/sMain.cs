@@ -252,7 +252,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             Util.Param.Clear();
             Util.Param.put("UserId", UserId);
             Util.Param.put("RoleId", RoleId);
-            List<OU_SupplierDto> list = Util.User.GetSupplier(Util.Param);
+            IList<sThirdPlatform> list = Util.User.GetSupplier(Util.Param);
             com_supper.DataSource = list;
             // The handler is attached before SelectedIndex is set, so a change of index raised by
             // that assignment reaches it.

@@ -83,7 +83,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 txt_good_quy.Text = Entity.Goods_Qty.ToString();
                 // A missing collection amount shows as "0", but missing text fields show as blank.
                 txt_collMOney.Text = (Entity.CollectionMoney == null ? "0" : Entity.CollectionMoney.ToString());
-                txt_warthName.Text = (Entity.WarhoursName == null ? "" : Entity.WarhoursName.ToString());
+                txt_warthName.Text = (Entity.WareHouseName == null ? "" : Entity.WareHouseName.ToString());
                 txt_routName.Text = (Entity.RouteName == null ? "" : Entity.RouteName.ToString());
                 txt_reInfo.Text = (Entity.ReceiveInfo == null ? "" : Entity.ReceiveInfo.ToString());
                 txt_reAddress.Text = (Entity.ReceiveAddress == null ? "" : Entity.ReceiveAddress.ToString());

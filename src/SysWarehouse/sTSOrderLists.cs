@@ -661,7 +661,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 if (SocketUtil.Order.ExistsBySql(sdata.CytMallId))
                 {
                     pub.Map rmap = new pub.Map();
-                    rmap.put("CytMallId", sdata.CytMallId);
+                    rmap.put("LanrarelMallId", sdata.CytMallId);
                     rmap.put("RoleId", RoleId);
                     IList<sLogisticsOrder> rData = SocketUtil.Order.GetOrderInfo(rmap);
                     // rData[0] assumes at least one record, which ExistsBySql has just reported.
@@ -774,7 +774,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 orderBean.Status = currentState;
                 orderBean.OrderForm = (int)OrderFrom.Platform;
                 //有便利店自提单
-                if (sdata.shopId == "2")
+                if (sdata.shopId == 2)
                 {
                     orderBean.ThirdPlatformOrderNo = sdata.ThirdPlatformOrderNo;
                     orderBean.ThirdPlatformId = sdata.shopId;
@@ -799,7 +799,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     orderBean.DistributorName = sdata.DeliverName;
                     orderBean.DistributorTelePhone = sdata.DeliverPhone;
                     orderBean.WarhoursCode = sdata.WareHouseId;
-                    orderBean.WarhoursName = sdata.WareHouseName;
+                    orderBean.WareHouseName = sdata.WareHouseName;
                 }
 
                 SaveOrderAndPrint(isshowhjg);
@@ -866,7 +866,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             {            
                 orderBean.MergeOrderIdInfos = "";
                 orderBean.MergeOrderIds = "";
-                bool result = SocketUtil.Order.SaveOrderBySql(orderBean, out resultFlag, Convert.ToInt32(UserId), xfmMessage, ShuakaUser.MyName + "-打卡扫码入仓", ShuakaUser.MyName);
+                bool result = SocketUtil.Order.SaveOrderBySql(orderBean, ref resultFlag, Convert.ToInt32(UserId), xfmMessage, ShuakaUser.MyName + "-打卡扫码入仓", ShuakaUser.MyName);
                 if (result)
                 {
                     #region 保存印捷入仓自动
@@ -1000,7 +1000,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             else
             {
                 // Without merged orders, the save and print go straight ahead with no prompt.
-                bool result = SocketUtil.Order.SaveOrderBySql(orderBean, out resultFlag, Convert.ToInt32(UserId), xfmMessage, ShuakaUser.MyName + "-打卡扫码入仓", ShuakaUser.MyName);
+                bool result = SocketUtil.Order.SaveOrderBySql(orderBean, ref resultFlag, Convert.ToInt32(UserId), xfmMessage, ShuakaUser.MyName + "-打卡扫码入仓", ShuakaUser.MyName);
                 if (result)
                 {
                     #region 保存印捷入仓自动

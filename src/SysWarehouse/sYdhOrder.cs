@@ -515,7 +515,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 if (Util.Order.ExistsBySql(BeanOrderNo))
                 {
                     Map map = new Map();
-                    map.put("CytMallId", BeanOrderNo);
+                    map.put("LanrarelMallId", BeanOrderNo);
                     map.put("RoleId", this.RoleId);
                     IList<sLogisticsOrder> ilist = Util.Order.GetOrderInfo(map);
                     // ExistsBySql returned true, so this code assumes the lookup returns at least
@@ -625,7 +625,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     orderBean.ShopId = BeanMainData.shopId;
                     orderBean.ReceiveTelePhone = BeanMainData.UserTel;
                     // This value is overwritten a few lines further down by the shopId null check.
-                    orderBean.ThirdPlatformId = BeanMainData.shopId == 0 ? (object)ThirdPlatformID : BeanMainData.shopId;
+                    orderBean.ThirdPlatformId = BeanMainData.shopId == 0 ? ThirdPlatformID : BeanMainData.shopId;
                     orderBean.StartDate = BeanMainData.StartDate.ToString("yyyy-MM-dd HH:mm:ss.fff");
                     orderBean.GradeName = BeanMainData.GradeName;
 
@@ -691,7 +691,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                         orderBean.DistributorName = BeanMainData.DeliverName;
                         orderBean.DistributorTelePhone = BeanMainData.DeliverPhone;
                         orderBean.WarhoursCode = BeanMainData.WareHouseId;
-                        orderBean.WarhoursName = BeanMainData.WareHouseName;
+                        orderBean.WareHouseName = BeanMainData.WareHouseName;
                     }
 
                     // flagoff is passed as isshowhjg, telling the print step whether finishing
