@@ -55,7 +55,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             {
                 orderemo = "订单生成:" + ThirdPlatformName;
             }
-            IList<sTsHpOrder> list = Util.Order.GetOrderByHP(Convert.ToString(orderBean.CytMallId));
+            IList<sTsHpOrder> list = Util.Order.GetOrderByHP(Convert.ToString(orderBean.LanrarelMallId));
             //检测是否存在该单
             if (list != null && list.Count > 0)
             {
@@ -68,12 +68,12 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     //写日志
                     try
                     {
-                        orderBll.SaveLoginfo(ShuakaUser.MyName, ShuakaUser.MyName + "-扫码入仓-保存入仓-不干胶大版操作，订单号：" + orderBean.CytMallId + (YinorderSorder.Id==0?"":"，子订单："+YinorderSorder.Id) + ",生产订单号：" + orderBean.ThirdPlatformOrderNo + ",入仓ID：" + result);
+                        orderBll.SaveLoginfo(ShuakaUser.MyName, ShuakaUser.MyName + "-扫码入仓-保存入仓-不干胶大版操作，订单号：" + orderBean.LanrarelMallId + (YinorderSorder.Id==0?"":"，子订单："+YinorderSorder.Id) + ",生产订单号：" + orderBean.ThirdPlatformOrderNo + ",入仓ID：" + result);
 
                         //查找包含该订单的自动合并记录
                         string sql = @"SELECT LanrarelMallId,MergeOrderIds,CreateDate FROM [NORVIVIA_YJ].[dbo].[LogisticsOrder] 
                     where MergeOrderIds is not null and MergeOrderIds!='' and isauto=1 and MergeOrderIds like '%'+@LanrarelMallId+'%' order by CreateDate desc";
-                        DataTable dt = DBHelper.GetDataTable(sql, DBHelper.yjconnstr, new SqlParameter[] { new SqlParameter("@LanrarelMallId", Convert.ToString(orderBean.CytMallId)) });
+                        DataTable dt = DBHelper.GetDataTable(sql, DBHelper.yjconnstr, new SqlParameter[] { new SqlParameter("@LanrarelMallId", Convert.ToString(orderBean.LanrarelMallId)) });
                         if (dt != null && dt.Rows != null && dt.Rows.Count > 0)
                         {
                             DataRow first = dt.Rows[0];
@@ -160,7 +160,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                 }
 
                                 sPromptBox dialog =
-                                    new sPromptBox(list[0].ids, list[0].ShipTo, list[0].CellPhone, list[0].RegionFullName + list[0].Address, result.ToString(), ThirdPlatformId, Convert.ToString(orderBean.CytMallId), txt_selectValue.Text.Trim(), UserName, orderBean.DaBanNo, 1);
+                                    new sPromptBox(list[0].ids, list[0].ShipTo, list[0].CellPhone, list[0].RegionFullName + list[0].Address, result.ToString(), ThirdPlatformId, Convert.ToString(orderBean.LanrarelMallId), txt_selectValue.Text.Trim(), UserName, orderBean.DaBanNo, 1);
                                 dialog.StartPosition = FormStartPosition.CenterParent;
                                 dialog.ShowDialog();
                             }
@@ -168,7 +168,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                         else
                         {
                             sPromptBox dialog =
-                                new sPromptBox(list[0].ids, list[0].ShipTo, list[0].CellPhone, list[0].RegionFullName + list[0].Address, result.ToString(), ThirdPlatformId, Convert.ToString(orderBean.CytMallId), txt_selectValue.Text.Trim(), UserName, orderBean.DaBanNo, 1);
+                                new sPromptBox(list[0].ids, list[0].ShipTo, list[0].CellPhone, list[0].RegionFullName + list[0].Address, result.ToString(), ThirdPlatformId, Convert.ToString(orderBean.LanrarelMallId), txt_selectValue.Text.Trim(), UserName, orderBean.DaBanNo, 1);
                             dialog.StartPosition = FormStartPosition.CenterParent;
                             dialog.ShowDialog();
                         }
@@ -194,7 +194,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     //写日志
                     try
                     {
-                        orderBll.SaveLoginfo(ShuakaUser.MyName, ShuakaUser.MyName + "-扫码入仓-保存入仓-不干胶大版操作，订单号：" + orderBean.CytMallId + (YinorderSorder.Id == 0 ? "" : "，子订单：" + YinorderSorder.Id) + ",生产订单号：" + orderBean.ThirdPlatformOrderNo + ",入仓ID：" + result);
+                        orderBll.SaveLoginfo(ShuakaUser.MyName, ShuakaUser.MyName + "-扫码入仓-保存入仓-不干胶大版操作，订单号：" + orderBean.LanrarelMallId + (YinorderSorder.Id == 0 ? "" : "，子订单：" + YinorderSorder.Id) + ",生产订单号：" + orderBean.ThirdPlatformOrderNo + ",入仓ID：" + result);
                         //修改子订单完成状态
                         orderBll.SaveYinordersorder(YinorderSorder.Id);
 
@@ -206,7 +206,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                 string sql = "";
                                 if (orderBean.UserId == 77886)
                                 {
-                                    sql = string.Format("select count(1) from Himall_OrderOperationLogs where OperateContent = '领淘调用接口下单成功' and orderid={0}", orderBean.CytMallId);
+                                    sql = string.Format("select count(1) from Himall_OrderOperationLogs where OperateContent = '领淘调用接口下单成功' and orderid={0}", orderBean.LanrarelMallId);
                                     //订单是否调过接口
                                     int success1 = DBHelper.ExecuteScalar(sql, DBHelper.kiyconnstr);
                                     if (success1 == 0)  //未调过接口
@@ -216,21 +216,21 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                     else  //已调过接口
                                     {
                                         sql = string.Format(@"select count(1) from [Lanrarel_System].[dbo].[YinOrder] yo inner join cytmall.Lanrarel_Mall.dbo.himall_orders ho on yo.cytmallid=ho.id 
-                                    where (ho.MergeOrderIds is null or ho.MergeOrderIds='') and isnull(yo.pinbantype,'')='轮转机拼版'   and ho.remindtype=1  and  yo.cytmallid={0}", orderBean.CytMallId);
+                                    where (ho.MergeOrderIds is null or ho.MergeOrderIds='') and isnull(yo.pinbantype,'')='轮转机拼版'   and ho.remindtype=1  and  yo.cytmallid={0}", orderBean.LanrarelMallId);
                                         Isdk = DBHelper.ExecuteScalar(sql, DBHelper.cytconnstr);
                                     }
                                 }
                                 else
                                 {
                                     sql = string.Format(@"select count(1) from [Lanrarel_System].[dbo].[YinOrder] yo inner join cytmall.Lanrarel_Mall.dbo.himall_orders ho on yo.cytmallid=ho.id 
-                                    where (ho.MergeOrderIds is null or ho.MergeOrderIds='') and isnull(yo.pinbantype,'')='轮转机拼版'   and ho.remindtype=1  and  yo.cytmallid={0}", orderBean.CytMallId);
+                                    where (ho.MergeOrderIds is null or ho.MergeOrderIds='') and isnull(yo.pinbantype,'')='轮转机拼版'   and ho.remindtype=1  and  yo.cytmallid={0}", orderBean.LanrarelMallId);
                                     Isdk = DBHelper.ExecuteScalar(sql, DBHelper.cytconnstr);
                                 }
                             }
 
                             if (Isdk > 0)
                             {
-                                ToWebSocket(orderBean.CytMallId.ToString() + "|99999999");
+                                ToWebSocket(orderBean.LanrarelMallId.ToString() + "|99999999");
                             }
                             else
                             {

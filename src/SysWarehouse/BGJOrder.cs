@@ -62,7 +62,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     return;
                 }
                 orderBean = new sLogisticsOrder();
-                BeanOrderNo = sData.CytMallId;
+                BeanOrderNo = sData.LanrarelMallId;
                 // For these product titles a previously set sub-order id is cleared, so the scan
                 // is treated as a whole order. The sub-order id is then omitted from the log and
                 // the sheet queries.
@@ -91,7 +91,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 }
                 // BeanOrderNo was just copied from LanrarelMallId, so both halves test the same
                 // value. An empty, null or "0" id is rejected.
-                if ((string.IsNullOrEmpty(BeanOrderNo) || BeanOrderNo.Equals("0")) && (sData.CytMallId == null || sData.CytMallId.Equals("0")))
+                if ((string.IsNullOrEmpty(BeanOrderNo) || BeanOrderNo.Equals("0")) && (sData.LanrarelMallId == null || sData.LanrarelMallId.Equals("0")))
                 {
                     msgtxtb.Text = System.DateTime.Now + "订单信息有误!" + "\r\n" + msgtxtb.Text;
                     msgtxtb.ScrollToCaret();
@@ -102,7 +102,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
 
                 // The query is logged before any step is written, so refused scans also leave a
                 // log entry.
-                orderBll.SaveLoginfo(ShuakaUser.MyName, ShuakaUser.MyName + "-扫码入仓-查询订单-不干胶大版操作，订单号：" + sData.CytMallId + (YinorderSorder.Id==0? "" : "，子订单："+ YinorderSorder.Id)+",生产订单号：" + sData.ThirdPlatformOrderNo);
+                orderBll.SaveLoginfo(ShuakaUser.MyName, ShuakaUser.MyName + "-扫码入仓-查询订单-不干胶大版操作，订单号：" + sData.LanrarelMallId + (YinorderSorder.Id==0? "" : "，子订单："+ YinorderSorder.Id)+",生产订单号：" + sData.ThirdPlatformOrderNo);
 
                 #region
                 // hjgflag holds the printcount of the row being examined, not a boolean.
@@ -178,7 +178,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                 DialogResult dr1 =  CustomMessageBox.Show("订单【"+ sData.ThirdPlatformOrderNo + "】已打过特殊后工标签了，但未打领取货物卡，是否一步完成自动领取、自动完成所有工序？",  "确认是否一键领取及完成所有工序提示",30);
                                 if (dr1 == DialogResult.OK)
                                 {
-                                    orderBll.SaveLoginfo(ShuakaUser.MyName, ShuakaUser.MyName + "-扫码入仓-选择是一步领取完成所有工序-不干胶窗口操作，订单号：" + sData.CytMallId  + ",生产订单号：" + sData.ThirdPlatformOrderNo);
+                                    orderBll.SaveLoginfo(ShuakaUser.MyName, ShuakaUser.MyName + "-扫码入仓-选择是一步领取完成所有工序-不干胶窗口操作，订单号：" + sData.LanrarelMallId  + ",生产订单号：" + sData.ThirdPlatformOrderNo);
 
                                     processsql2 = @"INSERT INTO [dbo].[AfterprocessTime]([AfterprocessId],[UserCardID],[UserName],[CreateDate],ProcessName) 
                                                             Values(@id,@cardid,@username,getdate(),'入仓自动领取货件')";
@@ -386,7 +386,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     // The composite queries below skip unusual orders through "UnusualStatus is
                     // null", so this order drops out of the sheet lists.
                     sql1 = @"update yinorder set UnusualStatus='异常备注',UnusualUser=@user,UnusualRemark=@remark where LanrarelMallId=@cytmallid";
-                    DBHelper.ExcuteNonQuery(sql1, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@user", UserName ?? ""), new SqlParameter("@remark", "入仓软件自动识别添加:" + hjgstr), new SqlParameter("@cytmallid", sData.CytMallId) }); 
+                    DBHelper.ExcuteNonQuery(sql1, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@user", UserName ?? ""), new SqlParameter("@remark", "入仓软件自动识别添加:" + hjgstr), new SqlParameter("@cytmallid", sData.LanrarelMallId) }); 
                     // printcount is set to 1 on every Afterprocess row of the order. The next scan
                     // of the same order then takes the elapsed-time branch at line 117.
                     sql1 = @"update Afterprocess set updatedate=getdate(),printcount=1 where orderid=@orderid";
@@ -394,7 +394,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     if (IsNewPrint.IsNewP)
                     {
                         PrintOrder.PrintProNew(Convert.ToString(sData.ThirdPlatformOrderNo), Convert.ToString(sData.UserId),
-                            Convert.ToString(sData.CytMallId), hjgstr,
+                            Convert.ToString(sData.LanrarelMallId), hjgstr,
                           sData.QitemTitle, System.Convert.ToString(sData.PrintFileName), Convert.ToString(sData.CountAndItem),
                            YinorderSorder.Id, sData.StartDate.ToString("yyyy-MM-dd HH:mm:ss"));
                         // The spoken reminder is built the same way after either printer call, so
@@ -421,7 +421,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     else
                     {
                         PrintOrder.PrintPro(Convert.ToString(sData.ThirdPlatformOrderNo), Convert.ToString(sData.UserId),
-                            Convert.ToString(sData.CytMallId), hjgstr,
+                            Convert.ToString(sData.LanrarelMallId), hjgstr,
                           sData.QitemTitle, System.Convert.ToString(sData.PrintFileName), Convert.ToString(sData.CountAndItem),
                            YinorderSorder.Id, sData.StartDate.ToString("yyyy-MM-dd HH:mm:ss"));
 
@@ -444,7 +444,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     }
                     // The flagged order is logged with the full message, then the form is reset
                     // and intake stops.
-                    orderBll.SaveLoginfo(ShuakaUser.MyName, ShuakaUser.MyName + "-扫码入仓-异常备注-不干胶大版操作，订单号：" + sData.CytMallId + (YinorderSorder.Id == 0 ? "" : "，子订单：" + YinorderSorder.Id) + ",生产订单号：" + sData.ThirdPlatformOrderNo + "备注："+hjgstr);
+                    orderBll.SaveLoginfo(ShuakaUser.MyName, ShuakaUser.MyName + "-扫码入仓-异常备注-不干胶大版操作，订单号：" + sData.LanrarelMallId + (YinorderSorder.Id == 0 ? "" : "，子订单：" + YinorderSorder.Id) + ",生产订单号：" + sData.ThirdPlatformOrderNo + "备注："+hjgstr);
 
                     InitCtrl();
 
@@ -565,7 +565,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                         sql1 = string.Format(@"select y.id,cytmallid,uid,oof.title,y.kuans,y.shuliang,db.banno from yinorder y inner join OrderFlag oof on y.flag=oof.flagid 
             inner join DzDaBan db on y.dabanid=db.banid where db.flag!=60  and y.UnusualStatus is null and  db.banid=(select banid from [Yinorder_Sorder] where id={0}) order by y.flag", YinorderSorder.Id);
                     }
-                    var listtzorder = DBHelper.GetDataTable(sql1, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@cytmallid", sData.CytMallId) });
+                    var listtzorder = DBHelper.GetDataTable(sql1, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@cytmallid", sData.LanrarelMallId) });
                     if (listtzorder != null && listtzorder.Rows != null && listtzorder.Rows.Count > 0)
                     {
                         // Two panels each show one sheet. A sheet already shown in a panel is
@@ -613,7 +613,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                             sql1 = string.Format(@"select y.id,cytmallid,uid,oof.title,y.kuans,y.shuliang,db.banno from yinorder y inner join OrderFlag oof on y.flag=oof.flagid 
             inner join DaBan db on y.dabanid=db.id where (db.flag!=60 ) and y.UnusualStatus is null and  DabanID=(select banid from [Yinorder_Sorder] where id={0}) order by y.flag", YinorderSorder.Id);
                         }
-                        var listtzorder1 = DBHelper.GetDataTable(sql1, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@cytmallid", sData.CytMallId) });
+                        var listtzorder1 = DBHelper.GetDataTable(sql1, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@cytmallid", sData.LanrarelMallId) });
                         if (listtzorder1 != null && listtzorder1.Rows != null && listtzorder1.Rows.Count > 0)
                         {
                             var bako = listtzorder1.Rows[0]["banno"].ToString();
@@ -701,7 +701,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                 sql1 = string.Format(@"select y.id,cytmallid,uid,oof.title,y.kuans,y.shuliang,db.banno from yinorder y inner join OrderFlag oof on y.flag=oof.flagid 
             inner join LunDaBan db on y.dabanid=db.id where (db.flag!=60 ) and y.UnusualStatus is null and  DabanID=(select banid from [Yinorder_Sorder] where id={0}) order by y.flag", YinorderSorder.Id);
                             }
-                            var listtzorder2 = DBHelper.GetDataTable(sql1, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@cytmallid", sData.CytMallId) });
+                            var listtzorder2 = DBHelper.GetDataTable(sql1, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@cytmallid", sData.LanrarelMallId) });
                             if (listtzorder2 != null && listtzorder2.Rows != null && listtzorder2.Rows.Count > 0)
                             {
                                 var bako = listtzorder2.Rows[0]["banno"].ToString();
@@ -778,7 +778,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                 // DaBanNo is left unset and the panels are unchanged.
                                 sql1 = @"select y.id,cytmallid,uid,oof.title,y.kuans,y.shuliang,db.banno from yinorder y inner join OrderFlag oof on y.flag=oof.flagid 
             inner join mpDaBan db on y.dabanid=db.banid where (db.flag!=60 ) and y.UnusualStatus is null and db.banid=(select dabanid from yinorder where LanrarelMallId=@cytmallid) and db.CDate>=y.createdate-1 order by y.flag";
-                                var listtzorder3 = DBHelper.GetDataTable(sql1, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@cytmallid", sData.CytMallId) });
+                                var listtzorder3 = DBHelper.GetDataTable(sql1, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@cytmallid", sData.LanrarelMallId) });
                                 if (listtzorder3 != null && listtzorder3.Rows != null && listtzorder3.Rows.Count > 0)
                                 {
                                     var bako = listtzorder3.Rows[0]["banno"].ToString();
@@ -861,7 +861,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                         string errmsg = "";
                         if (Order.AdditionGoodsQtyByYC(Convert.ToInt32(UserId), Convert.ToInt32(item.Id),
                             Convert.ToInt32(LogisticsStatus.RuCang), Convert.ToInt32(item.Goods_Qty),
-                            dates, ref errmsg))
+                            dates, out errmsg))
                         {
                             // A printing failure is shown and logged, but the intake log entry and
                             // the reset still run afterwards.
@@ -915,7 +915,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                 msgtxtb.Text = System.DateTime.Now + "名片自动入仓出错!报错信息：\r\n" + ex + "\r\n" + msgtxtb.Text;
                                 msgtxtb.ScrollToCaret();
                             }
-                            orderBll.SaveLoginfo(ShuakaUser.MyName, ShuakaUser.MyName + "-扫码入仓-追加入仓-不干胶大版操作，订单号：" + sData.CytMallId + (YinorderSorder.Id == 0 ? "" : "，子订单：" + YinorderSorder.Id) + ",生产订单号：" + sData.ThirdPlatformOrderNo);
+                            orderBll.SaveLoginfo(ShuakaUser.MyName, ShuakaUser.MyName + "-扫码入仓-追加入仓-不干胶大版操作，订单号：" + sData.LanrarelMallId + (YinorderSorder.Id == 0 ? "" : "，子订单：" + YinorderSorder.Id) + ",生产订单号：" + sData.ThirdPlatformOrderNo);
                             InitCtrl();
                             return;
                         }
@@ -1007,7 +1007,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     orderBean.ThirdPlatformId = ThirdPlatformID;
                 }
                 orderBean.ThirdPlatformOrderNo = sData.ThirdPlatformOrderNo;
-                orderBean.CytMallId = sData.CytMallId;
+                orderBean.LanrarelMallId = sData.LanrarelMallId;
                 orderBean.LocalName = sData.LocalName;
                 orderBean.PrintFileName = sData.PrintFileName;
                 // The stored string is the user id and the shipping type separated by a space, or
@@ -1039,7 +1039,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             inner join DaBan db on y.dabanid=db.id where (db.flag!=60 ) and y.UnusualStatus is null and  DabanID=(select banid from [Yinorder_Sorder] where id={0}) order by y.flag", YinorderSorder.Id);
                 }
 
-                var listdaban = DBHelper.GetDataTable(sql1, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@cytmallid", sData.CytMallId) });
+                var listdaban = DBHelper.GetDataTable(sql1, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@cytmallid", sData.LanrarelMallId) });
                 if (listdaban != null && listdaban.Rows != null && listdaban.Rows.Count > 0)
                 {
                     var bako = listdaban.Rows[0]["banno"].ToString();
@@ -1121,7 +1121,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                         sql1 = string.Format(@"select y.id,cytmallid,uid,oof.title,y.kuans,y.shuliang,db.banno from yinorder y inner join OrderFlag oof on y.flag=oof.flagid 
             inner join DzDaBan db on y.dabanid=db.banid where db.flag!=60  and y.UnusualStatus is null and  banid=(select banid from [Yinorder_Sorder] where id={0}) order by y.flag", YinorderSorder.Id);
                     }
-                    var listtzorder1 = DBHelper.GetDataTable(sql1, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@cytmallid", sData.CytMallId) });
+                    var listtzorder1 = DBHelper.GetDataTable(sql1, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@cytmallid", sData.LanrarelMallId) });
                     if (listtzorder1 != null && listtzorder1.Rows != null && listtzorder1.Rows.Count > 0)
                     {
 
@@ -1197,7 +1197,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                         IsOkByClosing2 = 0;
                         sql1 = @"select y.id,cytmallid,uid,oof.title,y.kuans,y.shuliang,db.banno from yinorder y inner join OrderFlag oof on y.flag=oof.flagid 
             inner join LunDaBan db on y.dabanid=db.id where (db.flag!=60  ) and y.UnusualStatus is null and  db.id=(select dabanid from yinorder where LanrarelMallId=@cytmallid)  and db.mydate>=y.createdate-1 order by y.flag";
-                        var listtzorder2 = DBHelper.GetDataTable(sql1, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@cytmallid", sData.CytMallId) });
+                        var listtzorder2 = DBHelper.GetDataTable(sql1, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@cytmallid", sData.LanrarelMallId) });
                         if (listtzorder2 != null && listtzorder2.Rows != null && listtzorder2.Rows.Count > 0)
                         {
                             var bako = listtzorder2.Rows[0]["banno"].ToString();
@@ -1272,7 +1272,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                             IsOkByClosing2 = 0;
                             sql1 = @"select y.id,cytmallid,uid,oof.title,y.kuans,y.shuliang,db.banno from yinorder y inner join OrderFlag oof on y.flag=oof.flagid 
             inner join mpDaBan db on y.dabanid=db.banid where (db.flag!=60  ) and y.UnusualStatus is null and  db.banid=(select dabanid from yinorder where LanrarelMallId=@cytmallid)  and db.cdate>=y.createdate-1 order by y.flag";
-                            var listtzorder = DBHelper.GetDataTable(sql1, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@cytmallid", sData.CytMallId) });
+                            var listtzorder = DBHelper.GetDataTable(sql1, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@cytmallid", sData.LanrarelMallId) });
                             if (listtzorder != null && listtzorder.Rows != null && listtzorder.Rows.Count > 0)
                             {
 
