@@ -14,12 +14,6 @@ namespace LogisticsSystemBll
     /// </summary>
     public partial class LogisticsOrderBll
     {
-        private static object Scalar(string sql, string conn, params SqlParameter[] ps)
-        {
-            DataTable dt = DBHelper.GetDataTable(sql, conn, ps);
-            return dt.Rows.Count > 0 ? dt.Rows[0][0] : null;
-        }
-
         /// <summary>
         /// 写入仓日志
         /// </summary>
@@ -35,7 +29,7 @@ namespace LogisticsSystemBll
         public List<LogisticsOrder> GetOrderInfo(string orderId, string ThirdPlatformId, int RoleId, string id, string keyWord)
         {
             List<SqlParameter> ps = new List<SqlParameter>();
-            string sql = "select *,WareHouseName as WarhoursName,convert(nvarchar(50),Id) as LogisticsNo from LogisticsOrder where 1=1";
+            string sql = "select *,WareHouseName as WarhoursName from LogisticsOrder where 1=1";
             if (!string.IsNullOrEmpty(orderId))
             {
                 sql += " and (convert(nvarchar(50),Id)=@orderId or CytMallId=@orderId or ThirdPlatformOrderNo=@orderId)";
@@ -59,7 +53,7 @@ namespace LogisticsSystemBll
         /// </summary>
         public int getorderflag(string ThirdPlatformOrderNo)
         {
-            return Convert.ToInt32(Scalar("select flag from yinorder where id=@id", DBHelper.cytconnstr, new SqlParameter("@id", ThirdPlatformOrderNo ?? "")));
+            return Convert.ToInt32(Util.Scalar("select flag from yinorder where id=@id", DBHelper.cytconnstr, new SqlParameter("@id", ThirdPlatformOrderNo ?? "")));
         }
 
         /// <summary>
@@ -88,13 +82,15 @@ namespace LogisticsSystemBll
         }
 
         /// <summary>
-        /// 订单（子订单不为 0 时按子订单）所在大版的状态，不在该类大版时为 0
+        /// 订单（子订单不为 0 时按子订单）所在大版的状态，不在该类大版时为 0；
+        /// 两类大版编号可能相同，按大版日期不早于下单前 days 天区分
         /// </summary>
-        private int BanFlag(string banTable, string banKey, string mallId, long sorderId)
+        private int BanFlag(string banTable, string banKey, string banDate, int days, string mallId, long sorderId)
         {
             object flag = sorderId != 0
-                ? Scalar("select top 1 db.flag from Yinorder_Sorder s inner join " + banTable + " db on s.banid=db." + banKey + " where s.id=@id", DBHelper.cytconnstr, new SqlParameter("@id", sorderId))
-                : Scalar("select top 1 db.flag from yinorder y inner join " + banTable + " db on y.dabanid=db." + banKey + " where y.cytmallid=@id", DBHelper.cytconnstr, new SqlParameter("@id", mallId ?? ""));
+                ? Util.Scalar("select top 1 db.flag from Yinorder_Sorder s inner join " + banTable + " db on s.banid=db." + banKey + " where s.id=@id", DBHelper.cytconnstr, new SqlParameter("@id", sorderId))
+                : Util.Scalar("select top 1 db.flag from yinorder y inner join " + banTable + " db on y.dabanid=db." + banKey + " where y.cytmallid=@id and db." + banDate
+                    + ">=y.createdate-" + days, DBHelper.cytconnstr, new SqlParameter("@id", mallId ?? ""));
             return flag == null || flag == DBNull.Value ? 0 : Convert.ToInt32(flag);
         }
 
@@ -103,7 +99,7 @@ namespace LogisticsSystemBll
         /// </summary>
         public int getbanflag(string mallId, long sorderId)
         {
-            return BanFlag("DaBan", "id", mallId, sorderId);
+            return BanFlag("DaBan", "id", "mydate", 1, mallId, sorderId);
         }
 
         /// <summary>
@@ -111,7 +107,7 @@ namespace LogisticsSystemBll
         /// </summary>
         public int getdiaopaibanflag(string mallId, long sorderId)
         {
-            return BanFlag("DzDaBan", "banid", mallId, sorderId);
+            return BanFlag("DzDaBan", "banid", "CDate", 5, mallId, sorderId);
         }
 
         /// <summary>
@@ -119,7 +115,7 @@ namespace LogisticsSystemBll
         /// </summary>
         public int getbanhjg(string mallId, long sorderId)
         {
-            int n = Convert.ToInt32(Scalar("select count(1) from Afterprocess where orderid in (select id from yinorder where cytmallid=@id)", DBHelper.cytconnstr, new SqlParameter("@id", mallId ?? "")));
+            int n = Convert.ToInt32(Util.Scalar("select count(1) from Afterprocess where orderid in (select id from yinorder where cytmallid=@id)", DBHelper.cytconnstr, new SqlParameter("@id", mallId ?? "")));
             return n > 0 ? 1 : 0;
         }
 
@@ -163,8 +159,8 @@ namespace LogisticsSystemBll
         /// </summary>
         public void getordermsg(string mallId, ref int kuans, ref string memo)
         {
-            kuans = Convert.ToInt32(Scalar("select top 1 isnull(kuans,0) from yinorder where cytmallid=@id", DBHelper.cytconnstr, new SqlParameter("@id", mallId ?? "")));
-            memo = Convert.ToString(Scalar("select DeliveryMemo from Himall_orders where id=@id", DBHelper.kiyconnstr, new SqlParameter("@id", mallId ?? "")));
+            kuans = Convert.ToInt32(Util.Scalar("select top 1 isnull(kuans,0) from yinorder where cytmallid=@id", DBHelper.cytconnstr, new SqlParameter("@id", mallId ?? "")));
+            memo = Convert.ToString(Util.Scalar("select DeliveryMemo from Himall_orders where id=@id", DBHelper.kiyconnstr, new SqlParameter("@id", mallId ?? "")));
         }
     }
 }

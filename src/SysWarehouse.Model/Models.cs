@@ -108,7 +108,7 @@ namespace SysWarehouse.Model
     }
 
     /// <summary>
-    /// 物流订单的箱件
+    /// 物流订单的一箱（LogisticsOrder_List）
     /// </summary>
     public class sLogisticsOrder_List
     {

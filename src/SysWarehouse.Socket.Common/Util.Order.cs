@@ -89,11 +89,11 @@ namespace SysWarehouse.Socket.Common
             }
 
             /// <summary>
-            /// 物流订单的记录（LogisticsNO_PKey）
+            /// 物流订单的各箱（LogisticsNO_PKey）
             /// </summary>
             public static IList<sLogisticsOrder_List> GetOrderList(Map p)
             {
-                return ToList<sLogisticsOrder_List>(DBHelper.GetDataTable("select Id from LogisticsOrder where Id=@id", DBHelper.yjconnstr,
+                return ToList<sLogisticsOrder_List>(DBHelper.GetDataTable("select * from LogisticsOrder_List where LogisticsNO_PKey=@id order by LogisticsNo", DBHelper.yjconnstr,
                     new SqlParameter("@id", Convert.ToString(p.get("LogisticsNO_PKey")))));
             }
 
@@ -130,6 +130,9 @@ namespace SysWarehouse.Socket.Common
                         DBHelper.yjconnstr, ps.ToArray());
                     newId = Convert.ToInt32(Scalar("select top 1 Id from LogisticsOrder where CytMallId=@id order by Id desc", DBHelper.yjconnstr,
                         new SqlParameter("@id", (object)order.CytMallId ?? DBNull.Value)));
+                    DBHelper.ExcuteNonQuery("update LogisticsOrder set LogisticsNo=convert(nvarchar(50),Id) where Id=@id", DBHelper.yjconnstr, new SqlParameter("@id", newId));
+                    for (int i = 1; i <= order.Goods_Qty; i++)
+                        AddBox(newId, i, order.Status);
                     Log(userName, logText + "，" + memo + "，入仓ID：" + newId);
                     return true;
                 }
@@ -137,6 +140,15 @@ namespace SysWarehouse.Socket.Common
                 {
                     return false;
                 }
+            }
+
+            /// <summary>
+            /// 物流订单的第 n 箱（箱号如 123-001）
+            /// </summary>
+            private static void AddBox(long id, int n, int status)
+            {
+                DBHelper.ExcuteNonQuery("insert into LogisticsOrder_List(LogisticsNo,LogisticsNO_PKey,Status,CreateDate) values(@no,@id,@status,getdate())", DBHelper.yjconnstr,
+                    new SqlParameter("@no", id + "-" + n.ToString().PadLeft(3, '0')), new SqlParameter("@id", id), new SqlParameter("@status", status));
             }
 
             /// <summary>
@@ -151,6 +163,7 @@ namespace SysWarehouse.Socket.Common
                     msg = "物流订单不存在：" + id;
                     return false;
                 }
+                AddBox(id, qty + 1, status);
                 msg = "追加入仓，箱数：" + (qty + 1);
                 Log(userId.ToString(), memo + "，物流单号：" + id + "，" + msg);
                 return true;
@@ -297,6 +310,7 @@ namespace SysWarehouse.Socket.Common
             public static void DelLogisticsOrder(long id, int userId)
             {
                 DBHelper.ExcuteNonQuery("delete from LogisticsOrder where Id=@id", DBHelper.yjconnstr, new SqlParameter("@id", id));
+                DBHelper.ExcuteNonQuery("delete from LogisticsOrder_List where LogisticsNO_PKey=@id", DBHelper.yjconnstr, new SqlParameter("@id", id));
                 Log(userId.ToString(), "删除物流订单：" + id);
             }
 

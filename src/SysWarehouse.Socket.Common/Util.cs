@@ -69,7 +69,7 @@ namespace SysWarehouse.Socket.Common
             return " and " + condition;
         }
 
-        private static object Scalar(string sql, string conn, params SqlParameter[] ps)
+        internal static object Scalar(string sql, string conn, params SqlParameter[] ps)
         {
             DataTable dt = DBHelper.GetDataTable(sql, conn, ps);
             return dt.Rows.Count > 0 ? dt.Rows[0][0] : null;
@@ -95,8 +95,7 @@ namespace SysWarehouse.Socket.Common
         /// </summary>
         private static void Log(string userName, string text)
         {
-            DBHelper.ExcuteNonQuery("insert into LogInfo([Date],description,UserName) values(getdate(),@text,@user)", DBHelper.yjconnstr,
-                new SqlParameter("@text", text ?? ""), new SqlParameter("@user", userName ?? ""));
+            new LogisticsSystemBll.LogisticsOrderBll().SaveLoginfo(userName, text);
         }
 
         /// <summary>
@@ -109,7 +108,7 @@ namespace SysWarehouse.Socket.Common
             /// </summary>
             public static sUserInfo Login(Map map)
             {
-                IList<sUserInfo> list = ToList<sUserInfo>(DBHelper.GetDataTable("select * from UserInfo where UserName=@name", DBHelper.yjconnstr,
+                IList<sUserInfo> list = ToList<sUserInfo>(DBHelper.GetDataTable("select * from UserInfo where UserName=@name", DBHelper.cytconnstr,
                     new SqlParameter("@name", Convert.ToString(map.get("strUserName")))));
                 if (list.Count == 0)
                     throw new Exception("用户名不存在，请重新输入！");
@@ -150,7 +149,7 @@ namespace SysWarehouse.Socket.Common
         private static DataRow MatchAddress(string address)
         {
             DataTable dt = DBHelper.GetDataTable(@"select am.AddressCode,am.AdminID,u.RealName,u.Mobile as strMobile from AddressMatch am
-                left join UserInfo u on am.AdminID=u.Id where @address like '%'+am.AddressCode+'%'", DBHelper.yjconnstr, new SqlParameter("@address", address ?? ""));
+                left join UserInfo u on am.AdminID=u.Id where @address like '%'+am.AddressCode+'%'", DBHelper.cytconnstr, new SqlParameter("@address", address ?? ""));
             DataRow best = null;
             foreach (DataRow dr in dt.Rows)
                 if (best == null || Convert.ToString(dr["AddressCode"]).Length > Convert.ToString(best["AddressCode"]).Length)
@@ -204,8 +203,8 @@ namespace SysWarehouse.Socket.Common
             public static Map GetAdminInfo(int adminId, string mobile)
             {
                 DataTable dt = adminId > 0
-                    ? DBHelper.GetDataTable("select Id,Mobile,RealName,RoleId from UserInfo where Id=@id", DBHelper.yjconnstr, new SqlParameter("@id", adminId))
-                    : DBHelper.GetDataTable("select Id,Mobile,RealName,RoleId from UserInfo where Mobile=@mobile", DBHelper.yjconnstr, new SqlParameter("@mobile", mobile ?? ""));
+                    ? DBHelper.GetDataTable("select Id,Mobile,RealName,RoleId from UserInfo where Id=@id", DBHelper.cytconnstr, new SqlParameter("@id", adminId))
+                    : DBHelper.GetDataTable("select Id,Mobile,RealName,RoleId from UserInfo where Mobile=@mobile", DBHelper.cytconnstr, new SqlParameter("@mobile", mobile ?? ""));
                 if (dt.Rows.Count == 0)
                     return null;
                 Map map = new Map();
