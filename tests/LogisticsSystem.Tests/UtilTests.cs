@@ -201,6 +201,25 @@ namespace LogisticsSystem.Tests
         }
 
         [Fact]
+        public void PlateOrderListFiltersByPlateAndDateAndPagesWithTotal()
+        {
+            string ban = "DB" + Db.NewId();
+            Db.Exec(DBHelper.cytconnstr, "insert into DaBan(BanNo,flag,mydate) values(@p0,3,getdate())", ban);
+            int banId = Convert.ToInt32(Db.Scalar(DBHelper.cytconnstr, "select max(id) from DaBan where BanNo=@p0", ban));
+            long a = Db.NewId(), b = Db.NewId();
+            long ya = Db.MallOrder(a, 1);
+            Db.MallOrder(b, 1);
+            Db.Exec(DBHelper.cytconnstr, "update YinOrder set DabanID=@p0 where cytmallid in (@p1,@p2)", banId, a, b);
+            Db.Exec(DBHelper.cytconnstr, "insert into Afterprocess(orderid,processlist) values(@p0,'1.粘盒')", ya);
+
+            sPage page = Util.PrintOrder.GetDaBanOdeerList(ban, "", "打印", "0", "1").Single();
+            Assert.Equal(new[] { 2, 1 }, new[] { page.intCount, page.dgData.Rows.Count });
+            DataRow row = Util.PrintOrder.GetDaBanOdeerList(ban, DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd HH:mm"), "", "1", "200")[0].dgData.Select("orderid=" + ya).Single();
+            Assert.Equal(new object[] { ban, "铜版纸", "1.粘盒", 3 }, new object[] { row["BanNo"], row["cailiao"], row["hjg"], Convert.ToInt32(row["kuans"]) });
+            Assert.Empty(Util.PrintOrder.GetDaBanOdeerList(ban, DateTime.Now.AddDays(1).ToString("yyyy-MM-dd HH:mm"), "", "1", "200"));
+        }
+
+        [Fact]
         public void PickupCompletesOnceAndExpressOrdersConvertToDeliveryOnce()
         {
             int id = Db.Saved(Db.NewId(), express: true);
