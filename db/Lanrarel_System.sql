@@ -142,3 +142,47 @@ CREATE TABLE [dbo].[Management] (
     [idno] nvarchar(50) NULL,
     [Enabled] int NULL
 );
+
+-- ===== 入仓服务（Util、LogisticsOrderBll）用到的表和列 =====
+ALTER TABLE [dbo].[YinOrder] ADD
+    [RucangUser] nvarchar(50) NULL;
+
+ALTER TABLE [dbo].[Yinorder_Sorder] ADD
+    [flag] int NULL;
+
+CREATE TABLE [dbo].[UserInfo] (
+    [Id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [UserName] nvarchar(50) NULL,
+    [Password] nvarchar(50) NULL,
+    [RealName] nvarchar(50) NULL,
+    [Mobile] nvarchar(20) NULL,
+    [RoleId] int NULL,
+    [intShop] int NULL,
+    [SupplierCode] nvarchar(50) NULL
+);
+
+CREATE TABLE [dbo].[AddressMatch] (
+    [Id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [AddressCode] nvarchar(100) NULL,
+    [AdminID] int NULL
+);
+
+CREATE TABLE [dbo].[dabaninfo] (
+    [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [cytmallid] bigint NULL,
+    [sorderid] bigint NULL,
+    [banid] int NULL,
+    [userid] bigint NULL,
+    [username] nvarchar(50) NULL,
+    [createdate] datetime NULL
+);
+
+CREATE TABLE [dbo].[dzdabaninfo] (
+    [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [cytmallid] bigint NULL,
+    [sorderid] bigint NULL,
+    [banid] int NULL,
+    [userid] bigint NULL,
+    [username] nvarchar(50) NULL,
+    [createdate] datetime NULL
+);

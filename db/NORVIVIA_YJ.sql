@@ -12,3 +12,102 @@ CREATE TABLE [dbo].[LogisticsOrder] (
     [isauto] int NULL,
     [CreateDate] datetime NULL
 );
+
+-- ===== 入仓服务（Util、LogisticsOrderBll、订单包）用到的表和列 =====
+ALTER TABLE [dbo].[LogisticsOrder] ADD
+    [Id] bigint IDENTITY(1,1) NOT NULL,
+    [LogisticsNo] nvarchar(50) NULL,
+    [UserId] int NULL,
+    [CreateId] bigint NULL,
+    [CreateName] nvarchar(50) NULL,
+    [ContactName] nvarchar(50) NULL,
+    [ContactAddress] nvarchar(300) NULL,
+    [ContactTelePhone] nvarchar(50) NULL,
+    [ReceiveName] nvarchar(100) NULL,
+    [ReceiveAddress] nvarchar(300) NULL,
+    [ReceiveTelePhone] nvarchar(50) NULL,
+    [ReceiveRegionId] nvarchar(20) NULL,
+    [ShopId] int NULL,
+    [ThirdPlatformId] int NULL,
+    [ThirdPlatformOrderNo] nvarchar(50) NULL,
+    [StartDate] datetime NULL,
+    [GradeName] nvarchar(50) NULL,
+    [Remind] nvarchar(200) NULL,
+    [RemindPrice] decimal(18,2) NULL,
+    [RemindLogId] bigint NULL,
+    [RemindType] int NULL,
+    [UserIdAndFahuotype] nvarchar(200) NULL,
+    [CarrierCompanyId] int NULL,
+    [IsCollection] bit NULL,
+    [IsExpressSingle] bit NULL,
+    [OrderSumPrice] decimal(18,2) NULL,
+    [CollectionMoney] decimal(18,2) NULL,
+    [PayCollectionMoney] decimal(18,2) NULL,
+    [NeedingAttention] nvarchar(500) NULL,
+    [Status] int NULL,
+    [OrderForm] int NULL,
+    [LocalName] nvarchar(100) NULL,
+    [PrintFileName] nvarchar(500) NULL,
+    [Qitems] nvarchar(100) NULL,
+    [OrderNum] nvarchar(100) NULL,
+    [Goods_Qty] int NULL,
+    [SupplierId] nvarchar(50) NULL,
+    [DistributorId] int NULL,
+    [DistributorName] nvarchar(50) NULL,
+    [DistributorTelePhone] nvarchar(50) NULL,
+    [WarhoursCode] int NULL,
+    [WareHouseName] nvarchar(50) NULL,
+    [RouteName] nvarchar(100) NULL,
+    [GroupId] int NULL;
+
+ALTER TABLE [dbo].[LogInfo] ADD
+    [UserName] nvarchar(50) NULL;
+
+CREATE TABLE [dbo].[LogisticsOrder_List] (
+    [LogisticsNo] nvarchar(50) NULL,
+    [LogisticsNO_PKey] bigint NULL,
+    [Status] int NULL,
+    [CreateDate] datetime NULL
+);
+
+CREATE TABLE [dbo].[ThirdPlatform] (
+    [Id] int NOT NULL PRIMARY KEY,
+    [Name] nvarchar(50) NULL
+);
+
+CREATE TABLE [dbo].[UserThirdPlatform] (
+    [UserId] int NULL,
+    [ThirdPlatformId] int NULL
+);
+
+CREATE TABLE [dbo].[Warhours] (
+    [Id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [WarhoursName] nvarchar(50) NULL
+);
+
+CREATE TABLE [dbo].[OrderGroup] (
+    [Id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [uid] int NULL,
+    [GradeName] nvarchar(50) NULL,
+    [adminId] int NULL,
+    [adminName] nvarchar(50) NULL,
+    [fahuoer] nvarchar(50) NULL,
+    [fahuoerTel] nvarchar(50) NULL,
+    [fahuoCompany] nvarchar(100) NULL,
+    [fahuoCompanyAddress] nvarchar(300) NULL,
+    [fahuoArea] nvarchar(100) NULL,
+    [info] nvarchar(200) NULL,
+    [Company] nvarchar(100) NULL,
+    [Address] nvarchar(300) NULL,
+    [Attn] nvarchar(100) NULL,
+    [Tel] nvarchar(50) NULL,
+    [intGroupStatus] int NULL,
+    [isPrint] int NULL,
+    [CreateDate] datetime NULL
+);
+
+CREATE TABLE [dbo].[YdhInfo] (
+    [Id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [ScanText] nvarchar(200) NULL,
+    [CreateDate] datetime NULL
+);
