@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
+using LogisticsSystemBll;
 using LogisticsSystemBll.Helper;
 using Newtonsoft.Json;
 using pub;
@@ -229,32 +230,22 @@ namespace SysWarehouse.Socket.Common
             /// </summary>
             public static sPage GetOrderThirdPlatform(Map p)
             {
-                List<SqlParameter> ps = new List<SqlParameter>();
-                string from = "from LogisticsOrder where WarhoursDate between @startDate and @stopDate"
-                    + Where(p, "thirdPlatformId", "ThirdPlatformId=@thirdPlatformId", ps)
-                    + Where(p, "keyWord", "(convert(nvarchar(50),Id)=@keyWord or CytMallId=@keyWord or ThirdPlatformOrderNo=@keyWord)", ps);
-                ps.Add(new SqlParameter("@startDate", Convert.ToDateTime(p.get("startDate"))));
-                ps.Add(new SqlParameter("@stopDate", Convert.ToDateTime(p.get("stopDate"))));
-                int total;
-                DataTable dt = Page("*", from, "WarhoursDate desc", Convert.ToInt32(p.get("rowIndex")), Convert.ToInt32(p.get("pageRecord")), DBHelper.yjconnstr, ps, out total);
-                return new sPage { intCount = total, dgData = dt };
+                DataSet ds = new LogisticsOrderBll().GetOrderThirdPlatform(Convert.ToString(p.get("keyWord")), Convert.ToString(p.get("thirdPlatformId")),
+                    Convert.ToString(p.get("startDate")), Convert.ToString(p.get("stopDate")), Convert.ToString(p.get("rowIndex")), Convert.ToString(p.get("pageRecord")));
+                return new sPage { intCount = Convert.ToInt32(ds.Tables[1].Rows[0][0]), dgData = ds.Tables[0] };
             }
 
             /// <summary>
-            /// 扫描入仓：箱号（如 123-001）记入所选仓库；同一仓库再扫抛出“订单扫描过”
+            /// 扫描入仓：箱号（如 123-001）入所选仓库；扫过的抛出“订单扫描过”
             /// </summary>
             public static void WarhoursOrder(string orderId, int userId, int roleId, int warhoursCode, string warhoursName, out string orderNo)
             {
-                orderNo = orderId.Split('-')[0];
-                DataTable dt = DBHelper.GetDataTable("select WarhoursCode,WarhoursDate from LogisticsOrder where Id=@id", DBHelper.yjconnstr, new SqlParameter("@id", orderNo));
-                if (dt.Rows.Count == 0)
-                    throw new Exception("订单不存在：" + orderId);
-                if (dt.Rows[0]["WarhoursDate"] != DBNull.Value && Convert.ToInt32(dt.Rows[0]["WarhoursCode"]) == warhoursCode)
-                    throw new Exception("订单扫描过：" + orderId);
-                DBHelper.ExcuteNonQuery("update LogisticsOrder set WarhoursCode=@code,WareHouseName=@name,WarhoursDate=getdate(),Status=@status where Id=@id", DBHelper.yjconnstr,
+                string msg = "";
+                new LogisticsOrderBll().WarhoursOrder(orderId, userId, ref msg);
+                DBHelper.ExcuteNonQuery("update LogisticsOrder set WarhoursCode=@code,WareHouseName=@name,Status=@status where Id=@id", DBHelper.yjconnstr,
                     new SqlParameter("@code", warhoursCode), new SqlParameter("@name", warhoursName ?? ""),
-                    new SqlParameter("@status", (int)LogisticsStatus.InStorage), new SqlParameter("@id", orderNo));
-                Log(userId.ToString(), "扫描入仓：" + warhoursName + "，物流单号：" + orderNo);
+                    new SqlParameter("@status", (int)LogisticsStatus.InStorage), new SqlParameter("@id", orderId.Split('-')[0]));
+                orderNo = orderId;
             }
 
             /// <summary>
@@ -274,7 +265,10 @@ namespace SysWarehouse.Socket.Common
             {
                 int n = DBHelper.ExcuteNonQuery("update LogisticsOrder set Status=50 where Id=@id and Status!=50", DBHelper.yjconnstr, new SqlParameter("@id", id));
                 if (n > 0)
+                {
+                    DBHelper.ExcuteNonQuery("update LogisticsOrder_List set Status=50 where LogisticsNO_PKey=@id", DBHelper.yjconnstr, new SqlParameter("@id", id));
                     Log(userId.ToString(), "自提:配送完成，物流单号：" + id);
+                }
                 return n > 0;
             }
 

@@ -220,6 +220,21 @@ namespace LogisticsSystem.Tests
         }
 
         [Fact]
+        public void ScanIntoAWarehouseIsRecordedOnceAndListedWithTheTotal()
+        {
+            int id = Db.Saved(Db.NewId(), qty: 1);
+            string no, today = DateTime.Now.ToString("yyyy-MM-dd");
+            Util.Order.WarhoursOrder(id + "-001", 1, 11, 3, "广州仓", out no);
+            sLogisticsOrder o = Util.Order.GetOrderInfo(Db.Map("LogisticsNo_PKey", id)).Single();
+            Assert.Equal(new object[] { id + "-001", 3, "广州仓", (int)LogisticsStatus.InStorage }, new object[] { no, o.WarhoursCode, o.WareHouseName, o.Status });
+            Assert.Contains("订单扫描过", Assert.ThrowsAny<Exception>(() => Util.Order.WarhoursOrder(id + "-001", 1, 11, 3, "广州仓", out no)).Message);
+
+            sPage page = Util.Order.GetOrderThirdPlatform(Db.Map("keyWord", id + "-001", "thirdPlatformId", "2", "startDate", today + " 00:00:00", "stopDate", today + " 23:59:59",
+                "rowIndex", "1", "pageRecord", "50"));
+            Assert.Equal(new[] { 1, 1 }, new[] { page.intCount, page.dgData.Rows.Count });
+        }
+
+        [Fact]
         public void PickupCompletesOnceAndExpressOrdersConvertToDeliveryOnce()
         {
             int id = Db.Saved(Db.NewId(), express: true);
