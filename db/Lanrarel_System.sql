@@ -158,7 +158,8 @@ CREATE TABLE [dbo].[UserInfo] (
     [Mobile] nvarchar(20) NULL,
     [RoleId] int NULL,
     [intShop] int NULL,
-    [SupplierCode] nvarchar(50) NULL
+    [SupplierCode] nvarchar(50) NULL,
+    [Address] nvarchar(300) NULL
 );
 
 CREATE TABLE [dbo].[AddressMatch] (

@@ -72,7 +72,8 @@ CREATE TABLE [dbo].[LogisticsOrder_List] (
 
 CREATE TABLE [dbo].[ThirdPlatform] (
     [Id] int NOT NULL PRIMARY KEY,
-    [Name] nvarchar(50) NULL
+    [Name] nvarchar(50) NULL,
+    [Address] nvarchar(300) NULL
 );
 
 CREATE TABLE [dbo].[UserThirdPlatform] (
