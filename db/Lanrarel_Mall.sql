@@ -30,23 +30,11 @@ CREATE TABLE [dbo].[Himall_OrderOperationLogs] (
 
 -- ===== 入仓服务（Util、打印）用到的表和列 =====
 ALTER TABLE [dbo].[Himall_Orders] ADD
-    [UserId] int NULL,
-    [ShopId] int NULL,
     [OrderStatus] int NULL,
-    [OrderDate] datetime NULL,
-    [ShipTo] nvarchar(50) NULL,
-    [CellPhone] nvarchar(50) NULL,
-    [RegionFullName] nvarchar(100) NULL,
-    [Address] nvarchar(300) NULL,
-    [Price] decimal(18,2) NULL,
     [Newprice] decimal(18,2) NULL,
     [OnlinePaymentDiscounts] decimal(18,2) NULL,
-    [CollectionMoney] decimal(18,2) NULL,
-    [IsCollect] bit NULL,
     [Ispay] bit NULL,
-    [QitemTitle] nvarchar(100) NULL,
     [QitemCode] nvarchar(20) NULL,
-    [PrintFileName] nvarchar(500) NULL,
     [CountAndItem] nvarchar(100) NULL,
     [Hjg] nvarchar(500) NULL,
     [Remind] nvarchar(200) NULL,
@@ -54,7 +42,6 @@ ALTER TABLE [dbo].[Himall_Orders] ADD
     [RemindLogId] bigint NULL,
     [NeedingAttention] nvarchar(500) NULL,
     [SupplierId] int NULL,
-    [HeXuanOid] int NULL,
     [DeliverName] nvarchar(50) NULL,
     [DeliverPhone] nvarchar(50) NULL,
     [WareHouseId] int NULL,
@@ -73,7 +60,6 @@ ALTER TABLE [dbo].[Himall_Orders] ADD
 CREATE TABLE [dbo].[Himall_Members] (
     [Id] bigint NOT NULL PRIMARY KEY,
     [companyName] nvarchar(100) NULL,
-    [GradeName] nvarchar(50) NULL,
     [Address] nvarchar(300) NULL,
     [FaHuoType] nvarchar(50) NULL
 );

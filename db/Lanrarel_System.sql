@@ -155,17 +155,10 @@ CREATE TABLE [dbo].[UserInfo] (
     [UserName] nvarchar(50) NULL,
     [Password] nvarchar(50) NULL,
     [RealName] nvarchar(50) NULL,
-    [Mobile] nvarchar(20) NULL,
     [RoleId] int NULL,
     [intShop] int NULL,
     [SupplierCode] nvarchar(50) NULL,
     [Address] nvarchar(300) NULL
-);
-
-CREATE TABLE [dbo].[AddressMatch] (
-    [Id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    [AddressCode] nvarchar(100) NULL,
-    [AdminID] int NULL
 );
 
 CREATE TABLE [dbo].[dabaninfo] (

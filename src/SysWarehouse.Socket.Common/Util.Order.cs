@@ -44,13 +44,11 @@ namespace SysWarehouse.Socket.Common
                     no = Convert.ToString(Scalar("select CytMallId from LogisticsOrder where Id=@no", DBHelper.yjconnstr, new SqlParameter("@no", no)));
                 ps.Add(new SqlParameter("@no", no));
                 DataTable dt = DBHelper.GetDataTable(@"select top 1 y.id as ThirdPlatformOrderNo,ho.id as CytMallId,isnull(ho.UserId,0) as UserId,ho.ShopId as shopId,
-                    ho.ShipTo as ReceName,ho.CellPhone as UserTel,isnull(ho.RegionFullName,'')+' '+isnull(ho.Address,'') as Address,m.companyName as Company,m.GradeName,
-                    ho.OrderDate as StartDate,ho.OrderStatus,isnull(ho.Price,0) as Price,isnull(ho.Newprice,0) as Newprice,isnull(ho.OnlinePaymentDiscounts,0) as OnlinePaymentDiscounts,
-                    isnull(ho.CollectionMoney,0) as CollectionMoney,isnull(ho.IsCollect,0) as IsCollect,isnull(ho.Ispay,0) as Ispay,ho.QitemTitle,ho.PrintFileName,ho.CountAndItem,ho.Hjg,
-                    ho.Remind,ho.RemindPrice,ho.RemindLogId,ho.remindtype as RemindType,ho.NeedingAttention,ho.SupplierId,ho.HeXuanOid,ho.DeliverName,ho.DeliverPhone,
-                    ho.WareHouseId,ho.WareHouseName,ho.LocalName,ho.Sender,ho.SenderAddress,ho.SenderTel,ho.MergeOrderIds,ho.MergeOrderIdInfos
-                    from yinorder y inner join cytmall.Lanrarel_Mall.dbo.himall_orders ho on y.cytmallid=ho.id
-                    left join cytmall.Lanrarel_Mall.dbo.Himall_Members m on ho.UserId=m.Id where " + where, DBHelper.cytconnstr, ps.ToArray());
+                    ho.ReceName,ho.UserTel,ho.Address,ho.Company,ho.GradeName,ho.StartDate,ho.OrderStatus,isnull(ho.Price,0) as Price,isnull(ho.Newprice,0) as Newprice,
+                    isnull(ho.OnlinePaymentDiscounts,0) as OnlinePaymentDiscounts,isnull(ho.CollectionMoney,0) as CollectionMoney,isnull(ho.IsCollect,0) as IsCollect,
+                    isnull(ho.Ispay,0) as Ispay,ho.QitemTitle,ho.PrintFileName,ho.CountAndItem,ho.Hjg,ho.Remind,ho.RemindPrice,ho.RemindLogId,ho.RemindType,ho.NeedingAttention,
+                    ho.SupplierId,ho.hexuanOid as HeXuanOid,ho.DeliverName,ho.DeliverPhone,ho.WareHouseId,ho.WareHouseName,ho.LocalName,ho.Sender,ho.SenderAddress,ho.SenderTel,
+                    ho.MergeOrderIds,ho.MergeOrderIdInfos from yinorder y inner join cytmall.Lanrarel_Mall.dbo.himall_orders ho on y.cytmallid=ho.id where " + where, DBHelper.cytconnstr, ps.ToArray());
                 if (dt.Rows.Count == 0)
                 {
                     result.put("errMsg", "未查询到订单信息：" + no);
@@ -198,7 +196,7 @@ namespace SysWarehouse.Socket.Common
             /// </summary>
             public static IList<sTsHpOrder> GetOrderByHP(string mallId)
             {
-                return ToList<sTsHpOrder>(DBHelper.GetDataTable(@"select MergeOrderIds as ids,ShipTo,CellPhone,RegionFullName,Address from Himall_orders
+                return ToList<sTsHpOrder>(DBHelper.GetDataTable(@"select MergeOrderIds as ids,ReceName as ShipTo,UserTel as CellPhone,Address from Himall_orders
                     where id=@id and MergeOrderIds is not null and MergeOrderIds!=''", DBHelper.kiyconnstr, new SqlParameter("@id", mallId ?? "")));
             }
 
@@ -216,9 +214,9 @@ namespace SysWarehouse.Socket.Common
                     + Where(p, "orderId", "ho.id=@orderId", ps)
                     + Where(p, "userId", "ho.UserId=@userId", ps)
                     + Where(p, "DeliverPhone", "ho.DeliverPhone=@DeliverPhone", ps);
-                DataTable dt = Page(@"ho.id as orderNo,tp.Name as ShopName,ho.UserId as ShopUserId,ho.DeliverName,ho.QitemTitle as CategoryName,ho.OrderDate as orderTime,
-                    ho.Price as OrderAmount,ho.RegionFullName+' '+ho.Address as ShopAddress,ho.PrintFileName as FileName,
-                    (select count(1) from [NORVIVIA_YJ].[dbo].[LogisticsOrder] lo where lo.CytMallId=ho.id) as InWar", from, "ho.OrderDate desc", pageNo, pageSize, DBHelper.kiyconnstr, ps, out total);
+                DataTable dt = Page(@"ho.id as orderNo,tp.Name as ShopName,ho.UserId as ShopUserId,ho.DeliverName,ho.QitemTitle as CategoryName,ho.StartDate as orderTime,
+                    ho.Price as OrderAmount,ho.Address as ShopAddress,ho.PrintFileName as FileName,
+                    (select count(1) from [NORVIVIA_YJ].[dbo].[LogisticsOrder] lo where lo.CytMallId=ho.id) as InWar", from, "ho.StartDate desc", pageNo, pageSize, DBHelper.kiyconnstr, ps, out total);
                 dt.Columns.Add("OrderStatusStr");
                 foreach (DataRow dr in dt.Rows)
                     dr["OrderStatusStr"] = Convert.ToInt32(dr["InWar"]) > 0 ? "已入仓" : "未入仓";

@@ -144,15 +144,15 @@ namespace SysWarehouse.Socket.Common
         }
 
         /// <summary>
-        /// 地址匹配：取地址中包含的最长区域关键字对应的业务员
+        /// 地址匹配：取地址中包含的最长配送区域对应的业务员
         /// </summary>
         private static DataRow MatchAddress(string address)
         {
-            DataTable dt = DBHelper.GetDataTable(@"select am.AddressCode,am.AdminID,u.RealName,u.Mobile as strMobile from AddressMatch am
-                left join UserInfo u on am.AdminID=u.Id where @address like '%'+am.AddressCode+'%'", DBHelper.cytconnstr, new SqlParameter("@address", address ?? ""));
+            DataTable dt = DBHelper.GetDataTable(@"select a.AreaName,a.AdminID,m.RealName,m.Mobile as strMobile from DeliveryArea a
+                left join Admin m on a.AdminID=m.Id where @address like '%'+a.AreaName+'%'", DBHelper.yjconnstr, new SqlParameter("@address", address ?? ""));
             DataRow best = null;
             foreach (DataRow dr in dt.Rows)
-                if (best == null || Convert.ToString(dr["AddressCode"]).Length > Convert.ToString(best["AddressCode"]).Length)
+                if (best == null || Convert.ToString(dr["AreaName"]).Length > Convert.ToString(best["AreaName"]).Length)
                     best = dr;
             return best;
         }
@@ -203,8 +203,8 @@ namespace SysWarehouse.Socket.Common
             public static Map GetAdminInfo(int adminId, string mobile)
             {
                 DataTable dt = adminId > 0
-                    ? DBHelper.GetDataTable("select Id,Mobile,RealName,RoleId from UserInfo where Id=@id", DBHelper.cytconnstr, new SqlParameter("@id", adminId))
-                    : DBHelper.GetDataTable("select Id,Mobile,RealName,RoleId from UserInfo where Mobile=@mobile", DBHelper.cytconnstr, new SqlParameter("@mobile", mobile ?? ""));
+                    ? DBHelper.GetDataTable("select Id,Mobile,RealName,RoleId from Admin where Id=@id", DBHelper.yjconnstr, new SqlParameter("@id", adminId))
+                    : DBHelper.GetDataTable("select Id,Mobile,RealName,RoleId from Admin where Mobile=@mobile", DBHelper.yjconnstr, new SqlParameter("@mobile", mobile ?? ""));
                 if (dt.Rows.Count == 0)
                     return null;
                 Map map = new Map();

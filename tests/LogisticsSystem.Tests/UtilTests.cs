@@ -40,9 +40,9 @@ namespace LogisticsSystem.Tests
         // 商城订单（待发货）及其生产单，返回生产单号
         public static long MallOrder(long mallId, int userId, int orderStatus = 2, string merge = null)
         {
-            Exec(DBHelper.kiyconnstr, @"insert into Himall_Orders(Id,UserId,ShopId,OrderStatus,OrderDate,ShipTo,CellPhone,RegionFullName,Address,Price,Newprice,
-                OnlinePaymentDiscounts,QitemTitle,QitemCode,cailiao,Shuliang,MergeOrderIds,DeliveryMemo) values(@p0,@p1,2,@p2,@p3,'张三','13800000000','广东省 广州市 天河区','体育西路1号',
-                100,0,5,'名片','27','铜版纸',500,@p4,'加急')", mallId, userId, orderStatus, DateTime.Now, merge);
+            Exec(DBHelper.kiyconnstr, @"insert into Himall_Orders(Id,UserId,ShopId,OrderStatus,StartDate,ReceName,UserTel,Address,Company,Price,Newprice,
+                OnlinePaymentDiscounts,QitemTitle,QitemCode,cailiao,Shuliang,MergeOrderIds,DeliveryMemo) values(@p0,@p1,2,@p2,@p3,'张三','13800000000','广东省 广州市 天河区 体育西路1号',
+                '某公司',100,0,5,'名片','27','铜版纸',500,@p4,'加急')", mallId, userId, orderStatus, DateTime.Now, merge);
             Exec(DBHelper.cytconnstr, "insert into YinOrder(cytmallid,uid,flag,kuans,createdate) values(@p0,@p1,10,3,getdate())", mallId, userId);
             return Convert.ToInt64(Scalar(DBHelper.cytconnstr, "select id from YinOrder where cytmallid=@p0", mallId));
         }
@@ -67,7 +67,6 @@ namespace LogisticsSystem.Tests
         public void LookupByMallOrProductionNumberGivesMainDataOrErrMsg()
         {
             long mallId = Db.NewId(), paid = Db.NewId();
-            Db.Exec(DBHelper.kiyconnstr, "insert into Himall_Members(Id,companyName,GradeName,FaHuoType,Address) values(@p0,'某公司','金牌','快递','广东省 广州市 天河区 体育西路1号')", mallId);
             long yid = Db.MallOrder(mallId, (int)mallId);
             Db.MallOrder(paid, 1, orderStatus: 3);
 
@@ -120,7 +119,7 @@ namespace LogisticsSystem.Tests
             Db.MallOrder(merged, 1, merge: merged + "," + single);
             Db.MallOrder(single, 1);
             sTsHpOrder hp = Util.Order.GetOrderByHP(merged.ToString()).Single();
-            Assert.Equal(new[] { merged + "," + single, "张三", "13800000000", "广东省 广州市 天河区体育西路1号" }, new[] { hp.ids, hp.ShipTo, hp.CellPhone, hp.RegionFullName + hp.Address });
+            Assert.Equal(new[] { merged + "," + single, "张三", "13800000000", "广东省 广州市 天河区 体育西路1号" }, new[] { hp.ids, hp.ShipTo, hp.CellPhone, hp.RegionFullName + hp.Address });
             Assert.Empty(Util.Order.GetOrderByHP(single.ToString()));
         }
 
@@ -145,10 +144,10 @@ namespace LogisticsSystem.Tests
         {
             long a = Db.NewId(), b = Db.NewId();
             string city = "测试市" + a, mobile = "139" + a;
-            Db.Exec(DBHelper.cytconnstr, "insert into UserInfo(Id,UserName,RealName,Mobile,RoleId) values(@p0,@p0,'业务员甲',@p1,3)", a, "138" + a);
-            Db.Exec(DBHelper.cytconnstr, "insert into UserInfo(Id,UserName,RealName,Mobile,RoleId) values(@p0,@p0,'业务员乙',@p1,3)", b, mobile);
-            Db.Exec(DBHelper.cytconnstr, "insert into AddressMatch(AddressCode,AdminID) values(@p0,@p1)", city, a);
-            Db.Exec(DBHelper.cytconnstr, "insert into AddressMatch(AddressCode,AdminID) values(@p0,@p1)", city + "天河区", b);
+            Db.Exec(DBHelper.yjconnstr, "insert into Admin(Id,RealName,Mobile,RoleId) values(@p0,'业务员甲',@p1,3)", a, "138" + a);
+            Db.Exec(DBHelper.yjconnstr, "insert into Admin(Id,RealName,Mobile,RoleId) values(@p0,'业务员乙',@p1,3)", b, mobile);
+            Db.Exec(DBHelper.yjconnstr, "insert into DeliveryArea(AreaName,AdminID) values(@p0,@p1)", city, a);
+            Db.Exec(DBHelper.yjconnstr, "insert into DeliveryArea(AreaName,AdminID) values(@p0,@p1)", city + "天河区", b);
 
             sArea area = Util.Area.AddressMatchWarehouse("广东省 " + city + "天河区 体育西路1号", 1);
             Assert.Equal(new object[] { b, "业务员乙", mobile }, new object[] { Convert.ToInt64(area.AdminID), area.RealName, area.strMobile });
