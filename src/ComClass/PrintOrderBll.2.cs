@@ -9,6 +9,7 @@ using Newtonsoft.Json;
 using pub;
 using SysWarehouse.Model;
 using SysWarehouse.Socket.Common;
+using TALTANO.YJ.LogisticsSystem.ComClass.ComClass;
 
 namespace TALTANO.YJ.LogisticsSystem.ComClass
 {
