@@ -76,6 +76,9 @@ namespace LogisticsSystem.Tests
             Assert.Equal(mallId.ToString(), JsonConvert.DeserializeObject<sMainData>(Util.Order.GetOrderByThirdPlatfrom(Db.Map("orderNO", yid.ToString(), "Type", "1")).get("data")).CytMallId);
             Assert.False(JsonConvert.DeserializeObject<sMainData>(Util.Order.GetOrderByThirdPlatfrom(Db.Map("orderNO", paid.ToString(), "Type", 0)).get("data")).CanStored);
 
+            Db.Exec(DBHelper.kiyconnstr, "insert into Himall_Members(Id,FaHuoType) values(@p0,'来厂自取')", mallId);
+            Assert.Equal(new[] { "来厂自取", null }, new[] { Util.Order.GetFaHuoType(mallId.ToString()), Util.Order.GetFaHuoType(paid.ToString()) });
+
             Map none = Util.Order.GetOrderByThirdPlatfrom(Db.Map("orderNO", "1", "Type", 0));
             Assert.False(none.containKey("data"));
             Assert.Contains("未查询到订单", none.get("errMsg"));
@@ -121,6 +124,8 @@ namespace LogisticsSystem.Tests
             sTsHpOrder hp = Util.Order.GetOrderByHP(merged.ToString()).Single();
             Assert.Equal(new[] { merged + "," + single, "张三", "13800000000", "广东省 广州市 天河区 体育西路1号" }, new[] { hp.ids, hp.ShipTo, hp.CellPhone, hp.RegionFullName + hp.Address });
             Assert.Empty(Util.Order.GetOrderByHP(single.ToString()));
+            DataTable mall = Util.PrintOrder.GetOrderMallInfo(merged + "," + single);
+            Assert.Equal(new object[] { 2, "27", "铜版纸", 500 }, new object[] { mall.Rows.Count, mall.Rows[0]["QitemCode"], mall.Rows[0]["cailiao"], Convert.ToInt32(mall.Rows[0]["Shuliang"]) });
         }
 
         [Fact]
@@ -221,6 +226,9 @@ namespace LogisticsSystem.Tests
         [Fact]
         public void ScanIntoAWarehouseIsRecordedOnceAndListedWithTheTotal()
         {
+            string warhour = "仓" + Db.NewId();
+            Db.Exec(DBHelper.yjconnstr, "insert into Warhours(WarhoursName) values(@p0)", warhour);
+            Assert.Single(Util.Warhours.GetWarhours(warhour));
             int id = Db.Saved(Db.NewId(), qty: 1);
             string no, today = DateTime.Now.ToString("yyyy-MM-dd");
             Util.Order.WarhoursOrder(id + "-001", 1, 11, 3, "广州仓", out no);
