@@ -61,3 +61,71 @@ CREATE TABLE [dbo].[Admin] (
     [Mobile] nvarchar(50) NULL,
     [RoleId] int NULL
 );
+
+-- ===== 入仓服务（Util、LogisticsOrderBll、订单包）用到的表和列 =====
+ALTER TABLE [dbo].[LogisticsOrder] ADD
+    [LogisticsNo] nvarchar(50) NULL,
+    [CreateId] bigint NULL,
+    [CreateName] nvarchar(50) NULL,
+    [Remind] nvarchar(200) NULL,
+    [RemindPrice] decimal(18,2) NULL,
+    [RemindLogId] bigint NULL,
+    [CarrierCompanyId] int NULL,
+    [NeedingAttention] nvarchar(500) NULL,
+    [LocalName] nvarchar(100) NULL,
+    [WareHouseName] nvarchar(50) NULL,
+    [RouteName] nvarchar(100) NULL,
+    [GroupId] int NULL;
+
+ALTER TABLE [dbo].[LogInfo] ADD
+    [UserName] nvarchar(50) NULL;
+
+CREATE TABLE [dbo].[LogisticsOrder_List] (
+    [LogisticsNo] nvarchar(50) NULL,
+    [LogisticsNO_PKey] bigint NULL,
+    [Status] int NULL,
+    [CreateDate] datetime NULL
+);
+
+CREATE TABLE [dbo].[ThirdPlatform] (
+    [Id] int NOT NULL PRIMARY KEY,
+    [Name] nvarchar(50) NULL,
+    [Address] nvarchar(300) NULL
+);
+
+CREATE TABLE [dbo].[UserThirdPlatform] (
+    [UserId] int NULL,
+    [ThirdPlatformId] int NULL
+);
+
+CREATE TABLE [dbo].[Warhours] (
+    [Id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [WarhoursName] nvarchar(50) NULL
+);
+
+CREATE TABLE [dbo].[OrderGroup] (
+    [Id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [uid] int NULL,
+    [GradeName] nvarchar(50) NULL,
+    [adminId] int NULL,
+    [adminName] nvarchar(50) NULL,
+    [fahuoer] nvarchar(50) NULL,
+    [fahuoerTel] nvarchar(50) NULL,
+    [fahuoCompany] nvarchar(100) NULL,
+    [fahuoCompanyAddress] nvarchar(300) NULL,
+    [fahuoArea] nvarchar(100) NULL,
+    [info] nvarchar(200) NULL,
+    [Company] nvarchar(100) NULL,
+    [Address] nvarchar(300) NULL,
+    [Attn] nvarchar(100) NULL,
+    [Tel] nvarchar(50) NULL,
+    [intGroupStatus] int NULL,
+    [isPrint] int NULL,
+    [CreateDate] datetime NULL
+);
+
+CREATE TABLE [dbo].[YdhInfo] (
+    [Id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [ScanText] nvarchar(200) NULL,
+    [CreateDate] datetime NULL
+);
