@@ -27,7 +27,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             this.kuans1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.shuliang1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.banno1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.memo1 = new System.Windows.Forms.DataGridViewLinkColumn();
+            this.memo1 = new System.Windows.Forms.DataGridViewButtonColumn();
             this.DBOrderList2 = new CCWin.SkinControl.SkinDataGridView();
             this.uid2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.cytmallid2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -36,7 +36,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             this.kuans2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.shuliang2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.banno2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.memo2 = new System.Windows.Forms.DataGridViewLinkColumn();
+            this.memo2 = new System.Windows.Forms.DataGridViewButtonColumn();
             this.label6 = new System.Windows.Forms.Label();
             this.msgtxtb = new System.Windows.Forms.TextBox();
             ((System.ComponentModel.ISupportInitialize)(this.DBOrderList1)).BeginInit();
@@ -229,7 +229,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             this.memo1.Name = "memo1";
             this.memo1.ReadOnly = true;
             this.memo1.Text = "备注";
-            this.memo1.UseColumnTextForLinkValue = true;
+            this.memo1.UseColumnTextForButtonValue = true;
             this.memo1.Width = 45;
             // 
             // DBOrderList2
@@ -319,7 +319,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             this.memo2.Name = "memo2";
             this.memo2.ReadOnly = true;
             this.memo2.Text = "备注";
-            this.memo2.UseColumnTextForLinkValue = true;
+            this.memo2.UseColumnTextForButtonValue = true;
             this.memo2.Width = 45;
             // 
             // label6
@@ -387,7 +387,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
         private System.Windows.Forms.DataGridViewTextBoxColumn kuans1;
         private System.Windows.Forms.DataGridViewTextBoxColumn shuliang1;
         private System.Windows.Forms.DataGridViewTextBoxColumn banno1;
-        private System.Windows.Forms.DataGridViewLinkColumn memo1;
+        private System.Windows.Forms.DataGridViewButtonColumn memo1;
         private CCWin.SkinControl.SkinDataGridView DBOrderList2;
         private System.Windows.Forms.DataGridViewTextBoxColumn uid2;
         private System.Windows.Forms.DataGridViewTextBoxColumn cytmallid2;
@@ -396,7 +396,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
         private System.Windows.Forms.DataGridViewTextBoxColumn kuans2;
         private System.Windows.Forms.DataGridViewTextBoxColumn shuliang2;
         private System.Windows.Forms.DataGridViewTextBoxColumn banno2;
-        private System.Windows.Forms.DataGridViewLinkColumn memo2;
+        private System.Windows.Forms.DataGridViewButtonColumn memo2;
         private System.Windows.Forms.Label label6;
         private System.Windows.Forms.TextBox msgtxtb;
     }
