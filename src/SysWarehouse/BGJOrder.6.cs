@@ -58,8 +58,10 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
 
         private void cardbtn_Click(object sender, EventArgs e)
         {
+            listener.Stop();//打卡时停掉钩子，卡号不当作扫码
             Clock c = new Clock();
             c.ShowDialog();
+            listener.Start();
             userlb.Text = ShuakaUser.MyName;
         }
         /// <summary>

@@ -56,6 +56,10 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
         {
             listener.Start();
             this.txt_selectValue.Focus();
+            //文本框失去焦点后重新获得焦点，扫码内容始终进入文本框
+            this.txt_selectValue.LostFocus += (obj, ex) => {
+                this.txt_selectValue.Focus();
+            };
         }
 
         private void BGJOrder_FormClosed(object sender, FormClosedEventArgs e)

@@ -87,8 +87,13 @@ namespace LogisticsSystem.Tests
         void Scan(string boxText, string keys = null)
         {
             Get<TextBox>("txt_selectValue").Text = boxText;
+            Type(keys ?? boxText);
+        }
+
+        void Type(string keys)
+        {
             ScanerHook hook = Get<ScanerHook>("listener");
-            foreach (char c in (keys ?? boxText) + "\r")
+            foreach (char c in keys + "\r")
             {
                 Message m = Message.Create(IntPtr.Zero, 0x100, (IntPtr)(c == '\r' ? 13 : c == '-' ? 0xBD : c), IntPtr.Zero);
                 hook.PreFilterMessage(ref m);
@@ -108,11 +113,13 @@ namespace LogisticsSystem.Tests
             Exec(DBHelper.cytconnstr, "insert into Management(IDIMEI,myname,idno,Enabled) values('',@p0,@p1,1)", "员工乙" + card, card);
             dialogs.Handle = f =>
             {
+                Type("00" + card);
                 f.Controls.Find("tbno", true)[0].Text = "00" + card;
                 f.GetType().GetMethod("tbno_PreviewKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, new PreviewKeyDownEventArgs(Keys.Enter) });
             };
             Get<Button>("cardbtn").PerformClick();
             Assert.Equal(new[] { "员工乙" + card, card }, new[] { Get<Label>("userlb").Text, ShuakaUser.IDNo });
+            Assert.Empty(dialogs.Messages);
         }
 
         [Fact]
@@ -258,7 +265,7 @@ namespace LogisticsSystem.Tests
                     {
                         FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                         if (text != null) { Messages.Add((string)text.GetValue(f)); f.Close(); }
-                        else if (Handle != null) Handle(f);
+                        else if (Handle != null) f.BeginInvoke(Handle, f);
                         else f.Close();
                     }
                 };
