@@ -64,7 +64,7 @@ namespace TALTANO.YJ.LogisticsSystem
                 MessageBox.Show(e.Message, "错误",
                    MessageBoxButtons.OK,
                    MessageBoxIcon.Error);
-                return e.Message;
+                throw;
             }
         }
 

@@ -10,12 +10,35 @@ using System.ComponentModel;
 using SysWarehouse;
 using Microsoft.VisualBasic;
 using LogisticsSystemBll.ComClass.KeyboardHookLib;
+using System.Configuration;
 
 namespace TALTANO.YJ.LogisticsSystem
 {
     public partial class Main : CCWin.CCSkinMain
     {
         public bool jihuo;
+        private object l_o = new object();
+        private string barcode = string.Empty;
+        private KeyboardHook hook = new KeyboardHook();
+
+        LogisticsOrderBll orderBll = new LogisticsOrderBll();
+        LogisticsOrderBll recordBll = new LogisticsOrderBll();
+        UserInfoBll bll = new UserInfoBll();
+
+        public readonly String UserId = ConfigurationManager.AppSettings["UserId"] == null ? "" : ConfigurationManager.AppSettings["UserId"].ToString();
+        public readonly String ThirdPlatformId = ConfigurationManager.AppSettings["ThirdPlatformId"] == null ? "" : ConfigurationManager.AppSettings["ThirdPlatformId"].ToString();
+        public readonly Int32 RoleId = string.IsNullOrEmpty(ConfigurationManager.AppSettings["RoleId"]) ? 0 : Convert.ToInt32(ConfigurationManager.AppSettings["RoleId"]);
+        public readonly String UserName = ConfigurationManager.AppSettings["UserName"] == null ? "" : ConfigurationManager.AppSettings["UserName"];
+        int ThirdPlatformID = 0;
+        string ThirdPlatformName = "";
+
+        public Main()
+        {
+            InitializeComponent();
+            dg_buDan.AutoGenerateColumns = false;
+            comItem.SelectedIndex = 0;
+            hook.InstallHook(KPress);//监听扫描枪
+        }
 
         /// <summary>
         /// Runs for every key the global hook reports, including keys pressed while another window
@@ -93,7 +116,8 @@ namespace TALTANO.YJ.LogisticsSystem
         private void toBtn_xiang_Click(object sender, EventArgs e)
         {
            
-            LogisticsOderPack order = new LogisticsOderPack();
+            SysWarehouse.sLogisticsOrderGroup order = new SysWarehouse.sLogisticsOrderGroup(Convert.ToInt32(UserId), UserName, RoleId);
+            order.FormClosed += (s, a) => this.Show();
             order.Show();
             this.Hide();
         }
@@ -144,6 +168,7 @@ namespace TALTANO.YJ.LogisticsSystem
             TALTANO.YJ.LogisticsSystem.印捷入仓.OrderPrint obj = new 印捷入仓.OrderPrint();
             this.Hide();
             obj.ShowDialog();
+            this.Show();
         }
 
         #region 查找订单
@@ -251,9 +276,7 @@ namespace TALTANO.YJ.LogisticsSystem
             if (e.Error == null)
             {
                 DataSet Details = (DataSet)e.Result;
-                // Rows.Count >= 0 is always true, so an empty first table still takes this branch
-                // and shows zero rows. The "无记录" branch only runs when the DataSet is null.
-                if (Details != null && Details.Tables[0].Rows.Count >= 0)
+                if (Details != null && Details.Tables[0].Rows.Count > 0)
                 {
                     // The total count comes from the first cell of the second table, and the page
                     // count is rounded up. For example, 45 records at 20 per page give 45 / 20 = 2
@@ -407,12 +430,40 @@ namespace TALTANO.YJ.LogisticsSystem
             else
                 BuDan_Worker.RunWorkerAsync();
         }
+        //补单查询
+        private void BuDan_DoWork(object sender, DoWorkEventArgs e)
+        {
+            e.Result = orderBll.GetOrderInfo(txt_No.Text.Trim(), ThirdPlatformId, RoleId, "", "");
+        }
+
+        private void BuDan_CompletedWork(object sender, RunWorkerCompletedEventArgs e)
+        {
+            pic.Hide();
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message);
+                return;
+            }
+            List<LogisticsOrder> list = (List<LogisticsOrder>)e.Result;
+            dg_buDan.DataSource = list;
+            if (list == null || list.Count == 0)
+            {
+                MessageBox.Show("未找到订单");
+                return;
+            }
+            comProvice.Visible = true;
+            comCity.Visible = true;
+            comArea.Visible = true;
+            labError.Visible = true;
+            btn_seach.Visible = false;
+            btn_save.Visible = true;
+        }
         //双击显示详情
         private void dg_buDan_DoubleClick(object sender, EventArgs e)
         {
             if (dg_buDan.CurrentRow != null)
             {
-                OrderDeatil MainFrom = new OrderDeatil(dg_buDan.CurrentRow.Cells[0].Value.ToString());
+                SysWarehouse.sOrderDeatilHimall MainFrom = new SysWarehouse.sOrderDeatilHimall(dg_buDan.CurrentRow.Cells[0].Value.ToString());
                 MainFrom.ShowDialog();
             }
         }
@@ -633,11 +684,10 @@ namespace TALTANO.YJ.LogisticsSystem
                     if (saveResult)
                     {
                         string detailId = "";
-                        // Builds one detail id per item, as order id + "-00" + j with a trailing
-                        // comma. For example, id 57 with 2 items gives "57-001,57-002,". Item
-                        // numbers above 9 become "-0010".
+                        // Builds one detail id per item as on the box labels, with a trailing
+                        // comma. For example, id 57 with 2 items gives "57-001,57-002,".
                         for (int j = 1; j <= order.Goods_Qty; j++)
-                            detailId += order.Id + "-00" + j + ",";
+                            detailId += order.Id + "-" + j.ToString().PadLeft(3, '0') + ",";
                         DataTable calAndlog = null;
                         bool isupdate = orderBll.TheirDeliveryUpdate("", UId, order.Id, detailId,"",ref calAndlog);
                         if (isupdate)

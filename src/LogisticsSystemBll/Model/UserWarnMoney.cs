@@ -1,0 +1,21 @@
+namespace LogisticsSystemBll.Model
+{
+    /// <summary>
+    /// 扣费类型
+    /// </summary>
+    public enum userwarnMoney
+    {
+        自提 = 17
+    }
+
+    /// <summary>
+    /// 扣费金额
+    /// </summary>
+    public enum UserWarngMoney
+    {
+        /// <summary>
+        /// 省内奖励
+        /// </summary>
+        ProvincialReward = 2
+    }
+}
