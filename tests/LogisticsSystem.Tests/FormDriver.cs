@@ -1,0 +1,79 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace LogisticsSystem.Tests
+{
+    /// <summary>
+    /// Runs a test body on an STA thread with a WinForms message loop, answers the modal boxes it opens
+    /// (message boxes are acknowledged with their first button and their texts kept), and reaches the
+    /// forms' private handlers and controls by name.
+    /// </summary>
+    static class FormDriver
+    {
+        public static readonly List<string> Messages = new List<string>();
+        /// <summary>Called for every other open form on each tick; returns true once it has dealt with it.</summary>
+        public static Func<Form, bool> OnForm;
+
+        public static void Run(Action body)
+        {
+            Exception error = null;
+            var t = new Thread(() =>
+            {
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                var timer = new System.Windows.Forms.Timer { Interval = 100 };
+                timer.Tick += (s, e) => Answer();
+                timer.Start();
+                try { body(); } catch (Exception ex) { error = ex; }
+                timer.Stop();
+                foreach (Form f in new List<Form>(Application.OpenForms)) f.Dispose();
+            });
+            Messages.Clear();
+            OnForm = null;
+            t.SetApartmentState(ApartmentState.STA);
+            t.Start();
+            t.Join();
+            if (error != null) throw new Exception(error.Message, error);
+        }
+
+        static void Answer()
+        {
+            foreach (Form f in new List<Form>(Application.OpenForms))
+            {
+                if (!f.Visible) continue;
+                if (f.GetType().Name == "MessageBoxForm")
+                {
+                    Messages.Add((string)Field(f, "msgbox_text"));
+                    ((Button[])Field(f, "buttons"))[0].PerformClick();
+                }
+                else if (OnForm != null && OnForm(f)) OnForm = null;
+            }
+        }
+
+        /// <summary>Pumps messages until the condition holds (at most 20 s).</summary>
+        public static void Until(Func<bool> done)
+        {
+            for (int i = 0; i < 2000 && !done(); i++) { Application.DoEvents(); Thread.Sleep(10); }
+            if (!done()) throw new TimeoutException();
+        }
+
+        public static object Call(object o, string method, params object[] args)
+        {
+            return o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
+        }
+
+        public static object Field(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (f != null) return f.GetValue(o);
+            }
+            throw new MissingFieldException(o.GetType().Name, name);
+        }
+
+        public static T Get<T>(object o, string name) { return (T)Field(o, name); }
+    }
+}

@@ -1,0 +1,63 @@
+using System;
+using System.Configuration;
+using System.Linq;
+using System.Windows.Forms;
+using CCWin.SkinControl;
+using LogisticsSystemBll.Helper;
+using TALTANO.YJ.LogisticsSystem;
+using Xunit;
+using static LogisticsSystem.Tests.FormDriver;
+
+namespace LogisticsSystem.Tests
+{
+    public class LoginTests
+    {
+        static LoginTests()
+        {
+            DBHelper.ExcuteNonQuery("delete from UserInfo where Id=9101", DBHelper.cytconnstr);
+            DBHelper.ExcuteNonQuery("insert into UserInfo(Id,UserName,Password,RoleId,RealName,intShop,SupplierCode) values(9101,'login01',@p,3,'张三',2,'S01')",
+                DBHelper.cytconnstr, new System.Data.SqlClient.SqlParameter("@p", SecureHelper.MD5("pw1")));
+        }
+
+        static Login Open(string account, string pwd, bool remember)
+        {
+            Login login = new Login();
+            login.Show();
+            Get<SkinTextBox>(login, "txt_Account").Text = account;
+            Get<SkinTextBox>(login, "txt_Pwd").Text = pwd;
+            Get<SkinCheckBox>(login, "Che_remPwd").Checked = remember;
+            Call(login, "btn_Login_Click", null, EventArgs.Empty);
+            Until(() => !Get<System.ComponentModel.BackgroundWorker>(login, "m_BackgroundWorker").IsBusy && !Get<PictureBox>(login, "pic").Visible);
+            return login;
+        }
+
+        [Fact]
+        public void LogsInWritesTheSessionAndRemembersThePassword()
+        {
+            Run(() =>
+            {
+                Login login = Open("login01", "pw1", true);
+                Assert.Contains(Application.OpenForms.Cast<Form>(), f => f is Main && f.Visible);
+                Assert.False(login.Visible);
+                Assert.Equal(new[] { "9101", "3", "2", "S01", "login01" },
+                    new[] { "UserId", "RoleId", "ThirdPlatformId", "SupplierCode", "UserName" }.Select(k => ConfigurationManager.AppSettings[k]));
+                Login again = new Login();
+                again.Show();
+                Assert.Equal("pw1", Get<SkinTextBox>(again, "txt_Pwd").Text);
+            });
+        }
+
+        [Fact]
+        public void RefusesAWrongPasswordAndAnEmptyName()
+        {
+            Run(() =>
+            {
+                Login login = Open("login01", "wrong", false);
+                Open("", "pw1", false);
+                Assert.Equal(new[] { "用户名或密码错误", "请输入用户名" }, Messages);
+                Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is Main);
+                Assert.True(login.Visible);
+            });
+        }
+    }
+}
