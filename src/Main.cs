@@ -19,7 +19,7 @@ namespace TALTANO.YJ.LogisticsSystem
         public bool jihuo;
         private object l_o = new object();
         private string barcode = string.Empty;
-        private KeyboardHook hook = new KeyboardHook();
+        private KeyboardHookLib hook = new KeyboardHookLib();
 
         LogisticsOrderBll orderBll = new LogisticsOrderBll();
         LogisticsOrderBll recordBll = new LogisticsOrderBll();

@@ -35,7 +35,8 @@ namespace LogisticsSystemBll
         public DataSet GetOrderThirdPlatform(string orderId, string thirdPlatformId, string startDate, string stopDate, string page, string pageSize)
         {
             string where = " from WarhoursRecord r inner join LogisticsOrder o on o.Id=r.OrderId where (@ThirdPlatformId='' or o.ThirdPlatformId=@ThirdPlatformId) and (@KeyWord='' or r.DetailId like '%'+@KeyWord+'%' or o.ThirdPlatformOrderNo like '%'+@KeyWord+'%')"
-                + " and (@StartDate='' or r.CreateDate>=@StartDate) and (@StopDate='' or r.CreateDate<=@StopDate+' 23:59:59')";
+                + " and (@StartDate='' or r.CreateDate>=@StartDate) and (@StopDate='' or r.CreateDate<=@StopDate)";
+            if (stopDate.Length == 10) stopDate += " 23:59:59";//只选了日期时含当天
             Func<SqlParameter[]> parms = () => new SqlParameter[] { new SqlParameter("@ThirdPlatformId", thirdPlatformId ?? ""), new SqlParameter("@KeyWord", orderId.Trim()),
                 new SqlParameter("@StartDate", startDate), new SqlParameter("@StopDate", stopDate),
                 new SqlParameter("@Start", (Convert.ToInt32(page) - 1) * Convert.ToInt32(pageSize) + 1), new SqlParameter("@End", Convert.ToInt32(page) * Convert.ToInt32(pageSize)) };
