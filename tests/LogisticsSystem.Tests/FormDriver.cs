@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -22,13 +23,12 @@ namespace LogisticsSystem.Tests
             Exception error = null;
             var t = new Thread(() =>
             {
-                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
                 var timer = new System.Windows.Forms.Timer { Interval = 100 };
                 timer.Tick += (s, e) => Answer();
                 timer.Start();
                 try { body(); } catch (Exception ex) { error = ex; }
                 timer.Stop();
-                foreach (Form f in new List<Form>(Application.OpenForms)) f.Dispose();
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
             });
             Messages.Clear();
             OnForm = null;
@@ -40,7 +40,7 @@ namespace LogisticsSystem.Tests
 
         static void Answer()
         {
-            foreach (Form f in new List<Form>(Application.OpenForms))
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
             {
                 if (!f.Visible) continue;
                 if (f.GetType().Name == "MessageBoxForm")
@@ -52,15 +52,34 @@ namespace LogisticsSystem.Tests
             }
         }
 
-        /// <summary>Pumps messages until the condition holds (at most 20 s).</summary>
+        /// <summary>
+        /// Hands BackgroundWorker completions back to the test thread (Mono's WinForms context posts to the
+        /// thread that first used it, which is gone after the first test).
+        /// </summary>
+        class Posted : SynchronizationContext
+        {
+            public readonly System.Collections.Concurrent.ConcurrentQueue<Action> Queue = new System.Collections.Concurrent.ConcurrentQueue<Action>();
+            public override void Post(SendOrPostCallback d, object state) { Queue.Enqueue(() => d(state)); }
+            public override SynchronizationContext CreateCopy() { return this; }
+        }
+        static readonly Posted posted = new Posted();
+
+        /// <summary>Pumps messages and completions until the condition holds (at most 20 s).</summary>
         public static void Until(Func<bool> done)
         {
-            for (int i = 0; i < 2000 && !done(); i++) { Application.DoEvents(); Thread.Sleep(10); }
+            for (int i = 0; i < 2000 && !done(); i++)
+            {
+                Application.DoEvents();
+                Action a;
+                while (posted.Queue.TryDequeue(out a)) a();
+                Thread.Sleep(10);
+            }
             if (!done()) throw new TimeoutException();
         }
 
         public static object Call(object o, string method, params object[] args)
         {
+            SynchronizationContext.SetSynchronizationContext(posted);
             return o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
         }
 
