@@ -132,11 +132,11 @@ namespace TALTANO.YJ.LogisticsSystem
             this.TabPrint.Controls.Add(this.tabPageScann);
             this.TabPrint.Controls.Add(this.tabPageList);
             this.TabPrint.Controls.Add(this.tabBudan);
-            this.TabPrint.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.TabPrint.Dock = System.Windows.Forms.DockStyle.Fill;
             this.TabPrint.Location = new System.Drawing.Point(4, 56);
             this.TabPrint.Name = "TabPrint";
             this.TabPrint.SelectedIndex = 0;
-            this.TabPrint.Size = new System.Drawing.Size(992, 580);
+            this.TabPrint.Size = new System.Drawing.Size(992, 540);
             this.TabPrint.TabIndex = 2;
             this.TabPrint.SelectedIndexChanged += new System.EventHandler(this.TabPrint_SelectedIndexChanged);
             // 
@@ -198,6 +198,7 @@ namespace TALTANO.YJ.LogisticsSystem
             // 
             this.keyWord.Name = "keyWord";
             this.keyWord.Size = new System.Drawing.Size(120, 25);
+            this.keyWord.Control.MinimumSize = new System.Drawing.Size(120, 0);//Mono 按文字宽度排版
             // 
             // toolStripLabel2
             // 
@@ -207,6 +208,7 @@ namespace TALTANO.YJ.LogisticsSystem
             // 
             this.txt_startDate.Name = "txt_startDate";
             this.txt_startDate.Size = new System.Drawing.Size(90, 25);
+            this.txt_startDate.Control.MinimumSize = new System.Drawing.Size(90, 0);//Mono 按文字宽度排版
             this.txt_startDate.Click += new System.EventHandler(this.toolStripTextBox_Leave);
             this.txt_startDate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Time_KeyPress);
             // 
@@ -218,6 +220,7 @@ namespace TALTANO.YJ.LogisticsSystem
             // 
             this.txt_stopDate.Name = "txt_stopDate";
             this.txt_stopDate.Size = new System.Drawing.Size(90, 25);
+            this.txt_stopDate.Control.MinimumSize = new System.Drawing.Size(90, 0);//Mono 按文字宽度排版
             this.txt_stopDate.Click += new System.EventHandler(this.toolStripTextBox_Leave);
             this.txt_stopDate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Time_KeyPress);
             // 
@@ -288,6 +291,7 @@ namespace TALTANO.YJ.LogisticsSystem
             // 
             this.txt_jumpNum.Name = "txt_jumpNum";
             this.txt_jumpNum.Size = new System.Drawing.Size(40, 25);
+            this.txt_jumpNum.Control.MinimumSize = new System.Drawing.Size(40, 0);//Mono 按文字宽度排版
             // 
             // btn_Jump
             // 
@@ -503,7 +507,7 @@ namespace TALTANO.YJ.LogisticsSystem
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(1000, 640);
+            this.ClientSize = new System.Drawing.Size(1000, 600);
             this.Controls.Add(this.com_supper);
             this.Controls.Add(this.TabPrint);
             this.Controls.Add(this.topTool);
