@@ -28,7 +28,7 @@ namespace LogisticsSystem.Tests
             DBHelper.ExcuteNonQuery(sql, conn ?? DBHelper.yjconnstr);
         }
 
-        /// <summary>An order of the platform 2 from a supplier in 广州市, with its boxes.</summary>
+        /// <summary>An order of the platform 92 from a supplier in 广州市, with its boxes.</summary>
         static void Order(long id, int boxes, decimal price)
         {
             Exec("delete from LogisticsOrder where Id=" + id);
@@ -36,7 +36,7 @@ namespace LogisticsSystem.Tests
             Exec("delete from WarhoursRecord where OrderId=" + id);
             Exec("delete from CaiWuRecord where OrderId=" + id);
             Exec(string.Format("insert into LogisticsOrder(Id,UserId,LogisticsNo,ThirdPlatformOrderNo,ThirdPlatformId,Status,Goods_Qty,OrderSumPrice,ReceiveName,ReceiveAddress,CreateDate)"
-                + " values({0},77,'L{0}','T{0}',2,10,{1},{2},'李四','广东省广州市天河区',getdate())", id, boxes, price));
+                + " values({0},77,'L{0}','T{0}',92,10,{1},{2},'李四','广东省广州市天河区',getdate())", id, boxes, price));
             for (int j = 1; j <= boxes; j++)
                 Exec(string.Format("insert into LogisticsOrder_List(LogisticsNo,LogisticsNO_PKey,Status) values('{0}-{1:000}',{0},10)", id, j));
         }
@@ -46,9 +46,9 @@ namespace LogisticsSystem.Tests
             Exec("delete from UserInfo where Id in (9201,9202)", DBHelper.cytconnstr);
             Exec("insert into UserInfo(Id,UserName,Password,RoleId,Address) values(9201,'main01','',3,'广东省佛山市南海区')", DBHelper.cytconnstr);
             Exec("insert into UserInfo(Id,UserName,Password,RoleId,Address) values(9202,'main02','',3,'广东省广州市白云区')", DBHelper.cytconnstr);
-            Exec("delete from ThirdPlatform where Id=2");
-            Exec("insert into ThirdPlatform(Id,Name,Address) values(2,'印捷','广东省广州市番禺区')");
-            foreach (var kv in new Dictionary<string, string> { { "UserId", "9201" }, { "RoleId", "3" }, { "ThirdPlatformId", "2" }, { "UserName", "main01" } })
+            Exec("delete from ThirdPlatform where Id=92");
+            Exec("insert into ThirdPlatform(Id,Name,Address) values(92,'印捷','广东省广州市番禺区')");
+            foreach (var kv in new Dictionary<string, string> { { "UserId", "9201" }, { "RoleId", "3" }, { "ThirdPlatformId", "92" }, { "UserName", "main01" } })
                 XMLHelper.getInstance.WriteNode(kv.Key, kv.Value);
         }
 
@@ -168,32 +168,47 @@ namespace LogisticsSystem.Tests
             Run(() =>
             {
                 Main main = Open();
-                var seen = new List<string>();
-                foreach (string button in new[] { "btn_BackWar_Click", "but_BackWar_Click", "btn_print_Click" })
+                var windows = new[] { ("btn_BackWar_Click", "9305-001", "订单9305-001入仓成功"), ("but_BackWar_Click", "9305-001", "订单扫描过"), ("btn_print_Click", "9305", "订单9305已打印1张箱标签") };
+                foreach (var (button, text, result) in windows)
                 {
+                    string shown = null;
                     OnForm = f =>
                     {
                         if (f == main) return false;
-                        seen.Add(f.Text);
-                        f.Controls.OfType<TextBox>().First().Text = "9305-001";
+                        f.Controls.OfType<TextBox>().First().Text = text;
                         f.AcceptButton.PerformClick();
-                        seen.Add(f.Controls.OfType<SkinLabel>().Last().Text);
+                        shown = f.Controls.OfType<SkinLabel>().Last().Text;
                         f.Close();
                         return true;
                     };
                     Call(main, button, null, EventArgs.Empty);
+                    Assert.Contains(result, shown);
                     Assert.True(main.Visible);
                 }
-                Assert.Equal("验收退货订单入仓", seen[0]);
-                Assert.Equal("订单9305-001入仓成功", seen[1]);
-                Assert.Equal("滞留订单入仓", seen[2]);
-                Assert.Contains("订单扫描过", seen[3]);
+                Assert.Contains("QA,9305-001", System.IO.File.ReadAllText(TALTANO.YJ.LogisticsSystem.ComClass.ComClass.PrinterDll.OutputFile));
+
+                Get<SkinWaterTextBox>(main, "txt_No").Text = "9305";
+                Call(main, "btn_seach_Click", null, EventArgs.Empty);
+                DataGridView dg = Get<SkinDataGridView>(main, "dg_buDan");
+                Until(() => dg.Rows.Count > 0);
+                dg.CurrentCell = dg.Rows[0].Cells[0];
+                Form detail = null;
+                OnForm = f => (detail = f as TALTANO.YJ.LogisticsSystem.SysWarehouse.sOrderDeatilHimall) != null && Close(f);
+                Call(main, "dg_buDan_DoubleClick", null, EventArgs.Empty);
+                Assert.NotNull(detail);
+
                 Call(main, "toBtn_xiang_Click", null, EventArgs.Empty);
                 Form pack = Application.OpenForms.Cast<Form>().First(f => f is TALTANO.YJ.LogisticsSystem.SysWarehouse.sLogisticsOrderGroup);
                 Assert.False(main.Visible);
                 pack.Close();
                 Assert.True(main.Visible);
             });
+        }
+
+        static bool Close(Form f)
+        {
+            f.Close();
+            return true;
         }
     }
 }
