@@ -209,7 +209,8 @@ namespace TALTANO.YJ.LogisticsSystem
             this.txt_startDate.Name = "txt_startDate";
             this.txt_startDate.Size = new System.Drawing.Size(90, 25);
             this.txt_startDate.Control.MinimumSize = new System.Drawing.Size(90, 0);//Mono 按文字宽度排版
-            this.txt_startDate.Leave += new System.EventHandler(this.toolStripTextBox_Leave);
+            this.txt_startDate.Click += new System.EventHandler(this.toolStripTextBox_Leave);
+            this.txt_startDate.Control.Click += new System.EventHandler((s, e) => this.txt_startDate.PerformClick());//Mono 不转发文本框的 Click
             this.txt_startDate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Time_KeyPress);
             // 
             // toolStripLabel3
@@ -221,7 +222,8 @@ namespace TALTANO.YJ.LogisticsSystem
             this.txt_stopDate.Name = "txt_stopDate";
             this.txt_stopDate.Size = new System.Drawing.Size(90, 25);
             this.txt_stopDate.Control.MinimumSize = new System.Drawing.Size(90, 0);//Mono 按文字宽度排版
-            this.txt_stopDate.Leave += new System.EventHandler(this.toolStripTextBox_Leave);
+            this.txt_stopDate.Click += new System.EventHandler(this.toolStripTextBox_Leave);
+            this.txt_stopDate.Control.Click += new System.EventHandler((s, e) => this.txt_stopDate.PerformClick());//Mono 不转发文本框的 Click
             this.txt_stopDate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Time_KeyPress);
             // 
             // btn_scannSearch
