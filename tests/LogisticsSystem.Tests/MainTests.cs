@@ -107,6 +107,11 @@ namespace LogisticsSystem.Tests
                 Call(main, "lab_next_Click", null, EventArgs.Empty);
                 Until(() => !Get<System.ComponentModel.BackgroundWorker>(main, "SannList_Worker").IsBusy && dg.Rows.Count == 5);
                 Assert.Equal("2", Get<ToolStripLabel>(main, "lab_page").Text);
+                Get<ToolStripTextBox>(main, "keyWord").Text = "9302-999";
+                Call(main, "btn_scannSearch_Click", null, EventArgs.Empty);
+                Until(() => dg.DataSource == null);
+                Assert.Equal(new[] { "无记录" }, Messages);
+                Assert.Equal("0", Get<ToolStripLabel>(main, "lab_page").Text);
             });
         }
 
