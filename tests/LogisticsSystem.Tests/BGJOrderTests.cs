@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
-using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -19,7 +18,6 @@ namespace LogisticsSystem.Tests
     // 不干胶大版入仓（BGJOrder）：打卡、扫码入仓、拒收、已入仓、入仓按钮、刷新大版、列表的备注与复制单号
     public class BGJOrderTests : IDisposable
     {
-        static int seq = Environment.TickCount & 0xFFFFF;
         readonly string oldRole = ConfigurationManager.AppSettings["RoleId"], oldUser = ConfigurationManager.AppSettings["UserId"];
         readonly BGJOrder form;
         readonly Dialogs dialogs = new Dialogs();
@@ -42,36 +40,25 @@ namespace LogisticsSystem.Tests
             XMLHelper.getInstance.WriteNode("UserId", oldUser);
         }
 
-        static long NewId() => 600000000 + System.Threading.Interlocked.Increment(ref seq);
-
-        static void Exec(string conn, string sql, params object[] v) =>
-            DBHelper.ExcuteNonQuery(sql, conn, v.Select((x, i) => new SqlParameter("@p" + i, x ?? DBNull.Value)).ToArray());
-
-        static object Scalar(string conn, string sql, params object[] v)
-        {
-            DataTable dt = DBHelper.GetDataTable(sql, conn, v.Select((x, i) => new SqlParameter("@p" + i, x ?? DBNull.Value)).ToArray());
-            return dt.Rows.Count == 0 ? null : dt.Rows[0][0];
-        }
-
         // 一块大版（DaBan，状态 11 已啤异型）上的商城订单，返回大版号；订单待发货，下单时间 days 天前
         static string Plate(long[] mallIds, int orderStatus = 2, int days = 0)
         {
-            string banNo = "B" + NewId();
-            Exec(DBHelper.cytconnstr, "insert into OrderFlag(flagid,title) select 10,'已印刷' where not exists(select 1 from OrderFlag where flagid=10)");
-            Exec(DBHelper.cytconnstr, "insert into DaBan(BanNo,mydate,flag) values(@p0,getdate(),11)", banNo);
+            string banNo = "B" + Db.NewId();
+            Db.Exec(DBHelper.cytconnstr, "insert into OrderFlag(flagid,title) select 10,'已印刷' where not exists(select 1 from OrderFlag where flagid=10)");
+            Db.Exec(DBHelper.cytconnstr, "insert into DaBan(BanNo,mydate,flag) values(@p0,getdate(),11)", banNo);
             foreach (long id in mallIds)
             {
-                Exec(DBHelper.kiyconnstr, @"insert into Himall_Orders(Id,UserId,ShopId,OrderStatus,StartDate,ReceName,UserTel,Address,Company,Price,QitemTitle,PrintFileName)
+                Db.Exec(DBHelper.kiyconnstr, @"insert into Himall_Orders(Id,UserId,ShopId,OrderStatus,StartDate,ReceName,UserTel,Address,Company,Price,QitemTitle,PrintFileName)
                     values(@p0,501,3,@p1,@p2,'张三','13800000000','广东省 广州市 天河区 体育西路1号','某公司',100,'彩色拼版不干胶','贴纸.pdf')", id, orderStatus, DateTime.Now.AddDays(-days));
-                Exec(DBHelper.cytconnstr, "insert into YinOrder(cytmallid,uid,qid,flag,kuans,DabanID,createdate) select @p0,501,1,10,1,id,getdate() from DaBan where BanNo=@p1", id, banNo);
+                Db.Exec(DBHelper.cytconnstr, "insert into YinOrder(cytmallid,uid,qid,flag,kuans,DabanID,createdate) select @p0,501,1,10,1,id,getdate() from DaBan where BanNo=@p1", id, banNo);
             }
             return banNo;
         }
 
         static void InWarehouse(long mallId) =>
-            Exec(DBHelper.yjconnstr, "insert into LogisticsOrder(CytMallId,ThirdPlatformId,Qitems,Goods_Qty,Status,CreateDate) values(@p0,2,'彩色拼版不干胶',1,8,getdate())", mallId);
+            Db.Exec(DBHelper.yjconnstr, "insert into LogisticsOrder(CytMallId,ThirdPlatformId,Qitems,Goods_Qty,Status,CreateDate) values(@p0,2,'彩色拼版不干胶',1,8,getdate())", mallId);
 
-        static int Booked(long mallId) => Convert.ToInt32(Scalar(DBHelper.yjconnstr, "select count(1) from LogisticsOrder where CytMallId=@p0", mallId));
+        static int Booked(long mallId) => Convert.ToInt32(Db.Scalar(DBHelper.yjconnstr, "select count(1) from LogisticsOrder where CytMallId=@p0", mallId));
 
         static long Length(string file) => File.Exists(file) ? new FileInfo(file).Length : 0;
 
@@ -109,8 +96,8 @@ namespace LogisticsSystem.Tests
         [Fact]
         public void CardClockInShowsTheStaffName()
         {
-            string card = NewId().ToString();
-            Exec(DBHelper.cytconnstr, "insert into Management(IDIMEI,myname,idno,Enabled) values('',@p0,@p1,1)", "员工乙" + card, card);
+            string card = Db.NewId().ToString();
+            Db.Exec(DBHelper.cytconnstr, "insert into Management(IDIMEI,myname,idno,Enabled) values('',@p0,@p1,1)", "员工乙" + card, card);
             dialogs.Handle = f =>
             {
                 Type("00" + card);
@@ -125,13 +112,13 @@ namespace LogisticsSystem.Tests
         [Fact]
         public void ScannedOrderIsBookedLabelledAndShownOnItsPlate()
         {
-            long mallId = NewId(), other = NewId();
+            long mallId = Db.NewId(), other = Db.NewId();
             string banNo = Plate(new[] { mallId, other });
-            Exec(DBHelper.kiyconnstr, "update Himall_Orders set Hjg='1.印刷,2.插牙签' where Id=@p0", mallId);
+            Db.Exec(DBHelper.kiyconnstr, "update Himall_Orders set Hjg='1.印刷,2.插牙签' where Id=@p0", mallId);
             long at = Length(PrinterDll.OutputFile);
             Scan(mallId.ToString());
 
-            int id = Convert.ToInt32(Scalar(DBHelper.yjconnstr, "select Id from LogisticsOrder where CytMallId=@p0 and CreateName='员工甲'", mallId));
+            int id = Convert.ToInt32(Db.Scalar(DBHelper.yjconnstr, "select Id from LogisticsOrder where CytMallId=@p0 and CreateName='员工甲'", mallId));
             Assert.Contains("QA," + id + "-001", Since(PrinterDll.OutputFile, at));
             Assert.Equal(new object[] { "大版号：" + banNo, 2 }, new object[] { Get<Label>("bgdaban1").Text, Get<DataGridView>("DBOrderList1").Rows.Count });
             Assert.Equal("2.插牙签", System.Speech.Synthesis.SpeechSynthesizer.LastSpoken);
@@ -141,7 +128,7 @@ namespace LogisticsSystem.Tests
         [Fact]
         public void ScansWithoutCardTextAgeOrReadinessAreRefused()
         {
-            long mallId = NewId(), old = NewId(), notReady = NewId();
+            long mallId = Db.NewId(), old = Db.NewId(), notReady = Db.NewId();
             Plate(new[] { mallId });
             Plate(new[] { old }, days: 40);
             Plate(new[] { notReady }, orderStatus: 3);
@@ -159,9 +146,9 @@ namespace LogisticsSystem.Tests
         [Fact]
         public void UnfinishedFinishingStepFlagsTheOrderAndPrintsItsSlip()
         {
-            long mallId = NewId();
+            long mallId = Db.NewId();
             Plate(new[] { mallId });
-            Exec(DBHelper.cytconnstr, @"insert into Afterprocess(orderid,Qitems,processlist,allprocessflag,processflag,isrequire,printcount,makedate)
+            Db.Exec(DBHelper.cytconnstr, @"insert into Afterprocess(orderid,Qitems,processlist,allprocessflag,processflag,isrequire,printcount,makedate)
                 select id,'彩色拼版不干胶','1.印刷,2.粘盒',2,1,1,0,getdate() from YinOrder where cytmallid=@p0", mallId);
             long at = Length(PrinterDll.OutputFile);
             Scan(mallId.ToString());
@@ -174,7 +161,7 @@ namespace LogisticsSystem.Tests
         [Fact]
         public void OrderAlreadyInTheWarehouseOpensTheAddDialogAndShowsItsPlate()
         {
-            long mallId = NewId();
+            long mallId = Db.NewId();
             string banNo = Plate(new[] { mallId });
             InWarehouse(mallId);
             List<string> opened = new List<string>();
@@ -188,18 +175,18 @@ namespace LogisticsSystem.Tests
         [Fact]
         public void RefreshAfterAnOrderAlreadyInTheWarehouseKeepsAnUnfinishedPlateOpen()
         {
-            long mallId = NewId();
+            long mallId = Db.NewId();
             string banNo = Plate(new[] { mallId });
             InWarehouse(mallId);
             Scan(mallId.ToString());
             Get<Button>("sBtuRead").PerformClick();
-            Assert.Equal(new object[] { "大版号：" + banNo, 11 }, new object[] { Get<Label>("bgdaban1").Text, Convert.ToInt32(Scalar(DBHelper.cytconnstr, "select flag from DaBan where BanNo=@p0", banNo)) });
+            Assert.Equal(new object[] { "大版号：" + banNo, 11 }, new object[] { Get<Label>("bgdaban1").Text, Convert.ToInt32(Db.Scalar(DBHelper.cytconnstr, "select flag from DaBan where BanNo=@p0", banNo)) });
         }
 
         [Fact]
         public void SaveButtonBooksTheLookedUpOrderAndPrintsItsLabel()
         {
-            long mallId = NewId();
+            long mallId = Db.NewId();
             Plate(new[] { mallId });
             Scan(mallId.ToString());
             long at = Length(PrinterDll.OutputFile);
@@ -213,13 +200,13 @@ namespace LogisticsSystem.Tests
         [Fact]
         public void RefreshDropsAPlateWhoseOrdersAreAllFinished()
         {
-            long mallId = NewId(), other = NewId();
+            long mallId = Db.NewId(), other = Db.NewId();
             Plate(new[] { mallId, other });
             Scan(mallId.ToString());
             Get<Button>("sBtuRead").PerformClick();
             Assert.Equal(2, Get<DataGridView>("DBOrderList1").Rows.Count);
 
-            Exec(DBHelper.cytconnstr, "update YinOrder set flag=63 where cytmallid in (@p0,@p1)", mallId, other);
+            Db.Exec(DBHelper.cytconnstr, "update YinOrder set flag=63 where cytmallid in (@p0,@p1)", mallId, other);
             Get<Button>("sBtuRead").PerformClick();
             Assert.Equal(new object[] { "大版号：", null }, new object[] { Get<Label>("bgdaban1").Text, Get<DataGridView>("DBOrderList1").DataSource });
         }
@@ -227,7 +214,7 @@ namespace LogisticsSystem.Tests
         [Fact]
         public void MemoClickMarksTheProductionOrderAndRefreshesThePlate()
         {
-            long mallId = NewId(), other = NewId();
+            long mallId = Db.NewId(), other = Db.NewId();
             Plate(new[] { mallId, other });
             Scan(mallId.ToString());
             string yid = Convert.ToString(Get<DataGridView>("DBOrderList1")[2, 1].Value);
@@ -241,7 +228,7 @@ namespace LogisticsSystem.Tests
         [Fact]
         public void OrderNumberClickCopiesItIntoTheScanBox()
         {
-            long mallId = NewId(), other = NewId();
+            long mallId = Db.NewId(), other = Db.NewId();
             Plate(new[] { mallId, other });
             Scan(mallId.ToString());
             ClickCell("DBOrderList1", 1, 1);
