@@ -7,7 +7,6 @@ using System.Linq;
 using SuperSocket.ClientEngine;
 using WebSocket4Net;
 using System.Speech.Synthesis;
-using SysWarehouse.DataDispose;
 
 
 namespace TALTANO.YJ.LogisticsSystem.SysWarehouse

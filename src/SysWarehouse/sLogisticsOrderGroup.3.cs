@@ -16,7 +16,8 @@ using System.Threading;
 using Newtonsoft.Json;
 
 using ThoughtWorks.QRCode.Codec;
-using SysWarehouse.Socket.Common.Util;
+using static SysWarehouse.Socket.Common.Util;
+using static TALTANO.YJ.LogisticsSystem.ComClass.PrintOrderBll;
 using LogisticsSystemBll;
 
 namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
@@ -157,7 +158,8 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     Print();
                 }
                 //修改状态
-                PrintOrder.EditOrderGroupStatu(groupId);
+                if (flag)
+                    PrintOrder.EditOrderGroupStatu(groupId);
             }
             else
             { }
@@ -230,8 +232,8 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             string deviceInfo =
                @"<DeviceInfo>
                 <OutputFormat>EMF</OutputFormat>
-                <PageWidth>2100cm</PageWidth>
-                <PageHeight>1450cm</PageHeight>
+                <PageWidth>21cm</PageWidth>
+                <PageHeight>14.5cm</PageHeight>
                 <MarginTop>0cm</MarginTop>
                 <MarginLeft>0cm</MarginLeft>
                 <MarginRight>0cm</MarginRight>
@@ -251,7 +253,8 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
         //打印页面
         private void Print()
         {
-            // Nothing rendered means nothing to print, and flag is left as it was.
+            // Nothing rendered means nothing to print, and flag stays false.
+            flag = false;
             if (supplierOrder_streams == null || supplierOrder_streams.Count == 0)
                 return;
 
@@ -270,7 +273,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 if (orderPrinter.PrinterSettings.IsValid)
                 {
                     //获取打印机
-                    string defaultPrinter = (new System.Drawing.Printing.PrintDocument()).PrinterSettings.PrinterName;
+                    string defaultPrinter = orderPrinter.PrinterSettings.PrinterName;
                     //判断打印机是否正常
                     string dppr = GetPrinterStatus(defaultPrinter);
                     // Any status other than 0 counts as not ready, including busy or printing, so
@@ -284,6 +287,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     }
                     orderPrinter.DocumentName = "物流发货单";
                     orderPrinter.Print();
+                    flag = true;
                 }
             }
         }
@@ -469,11 +473,11 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             //当输入的电话号码为空的时候
             if (txt_Mobile.Text.Length == 0)
             {
-                //重新赋值lab_DistName
-                lab_DistName.Text = adminName;
                 adminId = 0;
                 adminName = "";
                 roleId = 0;
+                //重新赋值lab_DistName
+                lab_DistName.Text = adminName;
             }
         }
         /// <summary>

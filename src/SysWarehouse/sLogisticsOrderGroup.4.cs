@@ -4,7 +4,7 @@ using System.Text;
 using System.Windows.Forms;
 using CCWin;
 using CCWin.SkinControl;
-using SysWarehouse.Socket.Common.Util;
+using static SysWarehouse.Socket.Common.Util;
 
 namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
 {
@@ -131,9 +131,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 {
                     for (int i = 0; i < rows.Count; i++)
                     {
-                        // Takes the group id from column 0, while the double-click and
-                        // pageBtn_Print handlers read column 1.
-                        int orderGroupId = Convert.ToInt32(rows[i].Cells[0].Value);
+                        int orderGroupId = Convert.ToInt32(rows[i].Cells[1].Value);
                         Print_OrderGroup(orderGroupId);
                     }
                 }
@@ -205,14 +203,15 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
         {
             // A single handler serves all four calendars and tells them apart by control name.
             // Start dates are formatted as the start of the day and end dates as 23:59:59, so the
-            // chosen end day is included.
+            // chosen end day is included; the record dates hold the day only and initRecord adds
+            // the time.
             if ((sender as MonthCalendar).Name == "mc_startFDate")
             {
                 txt_StartFDate.Text = (sender as MonthCalendar).SelectionStart.ToString("yyyy-MM-dd");
             }
             if ((sender as MonthCalendar).Name == "mc_endFDate")
             {
-                txt_EndFDate.Text = (sender as MonthCalendar).SelectionStart.ToString("yyyy-MM-dd 23:59:59");
+                txt_EndFDate.Text = (sender as MonthCalendar).SelectionStart.ToString("yyyy-MM-dd");
                 mc_stopTime.Visible = false;
             }
             (sender as MonthCalendar).Visible = false;
@@ -276,7 +275,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             {
                 string orderNumber = dg_OrderGroup.SelectedRows[0].Cells[1].Value.ToString();
 
-                sOrderDeatil detail = new sOrderDeatil(orderNumber);
+                sOrderDeatilHimall detail = new sOrderDeatilHimall(orderNumber);
                 detail.ShowDialog();
             }
         }

@@ -1,14 +1,107 @@
 using pub;
 using System;
+using System.Collections.Generic;
+using System.Data;
 using System.Drawing.Printing;
+using System.IO;
 using System.Text;
 using System.Windows.Forms;
+using SysWarehouse.Model;
+using static SysWarehouse.Socket.Common.Util;
 
 namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
 {
 
     public partial class sLogisticsOrderGroup : CCWin.CCSkinMain
     {
+        private int adminId;//业务员
+        private string adminName = "";
+        private string mobile = "";
+        private int roleId;
+        private int loginAdminId;//登录用户
+        private string loginAdminName = "";
+        private string startDate = "";//下单时间
+        private string endDate = "";
+        private int status = -1;//订单状态，-1全部
+        private string qitem = "";//产品
+        private string cmbDisName = "";
+        private bool sf, df;//日历是否显示
+        private bool flag;//打印是否成功
+        private int m_currentPageIndex;
+        private List<Stream> supplierOrder_streams;
+
+        public sLogisticsOrderGroup(int optionId, string userName, int roleId)
+        {
+            InitializeComponent();
+            loginAdminId = optionId;
+            loginAdminName = userName;
+            this.roleId = roleId;
+            dg_MemberList.AutoGenerateColumns = false;
+            dg_OrderGroup.AutoGenerateColumns = false;
+            dg_GroupRecords.AutoGenerateColumns = false;
+            txt_StartFDate.Text = DateTime.Now.ToString("yyyy-MM-dd");
+            txt_EndFDate.Text = DateTime.Now.ToString("yyyy-MM-dd");
+            foreach (sWarhour w in Warhours.GetWarhours(""))
+            {
+                cmbWarehouse.Items.Add(new FontSizeItem(w.WarhoursName, Convert.ToInt32(w.Id)));
+                cmbCreateWar.Items.Add(new FontSizeItem(w.WarhoursName, Convert.ToInt32(w.Id)));
+            }
+            InitPrint();
+            Init();
+        }
+
+        /// <summary>
+        /// 初始化：业务员下拉框，生成记录
+        /// </summary>
+        private void Init()
+        {
+            cmbDis.Items.Clear();
+            cmb_Dis.Items.Clear();
+            if (adminId > 0)
+            {
+                cmbDis.Items.Add(new FontSizeItem(adminName, adminId));
+                cmb_Dis.Items.Add(new FontSizeItem(adminName, adminId));
+            }
+            initRecord();
+        }
+
+        /// <summary>
+        /// 加载业务员名下有订单的会员
+        /// </summary>
+        private void InitMemberDG()
+        {
+            int sid = adminId;
+            if (cmbDis.Items.Count > 0 && cmbDis.SelectedItem != null)
+                sid = ((FontSizeItem)cmbDis.SelectedItem).Value;
+            DataTable dt = Order.GetOrderInfoByUserId(String.Empty, txt_MemberId.Text.Trim(), sid, qitem,
+                startDate, endDate, status, roleId, 0);
+            dg_MemberList.DataSource = dt.DefaultView.ToTable(true, "UserId", "GradeName");
+        }
+
+        /// <summary>
+        /// 加载会员的订单
+        /// </summary>
+        private void init_DG_OrderGroup(string uid, int sid)
+        {
+            dg_OrderGroup.DataSource = Order.GetOrderInfoByUserId(String.Empty, uid, sid, qitem,
+                startDate, endDate, status, roleId, 0);
+            updateCheckCount();
+        }
+
+        /// <summary>
+        /// 统计勾选的订单数
+        /// </summary>
+        private void updateCheckCount()
+        {
+            int count = 0;
+            for (int i = 0; i < dg_OrderGroup.Rows.Count; i++)
+            {
+                if (Convert.ToInt32(dg_OrderGroup.Rows[i].Cells[0].Value) == 1)
+                    count++;
+            }
+            lab_checkNum.Text = count.ToString();
+        }
+
         /// <summary>
         /// Clears both grids and disables the button up front so a repeat click cannot start a
         /// second lookup; finally always re-enables it, even after the early return for an unknown
