@@ -15,7 +15,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             // Disables the combo while the search runs so a second selection change cannot start
             // another search. The "请选择" placeholder and empty text never trigger a search.
             com_Qitems.Enabled = false;
-            qitem = com_Qitems.Text.ToString();
+            qitem = com_Qitems.Text == "请选择" ? "" : com_Qitems.Text.ToString();
             if (qitem != String.Empty && qitem != "请选择")
                 btn_Seach_Click(null, null);
             com_Qitems.Enabled = true;

@@ -47,13 +47,12 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             this.dg_OrderGroup = new CCWin.SkinControl.SkinDataGridView();
             this.check = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.LogisId = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.CytMallId = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ThirdPlatformOrderNo = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Qitems = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.PrintFileName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Goods_Qty = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.OrderSumPrice = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ReceiveName = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.ReceiveAddress = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.OrderDate = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.label8 = new System.Windows.Forms.Label();
             this.txt_StartFDate = new System.Windows.Forms.TextBox();
             this.label9 = new System.Windows.Forms.Label();
@@ -82,7 +81,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             this.Tel = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Address = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.fahuoer = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.Orders = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.adminName1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.isPrint = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.CreateDate = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.skinToolStrip2 = new CCWin.SkinControl.SkinToolStrip();
@@ -205,8 +204,6 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             // com_Qitems
             // 
             this.com_Qitems.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.com_Qitems.Items.AddRange(new object[] {
-            "请选择"});
             this.com_Qitems.Location = new System.Drawing.Point(694, 12);
             this.com_Qitems.Name = "com_Qitems";
             this.com_Qitems.Size = new System.Drawing.Size(100, 20);
@@ -457,13 +454,12 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             this.dg_OrderGroup.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.check,
             this.LogisId,
+            this.CytMallId,
             this.ThirdPlatformOrderNo,
             this.Qitems,
-            this.PrintFileName,
             this.Goods_Qty,
-            this.OrderSumPrice,
             this.ReceiveName,
-            this.ReceiveAddress});
+            this.OrderDate});
             this.dg_OrderGroup.Location = new System.Drawing.Point(312, 72);
             this.dg_OrderGroup.MultiSelect = false;
             this.dg_OrderGroup.Name = "dg_OrderGroup";
@@ -490,6 +486,13 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             this.LogisId.Name = "LogisId";
             this.LogisId.ReadOnly = true;
             // 
+            // CytMallId
+            // 
+            this.CytMallId.DataPropertyName = "CytMallId";
+            this.CytMallId.HeaderText = "商城单号";
+            this.CytMallId.Name = "CytMallId";
+            this.CytMallId.ReadOnly = true;
+            // 
             // ThirdPlatformOrderNo
             // 
             this.ThirdPlatformOrderNo.DataPropertyName = "ThirdPlatformOrderNo";
@@ -504,14 +507,6 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             this.Qitems.Name = "Qitems";
             this.Qitems.ReadOnly = true;
             // 
-            // PrintFileName
-            // 
-            this.PrintFileName.DataPropertyName = "PrintFileName";
-            this.PrintFileName.FillWeight = 200F;
-            this.PrintFileName.HeaderText = "文件名";
-            this.PrintFileName.Name = "PrintFileName";
-            this.PrintFileName.ReadOnly = true;
-            // 
             // Goods_Qty
             // 
             this.Goods_Qty.DataPropertyName = "Goods_Qty";
@@ -520,14 +515,6 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             this.Goods_Qty.Name = "Goods_Qty";
             this.Goods_Qty.ReadOnly = true;
             // 
-            // OrderSumPrice
-            // 
-            this.OrderSumPrice.DataPropertyName = "OrderSumPrice";
-            this.OrderSumPrice.FillWeight = 60F;
-            this.OrderSumPrice.HeaderText = "金额";
-            this.OrderSumPrice.Name = "OrderSumPrice";
-            this.OrderSumPrice.ReadOnly = true;
-            // 
             // ReceiveName
             // 
             this.ReceiveName.DataPropertyName = "ReceiveName";
@@ -535,13 +522,12 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             this.ReceiveName.Name = "ReceiveName";
             this.ReceiveName.ReadOnly = true;
             // 
-            // ReceiveAddress
+            // OrderDate
             // 
-            this.ReceiveAddress.DataPropertyName = "ReceiveAddress";
-            this.ReceiveAddress.FillWeight = 200F;
-            this.ReceiveAddress.HeaderText = "收货地址";
-            this.ReceiveAddress.Name = "ReceiveAddress";
-            this.ReceiveAddress.ReadOnly = true;
+            this.OrderDate.DataPropertyName = "CreateDate";
+            this.OrderDate.HeaderText = "入仓时间";
+            this.OrderDate.Name = "OrderDate";
+            this.OrderDate.ReadOnly = true;
             // 
             // label8
             // 
@@ -734,8 +720,8 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             this.Attn,
             this.Tel,
             this.Address,
+            this.adminName1,
             this.fahuoer,
-            this.Orders,
             this.isPrint,
             this.CreateDate});
             this.dg_GroupRecords.Location = new System.Drawing.Point(6, 440);
@@ -811,6 +797,14 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             this.Address.Name = "Address";
             this.Address.ReadOnly = true;
             // 
+            // adminName1
+            // 
+            this.adminName1.DataPropertyName = "adminName";
+            this.adminName1.FillWeight = 60F;
+            this.adminName1.HeaderText = "配送员";
+            this.adminName1.Name = "adminName1";
+            this.adminName1.ReadOnly = true;
+            // 
             // fahuoer
             // 
             this.fahuoer.DataPropertyName = "fahuoer";
@@ -818,13 +812,6 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             this.fahuoer.HeaderText = "发货人";
             this.fahuoer.Name = "fahuoer";
             this.fahuoer.ReadOnly = true;
-            // 
-            // Orders
-            // 
-            this.Orders.DataPropertyName = "Orders";
-            this.Orders.HeaderText = "物流单";
-            this.Orders.Name = "Orders";
-            this.Orders.ReadOnly = true;
             // 
             // isPrint
             // 
@@ -1126,13 +1113,12 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
         private CCWin.SkinControl.SkinDataGridView dg_OrderGroup;
         private System.Windows.Forms.DataGridViewTextBoxColumn check;
         private System.Windows.Forms.DataGridViewTextBoxColumn LogisId;
+        private System.Windows.Forms.DataGridViewTextBoxColumn CytMallId;
         private System.Windows.Forms.DataGridViewTextBoxColumn ThirdPlatformOrderNo;
         private System.Windows.Forms.DataGridViewTextBoxColumn Qitems;
-        private System.Windows.Forms.DataGridViewTextBoxColumn PrintFileName;
         private System.Windows.Forms.DataGridViewTextBoxColumn Goods_Qty;
-        private System.Windows.Forms.DataGridViewTextBoxColumn OrderSumPrice;
         private System.Windows.Forms.DataGridViewTextBoxColumn ReceiveName;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ReceiveAddress;
+        private System.Windows.Forms.DataGridViewTextBoxColumn OrderDate;
         private System.Windows.Forms.Label label8;
         private System.Windows.Forms.TextBox txt_StartFDate;
         private System.Windows.Forms.Label label9;
@@ -1160,9 +1146,9 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
         private System.Windows.Forms.DataGridViewTextBoxColumn Attn;
         private System.Windows.Forms.DataGridViewTextBoxColumn Tel;
         private System.Windows.Forms.DataGridViewTextBoxColumn Address;
+        private System.Windows.Forms.DataGridViewTextBoxColumn adminName1;
         private System.Windows.Forms.DataGridViewTextBoxColumn fahuoer;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Orders;
-        private System.Windows.Forms.DataGridViewTextBoxColumn isPrint;
+                private System.Windows.Forms.DataGridViewTextBoxColumn isPrint;
         private System.Windows.Forms.DataGridViewTextBoxColumn CreateDate;
         private CCWin.SkinControl.SkinToolStrip skinToolStrip2;
         private System.Windows.Forms.ToolStripLabel pageSelectAll;

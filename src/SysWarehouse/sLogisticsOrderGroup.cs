@@ -2,10 +2,12 @@ using pub;
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.SqlClient;
 using System.Drawing.Printing;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
+using LogisticsSystemBll.Helper;
 using SysWarehouse.Model;
 using static SysWarehouse.Socket.Common.Util;
 
@@ -22,7 +24,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
         private string loginAdminName = "";
         private string startDate = "";//下单时间
         private string endDate = "";
-        private int status = -1;//订单状态，-1全部
+        private int status;//订单状态，0全部
         private string qitem = "";//产品
         private string cmbDisName = "";
         private bool sf, df;//日历是否显示
@@ -43,15 +45,18 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             txt_EndFDate.Text = DateTime.Now.ToString("yyyy-MM-dd");
             foreach (sWarhour w in Warhours.GetWarhours(""))
             {
-                cmbWarehouse.Items.Add(new FontSizeItem(w.WarhoursName, Convert.ToInt32(w.Id)));
-                cmbCreateWar.Items.Add(new FontSizeItem(w.WarhoursName, Convert.ToInt32(w.Id)));
+                cmbWarehouse.Items.Add(new FontSizeItem(w.WarhoursName, w.Id));
+                cmbCreateWar.Items.Add(new FontSizeItem(w.WarhoursName, w.Id));
             }
+            cob_OrderStatu.Items.AddRange(new object[] { new FontSizeItem("全部", 0),
+                new FontSizeItem("待出库", (int)LogisticsStatus.DaiChuKu), new FontSizeItem("入仓", (int)LogisticsStatus.RuCang),
+                new FontSizeItem("已入库", (int)LogisticsStatus.InStorage), new FontSizeItem("待打包", (int)LogisticsStatus.WaitPack) });
             InitPrint();
             Init();
         }
 
         /// <summary>
-        /// 初始化：业务员下拉框，生成记录
+        /// 初始化：业务员、产品下拉框，生成记录
         /// </summary>
         private void Init()
         {
@@ -62,20 +67,31 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 cmbDis.Items.Add(new FontSizeItem(adminName, adminId));
                 cmb_Dis.Items.Add(new FontSizeItem(adminName, adminId));
             }
+            //业务员未打包订单的产品
+            com_Qitems.Items.Clear();
+            com_Qitems.Items.Add("请选择");
+            foreach (DataRow dr in DBHelper.GetDataTable("select distinct Qitems from LogisticsOrder where DistributorId=@sid and isnull(GroupId,0)=0 and Qitems is not null",
+                DBHelper.yjconnstr, new SqlParameter("@sid", adminId)).Rows)
+                com_Qitems.Items.Add(dr["Qitems"].ToString());
             initRecord();
         }
 
         /// <summary>
-        /// 加载业务员名下有订单的会员
+        /// 加载业务员名下有未打包订单的会员
         /// </summary>
         private void InitMemberDG()
         {
             int sid = adminId;
             if (cmbDis.Items.Count > 0 && cmbDis.SelectedItem != null)
                 sid = ((FontSizeItem)cmbDis.SelectedItem).Value;
-            DataTable dt = Order.GetOrderInfoByUserId(String.Empty, txt_MemberId.Text.Trim(), sid, qitem,
-                startDate, endDate, status, roleId, 0);
-            dg_MemberList.DataSource = dt.DefaultView.ToTable(true, "UserId", "GradeName");
+            List<SqlParameter> ps = new List<SqlParameter> { new SqlParameter("@sid", sid) };
+            string sql = "select UserId,max(GradeName) as GradeName from LogisticsOrder where DistributorId=@sid and isnull(GroupId,0)=0";
+            if (txt_MemberId.Text.Trim() != "") { sql += " and UserId=@uid"; ps.Add(new SqlParameter("@uid", txt_MemberId.Text.Trim())); }
+            if (qitem != "") { sql += " and Qitems like '%'+@qitem+'%'"; ps.Add(new SqlParameter("@qitem", qitem)); }
+            if (startDate != "") { sql += " and CreateDate>=@start"; ps.Add(new SqlParameter("@start", Convert.ToDateTime(startDate))); }
+            if (endDate != "") { sql += " and CreateDate<=@end"; ps.Add(new SqlParameter("@end", Convert.ToDateTime(endDate))); }
+            if (status > 0) { sql += " and Status=@status"; ps.Add(new SqlParameter("@status", status)); }
+            dg_MemberList.DataSource = DBHelper.GetDataTable(sql + " group by UserId order by UserId", DBHelper.yjconnstr, ps.ToArray());
         }
 
         /// <summary>
