@@ -27,10 +27,10 @@ namespace LogisticsSystem.Tests
 
         static sLogisticsOrderGroupTests()
         {
-            Exec("delete from UserInfo where Id=9901");
-            Exec("insert into UserInfo(Id,UserName,Mobile,RealName,RoleId) values(9901,'yw9901','13900009901','王业务',3)");
-            Exec("delete from AddressMatch where AdminID=9901");
-            Exec("insert into AddressMatch(AddressCode,AdminID) values('体育西路',9901)");
+            Exec("delete from Admin where Id=9901");
+            Exec("insert into Admin(Id,Mobile,RealName,RoleId) values(9901,'13900009901','王业务',3)");
+            Exec("delete from DeliveryArea where AdminID=9901");
+            Exec("insert into DeliveryArea(AreaName,AdminID) values('体育西路',9901)");
         }
 
         /// <summary>A member of salesperson 9901 with n orders not yet in a package (ids uid*100+1..n).</summary>
