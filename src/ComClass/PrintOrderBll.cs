@@ -4,13 +4,11 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Data;
-using TALTANO.YJ.LogisticsSystem.Model;
 using System.Drawing.Printing;
 using Microsoft.Reporting.WinForms;
 using System.Windows.Forms;
 using System.Drawing;
 using pub;
-using TALTANO.YJ.LogisticsSystem.ComClass.Model;
 using System.Drawing.Imaging;
 using System.Net.Sockets;
 using System.Runtime.InteropServices;
@@ -29,7 +27,7 @@ namespace TALTANO.YJ.LogisticsSystem.ComClass
     /// to EMF pages that go to the Windows default printer. The layout numbers below are in printer
     /// dots.
     /// </summary>
-    public class PrintOrderBll
+    public partial class PrintOrderBll
     {
         
         LogisticsSystemBll.LogisticsOrderBll bll = new LogisticsSystemBll.LogisticsOrderBll();
