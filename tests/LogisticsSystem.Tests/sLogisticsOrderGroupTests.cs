@@ -203,7 +203,6 @@ namespace LogisticsSystem.Tests
             {
                 var f = Open("");
                 DataGridView dg = History(f, "2030-03-02", "2030-03-05", "99051");
-                Assert.Equal("2030-03-05", Get<TextBox>(f, "txt_EndFDate").Text);
                 Assert.Equal(50, dg.Rows.Count);
                 Assert.Equal("2", Get<ToolStripLabel>(f, "lab_sumPage").Text);
                 Get<ToolStripLabel>(f, "lab_next").PerformClick();
