@@ -279,8 +279,8 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             // 
             this.pageStartDate.Name = "pageStartDate";
             this.pageStartDate.Size = new System.Drawing.Size(120, 27);
-            this.pageStartDate.TextBox.MinimumSize = new System.Drawing.Size(120, 0);
-            this.pageStartDate.TextBox.Click += new System.EventHandler(this.pageStartDate_Click);
+            this.pageStartDate.TextBox.MinimumSize = new System.Drawing.Size(120, 0);//Mono 按文字宽度排版
+            this.pageStartDate.TextBox.Click += new System.EventHandler(this.pageStartDate_Click);//Mono 不转发文本框的 Click
             this.pageStartDate.Leave += new System.EventHandler(this.toolStripTextBox_Leave);
             this.pageStartDate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Time_KeyPress);
             this.pageStartDate.KeyUp += new System.Windows.Forms.KeyEventHandler(this.pageStartDate_KeyUp);
@@ -295,8 +295,8 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             // 
             this.pageStopDate.Name = "pageStopDate";
             this.pageStopDate.Size = new System.Drawing.Size(120, 27);
-            this.pageStopDate.TextBox.MinimumSize = new System.Drawing.Size(120, 0);
-            this.pageStopDate.TextBox.Click += new System.EventHandler(this.pageStopDate_Click);
+            this.pageStopDate.TextBox.MinimumSize = new System.Drawing.Size(120, 0);//Mono 按文字宽度排版
+            this.pageStopDate.TextBox.Click += new System.EventHandler(this.pageStopDate_Click);//Mono 不转发文本框的 Click
             this.pageStopDate.Leave += new System.EventHandler(this.toolStripTextBox_Leave);
             this.pageStopDate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Time_KeyPress);
             this.pageStopDate.KeyUp += new System.Windows.Forms.KeyEventHandler(this.pageStopDate_KeyUp);
@@ -977,7 +977,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             // 
             this.txt_jumpNum.Name = "txt_jumpNum";
             this.txt_jumpNum.Size = new System.Drawing.Size(50, 27);
-            this.txt_jumpNum.TextBox.MinimumSize = new System.Drawing.Size(50, 0);
+            this.txt_jumpNum.TextBox.MinimumSize = new System.Drawing.Size(50, 0);//Mono 按文字宽度排版
             // 
             // btn_Jump
             // 
