@@ -206,7 +206,7 @@ namespace SysWarehouse.Socket.Common
             public static object GetOrderListByHIMall(Map p, ref int total, int pageNo, int pageSize)
             {
                 List<SqlParameter> ps = new List<SqlParameter>();
-                string inWar = "ho.id in (select CytMallId from [NORVIVIA_YJ].[dbo].[LogisticsOrder])";
+                string inWar = "ho.id in (select CytMallId from [NORVIVIA_YJ].[dbo].[LogisticsOrder] where CytMallId is not null)";
                 int isInwar = p.containKey("isInwar") ? Convert.ToInt32(p.get("isInwar")) : 0;
                 string from = "from Himall_orders ho left join [NORVIVIA_YJ].[dbo].[ThirdPlatform] tp on ho.ShopId=tp.Id where 1=1"
                     + (isInwar == 1 ? " and " + inWar : isInwar == 2 ? " and not " + inWar : "")
