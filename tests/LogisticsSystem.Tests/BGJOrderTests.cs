@@ -9,6 +9,7 @@ using System.Text;
 using System.Windows.Forms;
 using LogisticsSystemBll.Helper;
 using SysWarehouse.Common;
+using SysWarehouse.Model;
 using TALTANO.YJ.LogisticsSystem.ComClass.ComClass;
 using TALTANO.YJ.LogisticsSystem.SysWarehouse;
 using Xunit;
@@ -19,6 +20,7 @@ namespace LogisticsSystem.Tests
     public class BGJOrderTests : IDisposable
     {
         readonly string oldRole = ConfigurationManager.AppSettings["RoleId"], oldUser = ConfigurationManager.AppSettings["UserId"];
+        readonly bool oldNewP = IsNewPrint.IsNewP;
         readonly BGJOrder form;
         readonly Dialogs dialogs = new Dialogs();
 
@@ -28,6 +30,7 @@ namespace LogisticsSystem.Tests
             XMLHelper.getInstance.WriteNode("RoleId", "0");
             XMLHelper.getInstance.WriteNode("UserId", "9");
             ShuakaUser.MyName = "员工甲"; ShuakaUser.Id = 7; ShuakaUser.IDNo = "1001";
+            IsNewPrint.IsNewP = false; // 标签打印机
             form = new BGJOrder();
             form.Show();
         }
@@ -38,6 +41,7 @@ namespace LogisticsSystem.Tests
             dialogs.Dispose();
             XMLHelper.getInstance.WriteNode("RoleId", oldRole);
             XMLHelper.getInstance.WriteNode("UserId", oldUser);
+            IsNewPrint.IsNewP = oldNewP;
         }
 
         // 一块大版（DaBan，状态 11 已啤异型）上的商城订单，返回大版号；订单待发货，下单时间 days 天前
