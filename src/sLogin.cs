@@ -5,7 +5,6 @@ using LogisticsSystemBll.Helper;
 using LogisticsSystemBll.Model.Entity;
 using pub;
 using System.Configuration;
-using LogisticsSystemBll.Model.Enum;
 using SysWarehouse.Model;
 using SysWarehouse.BLL;
 using SysWarehouse.Socket.Common.Util;

@@ -57,9 +57,9 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                         // last one's values stay.
                         foreach (DataRow dr in dt.Rows)
                         {
-                            ShuakaUser.UserId = Convert.ToInt64(dr["id"].ToString());
+                            ShuakaUser.Id = Convert.ToInt64(dr["id"].ToString());
                             ShuakaUser.MyName = dr["myname"].ToString();
-                            ShuakaUser.IdNumber = dr["idno"].ToString();
+                            ShuakaUser.IDNo = dr["idno"].ToString();
                             tbno.Text = "";
                             this.Close();
                         }

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using CCWin;
 using System.Media;
-using SysWarehouse.Model.Menu;
 using CCWin.SkinControl;
 using SysWarehouse.Common;
 using SysWarehouse.Model;
@@ -15,7 +14,6 @@ using LogisticsSystemBll;
 using LogisticsSystemBll.Helper;
 using pub;
 using static SysWarehouse.Socket.Common.Util;
-using TALTANO.YJ.LogisticsSystem.SysWarehouse.Public;
 
 namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
 {
@@ -529,7 +527,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                 orderBll.UpdateRucangUser(item.ThirdPlatformOrderNo, ShuakaUser.MyName);
                             }
 
-                            if (UserName != "赵一" || UserName != "钱二" || UserName != "孙三" || UserName != "李四" || UserName != "吴五" || UserName != "数码面单" || UserName != "数码不干胶发货")
+                            if (UserName != "赵一" && UserName != "钱二" && UserName != "孙三" && UserName != "李四" && UserName != "吴五" && UserName != "数码面单" && UserName != "数码不干胶发货")
                             {
                                 orderBll.SaveLoginfo(logmsg, logmsg + UserName + "-手工输入入仓-追加订单-主窗口操作，订单号：" + item.LanrarelMallId + ",生产订单号：" + item.ThirdPlatformOrderNo);
                             }
@@ -592,8 +590,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             string pd = orderBean.ReceiveAddress;
             orderBean.MergeOrderIdInfos = orderMassage.MergeOrderIdInfos;
             orderBean.MergeOrderIds = orderMassage.MergeOrderIds;
-            if (orderMassage.HeXuanOid != null)
-                SupplierId = orderMassage.HeXuanOid.ToString();
+            SupplierId = orderMassage.HeXuanOid != null ? orderMassage.HeXuanOid.ToString() : "";
             orderBean.Remind = orderMassage.Remind;
             orderBean.RemindPrice = orderMassage.RemindPrice;
             orderBean.RemindLogId = orderMassage.RemindLogId;
@@ -650,7 +647,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             {
                 orderBll.UpdateRucangUser(orderBean.ThirdPlatformOrderNo, ShuakaUser.MyName);
             }
-            if (UserName != "赵一" || UserName != "钱二" || UserName != "孙三" || UserName != "李四" || UserName != "吴五" || UserName != "数码面单" || UserName != "数码不干胶发货")
+            if (UserName != "赵一" && UserName != "钱二" && UserName != "孙三" && UserName != "李四" && UserName != "吴五" && UserName != "数码面单" && UserName != "数码不干胶发货")
             {
                 orderBll.SaveLoginfo(logmsg, logmsg + UserName + "-手工输入入仓-追加订单-主窗口操作，订单号：" + orderBean.LanrarelMallId + ",生产订单号：" + orderBean.ThirdPlatformOrderNo);
             }

@@ -7,5 +7,6 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
     {
         public static long OperatorId { get; set; }
         public static long OrderId { get; set; }
+        public static long Id { get; set; }
     }
 }

@@ -276,7 +276,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             {
                 string orderNumber = dg_OrderGroup.SelectedRows[0].Cells[1].Value.ToString();
 
-                sOrderDeatil detail = new sOrderDeatil(orderNumber);
+                sOrderDeatilHimall detail = new sOrderDeatilHimall(orderNumber);
                 detail.ShowDialog();
             }
         }

@@ -4,18 +4,14 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using CCWin;
-using SysWarehouse.IDictionaryService;
 using SysWarehouse.Model;
 using System.Text.RegularExpressions;
 using SysWarehouse.Common;
-using SysWarehouse.Idal;
-using SysWarehouse.Socket.Interface;
 using SysWarehouse.Socket.Common;
 using System.Speech.Synthesis;
 using ThoughtWorks.QRCode.Codec;
 using ThoughtWorks.QRCode.Codec.Util;
 using System.Collections;
-using Galtevex_NORVIVIA.ShuakaUserfrm;
 using LogisticsSystemBll;
 using LogisticsSystemBll.Helper;
 
@@ -534,9 +530,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                     sql = @"update LogisticsOrder set isauto=1,MergeOrderIds=@newIds,MergeOrderIdInfos=@newIds where MergeOrderIds=@oldIds";
                                     DBHelper.ExcuteNonQuery(sql, DBHelper.yjconnstr, new SqlParameter[] { new SqlParameter("@newIds", newMergeIds), new SqlParameter("@oldIds", mergeOrderIds) });
                                     string mergeMemo = "印捷合并订单【" + newMergeIds + "】一起发货；";
-                                    // The REPLACE pattern uses different wording than mergeMemo,
-                                    // so it removes only memos that match that exact text.
-                                    sql = @"update Himall_orders set  MergeOrderIds=@newIds,DeliveryMemo=REPLACE(DeliveryMemo,'印捷合并订单【'+@oldIds+'】一直发货；','')+@memo where MergeOrderIds=@oldIds";
+                                    sql = @"update Himall_orders set  MergeOrderIds=@newIds,DeliveryMemo=REPLACE(DeliveryMemo,'印捷合并订单【'+@oldIds+'】一起发货；','')+@memo where MergeOrderIds=@oldIds";
                                     DBHelper.ExcuteNonQuery(sql, DBHelper.kiyconnstr, new SqlParameter[] { new SqlParameter("@newIds", newMergeIds), new SqlParameter("@oldIds", mergeOrderIds), new SqlParameter("@memo", mergeMemo) });
                                     foreach (string mergeId in newMergeIds.Split(','))
                                     {

@@ -1,18 +1,7 @@
 using CCWin;
-using CommonBLL.Common;
-using ExpressWebInterface;
-using LogisticsSystemMode;
-using LogisticsSystemMode.W位置表;
-using LogisticsSystemMode.W物流单;
-using LogisticsSystemMode.W物流单.View;
-using LogisticsSystemMode.W类型;
-using LogisticsSystemMode.W缓存表;
-using LogisticsSystemMode.W财务;
-using LogisticsSystemMode.W运单状态表;
 using LogisticsSystemBll;
 using SysWarehouse.Common;
 using SysWarehouse.Model;
-using SysWarehouse.Msg;
 using static SysWarehouse.Socket.Common.Util;
 using System;
 using System.Collections.Generic;
@@ -24,7 +13,6 @@ using System.Linq;
 using System.Speech.Synthesis;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using LogisticsCommon;
 using System.Web;
 using System.Data.SqlClient;
 using WebSocket4Net;
@@ -88,7 +76,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
         int scanCount = 0;
         #endregion
 
-        public bool IsActivated = true;//激活
+        public bool jihuo = true;//激活
         private object l_o = new object();
         private IContainer components = null;
         public sMain()
@@ -342,33 +330,35 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             if (tempOrderNo.Contains("O-"))
             {
                 UpdateWarehouse(tempOrderNo);//更新差异
+                pic.Hide();
+                benSeach_.Enabled = true;
                 return;
             }
             else
             {
                 // Sub-order form: only the text before the first '#' and then before the first '-'
-                // is kept, so "123-4#2" gives OrderId 123 and OperatorId 0.
+                // is kept, so "123-4#2" gives OrderId 123 and Id 0.
                 if (tempOrderNo.Contains("#")) //子单入仓
                 {
                     string[] strs = tempOrderNo.Split('#')[0].Split('-');
                     tempOrderNo = strs[0];
-                    YinorderSorder.OperatorId = 0;
+                    YinorderSorder.Id = 0;
                     YinorderSorder.OrderId = long.Parse(tempOrderNo);
                 }
                 else
                 {
-                    // "123-45" gives OrderId 123 and OperatorId 45. Each part must be a whole
+                    // "123-45" gives OrderId 123 and Id 45. Each part must be a whole
                     // number within long range, or long.Parse throws.
                     if (tempOrderNo.Contains("-"))
                     {
                         string[] strs = tempOrderNo.Split('-');
-                        YinorderSorder.OperatorId = long.Parse(strs[1]);
+                        YinorderSorder.Id = long.Parse(strs[1]);
                         YinorderSorder.OrderId = long.Parse(strs[0]);
                         tempOrderNo = strs[0];
                     }
                     else
                     {
-                        YinorderSorder.OperatorId = 0;
+                        YinorderSorder.Id = 0;
                         YinorderSorder.OrderId = long.Parse(tempOrderNo);
                     }
                 }
@@ -429,7 +419,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
         ///语言提示
         /// </summary>
         /// <param name="txt"></param>
-        public void SpeakText(String txt)
+        public void toyyts(String txt)
         {
             // Any speech error is swallowed, so a missing or failing voice never interrupts the
             // calling flow.
@@ -458,7 +448,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
         {
             leftDg.Enabled = false;
             //双击编辑订单
-            sOrderDeatil formOrderDeatil = new sOrderDeatil(leftDg.CurrentRow.Cells["Id"].Value.ToString());
+            sOrderDeatilHimall formOrderDeatil = new sOrderDeatilHimall(leftDg.CurrentRow.Cells["Id"].Value.ToString());
 
             formOrderDeatil.ShowDialog();
             leftDg.Enabled = true;
@@ -568,7 +558,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 Param.put("rowIndex", rowIndex);
                 Param.put("pageRecord", pageRecord);
                 sPage spage = Order.GetOrderThirdPlatform(Param);
-                if (spage == null || spage.dgData.Rows.Count < 0)
+                if (spage == null || spage.dgData.Rows.Count <= 0)
                 {
                     MessageBox.Show("无记录");
                     lab_sumCount.Text = "0";
@@ -612,9 +602,11 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 // Opens a new connection for every message. The message is sent only once the
                 // connection opens, and the connection is closed straight after sending.
                 var websocketClient = new WebSocket("ws://127.0.0.1:50000");
+                bool sent = false;
                 websocketClient.Opened += new EventHandler((s, args) =>
                 {
                     websocketClient.Send(msg);
+                    sent = true;
                     websocketClient.Close();
                     websocketClient.Dispose();
                 });
@@ -627,9 +619,9 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 websocketClient.Error += new EventHandler<SuperSocket.ClientEngine.ErrorEventArgs>((s, args) =>
                     MessageBox.Show("入仓打快递服务出错了: " + args.Exception.Message)
                 );
-                //连接关闭
+                //连接关闭（发送后本端关闭的不提示）
                 websocketClient.Closed += new EventHandler(
-                    (s, args) => MessageBox.Show("入仓打快递服务已关闭，请启动服务")
+                    (s, args) => { if (!sent) MessageBox.Show("入仓打快递服务已关闭，请启动服务"); }
                 );
                 // Open returns before the connection is made, so connection failures reach the
                 // Error handler, not the catch below.
@@ -641,12 +633,6 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 MessageBox.Show("扫码入仓打快递单发送到页面出错了" + oe);
             }
 
-        }
-
-        private void btn_scannStop_Click(object sender, EventArgs e)
-        {
-            // Ends the process directly, without the confirmation asked in sMain_FormClosing.
-            System.Environment.Exit(0);
         }
 
         /// <summary>

@@ -1,12 +1,8 @@
 using System;
 using System.Windows.Forms;
 using SysWarehouse.Model;
-using SysWarehouse.Service;
-using SysWarehouse.WindowsFormApp.CommonClass;
 using CCWin;
-using SysWarehouse.WindowsFormApp.Log;
 using SysWarehouse.Common;
-using SysWarehouse.MessageHelper;
 using System.Linq;
 using System.Collections.Generic;
 using System.Collections;
@@ -267,10 +263,11 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 }
                 string orderNo = txt_selectValue.Text;
                 // "O-" ids go straight to UpdateWarehouse. This skips the order-number type and
-                // platform filter, and the loading picture is never hidden on this path.
+                // platform filter.
                 if (orderNo.Contains("O-"))
                 {
                     UpdateWarehouse(orderNo);
+                    this.pic.Hide();
                     return;
                 }
                 // The text was already checked non-empty above, so the txt_No fallback below

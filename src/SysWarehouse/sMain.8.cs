@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using System.Data;
 using pub;
 using CCWin;
-using SysWarehouse.Socket.Common.Util;
+using static SysWarehouse.Socket.Common.Util;
 using LogisticsSystemBll.Helper;
 namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
 {
@@ -102,6 +102,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 
                 if (MessageBox.Show("确认要转换订单号为" + Id + "的订单吗？", "确认",MessageBoxButtons.YesNo,MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
                 {
+                    bool changed = false;
                     // The remote service is told only when the local conversion returns true; a
                     // failed local conversion skips the request entirely.
                     if (Order.ExpressChangeDistribution(Id, int.Parse(this.UserId), this.UserName))
@@ -116,22 +117,22 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                         string url = string.Format(System.Configuration.ConfigurationManager.AppSettings[@"YJApp"], "ExpressChangeDistribution");
                         string result = HttpRequestHelp.Request(url, valueControler.GetJsonString(parms), false, "POST", "application/json;charset=UTF-8");
                         Map resultMap = valueControler.ObjectToMap(result);
-                        // A reply whose Success is false produces no message and no log entry
-                        // here.
+                        // A reply whose Success is false gets no message or log entry of its own
+                        // here; it ends as a failed conversion below.
                         if (Convert.ToBoolean(resultMap.get("Success")))
                         { 
                             // 更新成功
                             MessageBox.Show(resultMap.get("Message"));
                             setLog.Info("Exception", "Id=" + Id + result);
+                            changed = true;
                         }
                     }
                     // The list is reloaded at the current page whether or not either step
-                    // succeeded, and the final success message is shown in every case that reaches
-                    // this point.
+                    // succeeded; success is reported only when both steps succeeded.
                     int pageIndex = Convert.ToInt32(lblPage.Text);
                     int pageRecord = string.IsNullOrEmpty(cbbPageSize.Text) ? 50 : Convert.ToInt32(cbbPageSize.Text);
                     this.initRecord(pageIndex, pageRecord);
-                    MessageBox.Show("转换成功!");
+                    MessageBox.Show(changed ? "转换成功!" : "转换失败!");
                 }
             }
             else

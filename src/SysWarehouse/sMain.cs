@@ -3,17 +3,9 @@ using CCWin.SkinControl;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using TALTANO.YJ.LogisticsSystem.BLL;
-using TALTANO.YJ.LogisticsSystem.Model;
-using TALTANO.YJ.LogisticsSystem.BLL.BA;
-using TALTANO.YJ.LogisticsSystem.Common;
 using System.Speech.Synthesis;
-using TALTANO.YJ.LogisticsSystem.BGJ;
-using TALTANO.YJ.LogisticsSystem.Model.BGJ;
-using TALTANO.YJ.LogisticsSystem.SysWarehouse.Model;
 using SysWarehouse;
 using SysWarehouse.Model;
-using TALTANO.YJ.LogisticsSystem.SysWarehouse.Common;
 
 using ThoughtWorks.QRCode.Codec;
 using WebSocket4Net;
@@ -252,7 +244,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             Util.Param.Clear();
             Util.Param.put("UserId", UserId);
             Util.Param.put("RoleId", RoleId);
-            List<OU_SupplierDto> list = Util.User.GetSupplier(Util.Param);
+            IList<sThirdPlatform> list = Util.User.GetSupplier(Util.Param);
             com_supper.DataSource = list;
             // The handler is attached before SelectedIndex is set, so a change of index raised by
             // that assignment reaches it.
