@@ -7,7 +7,6 @@ using pub;
 using System.Configuration;
 using SysWarehouse.Model;
 using SysWarehouse.BLL;
-using SysWarehouse.Socket.Common.Util;
 
 namespace TALTANO.YJ.LogisticsSystem
 {

@@ -18,8 +18,6 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
         private void InitializeComponent()
         {
             this.lab_info = new CCWin.SkinControl.SkinLabel();
-            this.label1 = new System.Windows.Forms.Label();
-            this.txt_qty = new System.Windows.Forms.TextBox();
             this.btn_ok = new CCWin.SkinControl.SkinButton();
             this.btn_cancel = new CCWin.SkinControl.SkinButton();
             this.SuspendLayout();
@@ -28,32 +26,16 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             // 
             this.lab_info.Location = new System.Drawing.Point(20, 40);
             this.lab_info.Name = "lab_info";
-            this.lab_info.Size = new System.Drawing.Size(380, 100);
+            this.lab_info.Size = new System.Drawing.Size(380, 130);
             this.lab_info.TabIndex = 0;
-            // 
-            // label1
-            // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(20, 154);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(65, 12);
-            this.label1.TabIndex = 1;
-            this.label1.Text = "追加件数：";
-            // 
-            // txt_qty
-            // 
-            this.txt_qty.Location = new System.Drawing.Point(92, 150);
-            this.txt_qty.Name = "txt_qty";
-            this.txt_qty.Size = new System.Drawing.Size(100, 21);
-            this.txt_qty.TabIndex = 2;
             // 
             // btn_ok
             // 
             this.btn_ok.Location = new System.Drawing.Point(220, 190);
             this.btn_ok.Name = "btn_ok";
             this.btn_ok.Size = new System.Drawing.Size(75, 28);
-            this.btn_ok.TabIndex = 3;
-            this.btn_ok.Text = "确定";
+            this.btn_ok.TabIndex = 1;
+            this.btn_ok.Text = "追加入仓";
             this.btn_ok.Click += new System.EventHandler(this.btn_ok_Click);
             // 
             // btn_cancel
@@ -61,7 +43,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             this.btn_cancel.Location = new System.Drawing.Point(310, 190);
             this.btn_cancel.Name = "btn_cancel";
             this.btn_cancel.Size = new System.Drawing.Size(75, 28);
-            this.btn_cancel.TabIndex = 4;
+            this.btn_cancel.TabIndex = 2;
             this.btn_cancel.Text = "取消";
             this.btn_cancel.Click += new System.EventHandler(this.btn_cancel_Click);
             // 
@@ -70,8 +52,6 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             this.AcceptButton = this.btn_ok;
             this.ClientSize = new System.Drawing.Size(420, 236);
             this.Controls.Add(this.lab_info);
-            this.Controls.Add(this.label1);
-            this.Controls.Add(this.txt_qty);
             this.Controls.Add(this.btn_ok);
             this.Controls.Add(this.btn_cancel);
             this.Name = "sAddOrder";
@@ -85,8 +65,6 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
         #endregion
 
         private CCWin.SkinControl.SkinLabel lab_info;
-        private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.TextBox txt_qty;
         private CCWin.SkinControl.SkinButton btn_ok;
         private CCWin.SkinControl.SkinButton btn_cancel;
     }

@@ -43,21 +43,14 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 return;
             }
             order = list[0];
-            lab_info.Text = "订单号：" + MallId + "\n物流单号：" + order.Id + "\n已入仓件数：" + order.Goods_Qty
+            lab_info.Text = "订单" + MallId + "已入仓，是否追加入仓？\n物流单号：" + order.Id + "\n已入仓件数：" + order.Goods_Qty
                 + "\n收货人：" + order.ReceiveName + "\n地址：" + order.ReceiveAddress;
-            txt_qty.Text = order.Goods_Qty.ToString();
         }
 
         private void btn_ok_Click(object sender, EventArgs e)
         {
-            int qty;
-            if (!int.TryParse(txt_qty.Text.Trim(), out qty) || qty <= 0)
-            {
-                MessageBox.Show("请输入追加件数!");
-                return;
-            }
             string msg = "";
-            if (Util.Order.AdditionGoodsQtyByYC(Convert.ToInt32(UserId), Convert.ToInt32(order.Id), Status, qty, "追加入仓：" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff"), ref msg))
+            if (Util.Order.AdditionGoodsQtyByYC(Convert.ToInt32(UserId), Convert.ToInt32(order.Id), Status, order.Goods_Qty, "追加入仓：" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff"), ref msg))
             {
                 //打印追加标签
                 if (IsNewPrint.IsNewP)

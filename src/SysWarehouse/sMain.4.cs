@@ -374,7 +374,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
 
                 if (IsNewPrint.IsNewP)
                 {
-                    Util.PrintOrder.PrintProNew(Convert.ToString(orderBean.ThirdPlatformOrderNo), Convert.ToString(orderBean.UserId), Convert.ToString(orderBean.LanrarelMallId), proErrMsg, Convert.ToString(orderBean.Qitems), Convert.ToString(orderBean.PrintFileName), Convert.ToString(orderBean.OrderNum), YinorderSorder.Id, orderBean.StartDate.ToString("yyyy-MM-dd HH:mm:ss"));
+                    Util.PrintOrder.PrintProNew(Convert.ToString(orderBean.ThirdPlatformOrderNo), Convert.ToString(orderBean.UserId), Convert.ToString(orderBean.LanrarelMallId), proErrMsg, Convert.ToString(orderBean.Qitems), Convert.ToString(orderBean.PrintFileName), Convert.ToString(orderBean.OrderNum), YinorderSorder.Id, Convert.ToDateTime(orderBean.StartDate).ToString("yyyy-MM-dd HH:mm:ss"));
               
                     // The speech hint is built from every Hjg entry that mentions toothpicks, rope
                     // or the red ribbon, concatenated without a separator. It is spoken only when
@@ -395,7 +395,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 }
                 else
                 {
-                    Util.PrintOrder.PrintPro(Convert.ToString(orderBean.ThirdPlatformOrderNo), Convert.ToString(orderBean.UserId), Convert.ToString(orderBean.LanrarelMallId), proErrMsg, Convert.ToString(orderBean.Qitems), Convert.ToString(orderBean.PrintFileName), Convert.ToString(orderBean.OrderNum), YinorderSorder.Id, orderBean.StartDate.ToString("yyyy-MM-dd HH:mm:ss"));
+                    Util.PrintOrder.PrintPro(Convert.ToString(orderBean.ThirdPlatformOrderNo), Convert.ToString(orderBean.UserId), Convert.ToString(orderBean.LanrarelMallId), proErrMsg, Convert.ToString(orderBean.Qitems), Convert.ToString(orderBean.PrintFileName), Convert.ToString(orderBean.OrderNum), YinorderSorder.Id, Convert.ToDateTime(orderBean.StartDate).ToString("yyyy-MM-dd HH:mm:ss"));
              
                     if (!string.IsNullOrWhiteSpace(orderBean.Hjg))
                     {

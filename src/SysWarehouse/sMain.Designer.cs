@@ -539,7 +539,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             // 
             // orderNo
             // 
-            this.orderNo.DataPropertyName = "LanrarelMallId";
+            this.orderNo.DataPropertyName = "CytMallId";
             this.orderNo.HeaderText = "订单号";
             this.orderNo.Name = "orderNo";
             this.orderNo.ReadOnly = true;
@@ -739,8 +739,8 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             this.cmb_isInWar.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmb_isInWar.Items.AddRange(new object[] {
             "全部",
-            "未入仓",
-            "已入仓"});
+            "已入仓",
+            "未入仓"});
             this.cmb_isInWar.Location = new System.Drawing.Point(512, 18);
             this.cmb_isInWar.Name = "cmb_isInWar";
             this.cmb_isInWar.Size = new System.Drawing.Size(80, 22);
@@ -962,7 +962,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             // 
             // ScannOrderNo
             // 
-            this.ScannOrderNo.DataPropertyName = "LanrarelMallId";
+            this.ScannOrderNo.DataPropertyName = "CytMallId";
             this.ScannOrderNo.HeaderText = "订单号";
             this.ScannOrderNo.Name = "ScannOrderNo";
             this.ScannOrderNo.ReadOnly = true;
@@ -997,7 +997,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             // 
             // ScannWar
             // 
-            this.ScannWar.DataPropertyName = "WarhoursName";
+            this.ScannWar.DataPropertyName = "WareHouseName";
             this.ScannWar.HeaderText = "仓库";
             this.ScannWar.Name = "ScannWar";
             this.ScannWar.ReadOnly = true;
@@ -1077,7 +1077,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             // 
             // Column2
             // 
-            this.Column2.DataPropertyName = "LanrarelMallId";
+            this.Column2.DataPropertyName = "CytMallId";
             this.Column2.HeaderText = "订单号";
             this.Column2.Name = "Column2";
             this.Column2.ReadOnly = true;
@@ -1126,7 +1126,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             // 
             // Column9
             // 
-            this.Column9.DataPropertyName = "WarhoursName";
+            this.Column9.DataPropertyName = "WareHouseName";
             this.Column9.HeaderText = "仓库";
             this.Column9.Name = "Column9";
             this.Column9.ReadOnly = true;
@@ -1380,7 +1380,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             // 
             // dataGridViewTextBoxColumn9
             // 
-            this.dataGridViewTextBoxColumn9.DataPropertyName = "LanrarelMallId";
+            this.dataGridViewTextBoxColumn9.DataPropertyName = "CytMallId";
             this.dataGridViewTextBoxColumn9.HeaderText = "订单号";
             this.dataGridViewTextBoxColumn9.Name = "dataGridViewTextBoxColumn9";
             this.dataGridViewTextBoxColumn9.ReadOnly = true;
@@ -1537,7 +1537,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             // 
             // rowNum
             // 
-            this.rowNum.DataPropertyName = "rowNum";
+            this.rowNum.DataPropertyName = "RowNum";
             this.rowNum.HeaderText = "序号";
             this.rowNum.Name = "rowNum";
             this.rowNum.ReadOnly = true;
@@ -1545,20 +1545,20 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             // OrderId
             // 
             this.OrderId.DataPropertyName = "OrderId";
-            this.OrderId.HeaderText = "订单号";
+            this.OrderId.HeaderText = "物流单号";
             this.OrderId.Name = "OrderId";
             this.OrderId.ReadOnly = true;
             // 
             // uid
             // 
-            this.uid.DataPropertyName = "uid";
+            this.uid.DataPropertyName = "UserId";
             this.uid.HeaderText = "用户ID";
             this.uid.Name = "uid";
             this.uid.ReadOnly = true;
             // 
             // dDate
             // 
-            this.dDate.DataPropertyName = "dDate";
+            this.dDate.DataPropertyName = "CreateDate";
             this.dDate.HeaderText = "日期";
             this.dDate.Name = "dDate";
             this.dDate.ReadOnly = true;
@@ -1586,7 +1586,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             // 
             // Attn
             // 
-            this.Attn.DataPropertyName = "Attn";
+            this.Attn.DataPropertyName = "ReceiveName";
             this.Attn.HeaderText = "收货人";
             this.Attn.Name = "Attn";
             this.Attn.ReadOnly = true;
