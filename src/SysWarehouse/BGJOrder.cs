@@ -1028,7 +1028,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     orderBean.DistributorName = sData.DeliverName;
                     orderBean.DistributorTelePhone = sData.DeliverPhone;
                     orderBean.WarhoursCode = sData.WareHouseId;
-                    orderBean.WarhoursName = sData.WareHouseName;
+                    orderBean.WareHouseName = sData.WareHouseName;
                 }
 
                 sql1 = @"select y.id,cytmallid,uid,oof.title,y.kuans,y.shuliang,db.banno from yinorder y inner join OrderFlag oof on y.flag=oof.flagid 
