@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
-using LogisticsSystemBll.BLL;
 using LogisticsSystemBll.Helper;
-using LogisticsSystemBll.Model.Entity;
 using pub;
 using System.Configuration;
 using SysWarehouse.Model;

@@ -564,6 +564,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             // 
             // tolTxtValue
             // 
+            this.tolTxtValue.Control.MinimumSize = new System.Drawing.Size(200, 0);//Mono 按文字宽度排版
             this.tolTxtValue.Name = "tolTxtValue";
             this.tolTxtValue.Size = new System.Drawing.Size(200, 25);
             this.tolTxtValue.ToolTipText = "关键字";
@@ -847,6 +848,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             // 
             // txt_jumpNumMain
             // 
+            this.txt_jumpNumMain.Control.MinimumSize = new System.Drawing.Size(40, 0);//Mono 按文字宽度排版
             this.txt_jumpNumMain.Name = "txt_jumpNumMain";
             this.txt_jumpNumMain.Size = new System.Drawing.Size(40, 25);
             // 
@@ -1070,80 +1072,82 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             // 
             // Column1
             // 
-            this.Column1.DataPropertyName = "Id";
-            this.Column1.HeaderText = "物流单号";
+            this.Column1.DataPropertyName = "箱号";
+            this.Column1.HeaderText = "箱号";
             this.Column1.Name = "Column1";
             this.Column1.ReadOnly = true;
             // 
             // Column2
             // 
-            this.Column2.DataPropertyName = "CytMallId";
-            this.Column2.HeaderText = "订单号";
+            this.Column2.DataPropertyName = "订单编号";
+            this.Column2.HeaderText = "订单编号";
             this.Column2.Name = "Column2";
             this.Column2.ReadOnly = true;
             // 
             // Column3
             // 
-            this.Column3.DataPropertyName = "ThirdPlatformOrderNo";
-            this.Column3.HeaderText = "生产单号";
+            this.Column3.DataPropertyName = "收件人";
+            this.Column3.HeaderText = "收件人";
             this.Column3.Name = "Column3";
             this.Column3.ReadOnly = true;
             // 
             // Column4
             // 
-            this.Column4.DataPropertyName = "ReceiveName";
-            this.Column4.HeaderText = "收货人";
+            this.Column4.DataPropertyName = "收货地址";
+            this.Column4.HeaderText = "收货地址";
             this.Column4.Name = "Column4";
             this.Column4.ReadOnly = true;
+            this.Column4.Width = 300;
             // 
             // Column5
             // 
-            this.Column5.DataPropertyName = "ReceiveTelePhone";
-            this.Column5.HeaderText = "电话";
+            this.Column5.DataPropertyName = "扫描时间";
+            this.Column5.HeaderText = "扫描时间";
             this.Column5.Name = "Column5";
             this.Column5.ReadOnly = true;
+            this.Column5.Width = 150;
             // 
             // Column6
             // 
-            this.Column6.DataPropertyName = "ReceiveAddress";
-            this.Column6.HeaderText = "地址";
+            this.Column6.HeaderText = "Column6";
             this.Column6.Name = "Column6";
             this.Column6.ReadOnly = true;
+            this.Column6.Visible = false;
             // 
             // Column7
             // 
-            this.Column7.DataPropertyName = "Goods_Qty";
-            this.Column7.HeaderText = "件数";
+            this.Column7.HeaderText = "Column7";
             this.Column7.Name = "Column7";
             this.Column7.ReadOnly = true;
+            this.Column7.Visible = false;
             // 
             // Column8
             // 
-            this.Column8.DataPropertyName = "OrderSumPrice";
-            this.Column8.HeaderText = "金额";
+            this.Column8.HeaderText = "Column8";
             this.Column8.Name = "Column8";
             this.Column8.ReadOnly = true;
+            this.Column8.Visible = false;
             // 
             // Column9
             // 
-            this.Column9.DataPropertyName = "WareHouseName";
-            this.Column9.HeaderText = "仓库";
+            this.Column9.HeaderText = "Column9";
             this.Column9.Name = "Column9";
             this.Column9.ReadOnly = true;
+            this.Column9.Visible = false;
             // 
             // Column10
             // 
-            this.Column10.DataPropertyName = "CreateDate";
-            this.Column10.HeaderText = "入仓时间";
+            this.Column10.HeaderText = "Column10";
             this.Column10.Name = "Column10";
             this.Column10.ReadOnly = true;
+            this.Column10.Visible = false;
             // 
             // test
             // 
-            this.test.DataPropertyName = "Status";
-            this.test.HeaderText = "状态";
+            this.test.HeaderText = "test";
             this.test.Name = "test";
             this.test.ReadOnly = true;
+            this.test.Visible = false;
             // 
             // skinToolStrip1
             // 
@@ -1184,6 +1188,8 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             // 
             // txt_startDate
             // 
+            this.txt_startDate.Control.Click += new System.EventHandler((s, e) => this.txt_startDate.PerformClick());//Mono 不转发文本框的 Click
+            this.txt_startDate.Control.MinimumSize = new System.Drawing.Size(90, 0);//Mono 按文字宽度排版
             this.txt_startDate.Name = "txt_startDate";
             this.txt_startDate.Size = new System.Drawing.Size(90, 25);
             // 
@@ -1198,6 +1204,8 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             // 
             // txt_stopDate
             // 
+            this.txt_stopDate.Control.Click += new System.EventHandler((s, e) => this.txt_stopDate.PerformClick());//Mono 不转发文本框的 Click
+            this.txt_stopDate.Control.MinimumSize = new System.Drawing.Size(90, 0);//Mono 按文字宽度排版
             this.txt_stopDate.Name = "txt_stopDate";
             this.txt_stopDate.Size = new System.Drawing.Size(90, 25);
             // 
@@ -1212,6 +1220,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             // 
             // keyWord
             // 
+            this.keyWord.Control.MinimumSize = new System.Drawing.Size(120, 0);//Mono 按文字宽度排版
             this.keyWord.Name = "keyWord";
             this.keyWord.Size = new System.Drawing.Size(120, 25);
             // 
@@ -1287,6 +1296,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             // 
             // txt_jumpNum
             // 
+            this.txt_jumpNum.Control.MinimumSize = new System.Drawing.Size(40, 0);//Mono 按文字宽度排版
             this.txt_jumpNum.Name = "txt_jumpNum";
             this.txt_jumpNum.Size = new System.Drawing.Size(40, 25);
             // 
@@ -1675,6 +1685,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             // 
             // txtPageNum
             // 
+            this.txtPageNum.Control.MinimumSize = new System.Drawing.Size(40, 0);//Mono 按文字宽度排版
             this.txtPageNum.Name = "txtPageNum";
             this.txtPageNum.Size = new System.Drawing.Size(40, 25);
             // 
