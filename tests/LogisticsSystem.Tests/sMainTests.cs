@@ -354,7 +354,7 @@ namespace LogisticsSystem.Tests
                 var opened = new System.Collections.Generic.List<string>();
                 foreach (string handler in new[] { "but_ydh_Click", "toolDaiBanOrders_Click", "toolStripButton4_Click", "btn_orderGroup_Click", "btn_print_Click", "leftDg_DoubleClick" })
                 {
-                    OnForm = f => { if (f == main) return false; opened.Add(f.GetType().Name); f.Close(); return true; };
+                    OnForm = f => { if (f == main) return false; f.Close(); if (f.Visible) return false; opened.Add(f.GetType().Name); return true; };
                     Call(main, handler, null, EventArgs.Empty);
                 }
                 Call(main, "toolStripbgj_Click", null, EventArgs.Empty);
