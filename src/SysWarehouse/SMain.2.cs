@@ -623,6 +623,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             orderBean.CytMallId = orderMassage.CytMallId;
             orderBean.LocalName = orderMassage.LocalName;
             orderBean.PrintFileName = orderMassage.PrintFileName;
+            orderBean.Hjg = orderMassage.Hjg;
             // Stored as "UserId type", or empty when no delivery type was found.
             orderBean.UserIdAndFahuotype = orderMassage.UserIdAndFahuoType == null ? "" : orderMassage.UserId + " " + orderMassage.UserIdAndFahuoType;
             orderBean.Qitems = orderMassage.QitemTitle;
