@@ -1,14 +1,10 @@
 using System;
 using System.Windows.Forms;
-using LogisticsSystemBll.BLL;
 using LogisticsSystemBll.Helper;
-using LogisticsSystemBll.Model.Entity;
 using pub;
 using System.Configuration;
-using LogisticsSystemBll.Model.Enum;
 using SysWarehouse.Model;
 using SysWarehouse.BLL;
-using SysWarehouse.Socket.Common.Util;
 
 namespace TALTANO.YJ.LogisticsSystem
 {

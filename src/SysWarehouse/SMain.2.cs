@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using CCWin;
 using System.Media;
-using SysWarehouse.Model.Menu;
 using CCWin.SkinControl;
 using SysWarehouse.Common;
 using SysWarehouse.Model;
@@ -15,7 +14,6 @@ using LogisticsSystemBll;
 using LogisticsSystemBll.Helper;
 using pub;
 using static SysWarehouse.Socket.Common.Util;
-using TALTANO.YJ.LogisticsSystem.SysWarehouse.Public;
 
 namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
 {
@@ -452,7 +450,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 // here.
                 if (!isok)
                 {
-                    sqprocess = @"update yinorder set UnusualStatus='异常备注',UnusualUser=@UnusualUser,UnusualRemark=@UnusualRemark where LanrarelMallId=@LanrarelMallId";
+                    sqprocess = @"update yinorder set UnusualStatus='异常备注',UnusualUser=@UnusualUser,UnusualRemark=@UnusualRemark where cytmallid=@LanrarelMallId";
                     DBHelper.ExcuteNonQuery(sqprocess, DBHelper.cytconnstr,
                         new SqlParameter("@UnusualUser", (object)(UserName ?? "")),
                         new SqlParameter("@UnusualRemark", "入仓软件自动识别添加:" + orderstr),
@@ -529,7 +527,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                 orderBll.UpdateRucangUser(item.ThirdPlatformOrderNo, ShuakaUser.MyName);
                             }
 
-                            if (UserName != "赵一" || UserName != "钱二" || UserName != "孙三" || UserName != "李四" || UserName != "吴五" || UserName != "数码面单" || UserName != "数码不干胶发货")
+                            if (UserName != "赵一" && UserName != "钱二" && UserName != "孙三" && UserName != "李四" && UserName != "吴五" && UserName != "数码面单" && UserName != "数码不干胶发货")
                             {
                                 orderBll.SaveLoginfo(logmsg, logmsg + UserName + "-手工输入入仓-追加订单-主窗口操作，订单号：" + item.CytMallId + ",生产订单号：" + item.ThirdPlatformOrderNo);
                             }
@@ -592,8 +590,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             string pd = orderBean.ReceiveAddress;
             orderBean.MergeOrderIdInfos = orderMassage.MergeOrderIdInfos;
             orderBean.MergeOrderIds = orderMassage.MergeOrderIds;
-            if (orderMassage.HeXuanOid != null)
-                SupplierId = orderMassage.HeXuanOid.ToString();
+            SupplierId = orderMassage.HeXuanOid != null ? orderMassage.HeXuanOid.ToString() : "";
             orderBean.Remind = orderMassage.Remind;
             orderBean.RemindPrice = orderMassage.RemindPrice;
             orderBean.RemindLogId = orderMassage.RemindLogId;
@@ -626,6 +623,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             orderBean.CytMallId = orderMassage.CytMallId;
             orderBean.LocalName = orderMassage.LocalName;
             orderBean.PrintFileName = orderMassage.PrintFileName;
+            orderBean.Hjg = orderMassage.Hjg;
             // Stored as "UserId type", or empty when no delivery type was found.
             orderBean.UserIdAndFahuotype = orderMassage.UserIdAndFahuoType == null ? "" : orderMassage.UserId + " " + orderMassage.UserIdAndFahuoType;
             orderBean.Qitems = orderMassage.QitemTitle;
@@ -650,7 +648,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             {
                 orderBll.UpdateRucangUser(orderBean.ThirdPlatformOrderNo, ShuakaUser.MyName);
             }
-            if (UserName != "赵一" || UserName != "钱二" || UserName != "孙三" || UserName != "李四" || UserName != "吴五" || UserName != "数码面单" || UserName != "数码不干胶发货")
+            if (UserName != "赵一" && UserName != "钱二" && UserName != "孙三" && UserName != "李四" && UserName != "吴五" && UserName != "数码面单" && UserName != "数码不干胶发货")
             {
                 orderBll.SaveLoginfo(logmsg, logmsg + UserName + "-手工输入入仓-追加订单-主窗口操作，订单号：" + orderBean.CytMallId + ",生产订单号：" + orderBean.ThirdPlatformOrderNo);
             }

@@ -4,18 +4,14 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using CCWin;
-using SysWarehouse.IDictionaryService;
 using SysWarehouse.Model;
 using System.Text.RegularExpressions;
 using SysWarehouse.Common;
-using SysWarehouse.Idal;
-using SysWarehouse.Socket.Interface;
 using SysWarehouse.Socket.Common;
 using System.Speech.Synthesis;
 using ThoughtWorks.QRCode.Codec;
 using ThoughtWorks.QRCode.Codec.Util;
 using System.Collections;
-using Galtevex_NORVIVIA.ShuakaUserfrm;
 using LogisticsSystemBll;
 using LogisticsSystemBll.Helper;
 
@@ -371,7 +367,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             // No intake record is saved in this case.
             if (!eff)
             {
-                sql = @"update yinorder set UnusualStatus='异常备注',UnusualUser=@unusualUser,UnusualRemark='入仓软件自动识别添加:'+@unusualRemark where LanrarelMallId=@mallId";
+                sql = @"update yinorder set UnusualStatus='异常备注',UnusualUser=@unusualUser,UnusualRemark='入仓软件自动识别添加:'+@unusualRemark where cytmallid=@mallId";
                 DBHelper.ExcuteNonQuery(sql, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@unusualUser", (object)UserName ?? ""), new SqlParameter("@unusualRemark", proErrMsg), new SqlParameter("@mallId", (object)orderBean.CytMallId) });
                 sql = @"update Afterprocess set updatedate=getdate(),printcount=1 where orderid=@orderId";
                 DBHelper.ExcuteNonQuery(sql, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@orderId", (object)orderBean.ThirdPlatformOrderNo) });
@@ -435,7 +431,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                             // Loads auto-merged logistics orders whose merge list contains this
                             // mall id. The LIKE match can also hit ids that merely contain this
                             // one as a substring. Results are newest first.
-                            sql = @"SELECT LanrarelMallId,MergeOrderIds,CreateDate FROM [NORVIVIA_YJ].[dbo].[LogisticsOrder] where MergeOrderIds is not null 
+                            sql = @"SELECT cytmallid,MergeOrderIds,CreateDate FROM [NORVIVIA_YJ].[dbo].[LogisticsOrder] where MergeOrderIds is not null 
                                 and MergeOrderIds!='' and MergeOrderIds like '%'+@mallId+'%'  and isauto=1 order by CreateDate desc";
                             DataTable mergeDt = DBHelper.GetDataTable(sql, DBHelper.yjconnstr, new SqlParameter[] { new SqlParameter("@mallId", Convert.ToString((object)orderBean.CytMallId)) });
                             if (mergeDt != null && mergeDt.Rows != null && mergeDt.Rows.Count > 0)
@@ -461,7 +457,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                 string mallIds = "";
                                 foreach (DataRow mergeRow in mergeDt.Rows)
                                 {
-                                    string mallId = Convert.ToString(mergeRow["LanrarelMallId"]);
+                                    string mallId = Convert.ToString(mergeRow["cytmallid"]);
                                     mallIds += mallId + ",";
                                 }
                                 mallIds = mallIds.TrimEnd(',');
@@ -534,9 +530,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                     sql = @"update LogisticsOrder set isauto=1,MergeOrderIds=@newIds,MergeOrderIdInfos=@newIds where MergeOrderIds=@oldIds";
                                     DBHelper.ExcuteNonQuery(sql, DBHelper.yjconnstr, new SqlParameter[] { new SqlParameter("@newIds", newMergeIds), new SqlParameter("@oldIds", mergeOrderIds) });
                                     string mergeMemo = "印捷合并订单【" + newMergeIds + "】一起发货；";
-                                    // The REPLACE pattern uses different wording than mergeMemo,
-                                    // so it removes only memos that match that exact text.
-                                    sql = @"update Himall_orders set  MergeOrderIds=@newIds,DeliveryMemo=REPLACE(DeliveryMemo,'印捷合并订单【'+@oldIds+'】一直发货；','')+@memo where MergeOrderIds=@oldIds";
+                                    sql = @"update Himall_orders set  MergeOrderIds=@newIds,DeliveryMemo=REPLACE(DeliveryMemo,'印捷合并订单【'+@oldIds+'】一起发货；','')+@memo where MergeOrderIds=@oldIds";
                                     DBHelper.ExcuteNonQuery(sql, DBHelper.kiyconnstr, new SqlParameter[] { new SqlParameter("@newIds", newMergeIds), new SqlParameter("@oldIds", mergeOrderIds), new SqlParameter("@memo", mergeMemo) });
                                     foreach (string mergeId in newMergeIds.Split(','))
                                     {
