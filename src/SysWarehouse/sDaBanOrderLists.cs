@@ -10,7 +10,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
     using System.Drawing;
     using System.Windows.Forms;
     using global::SysWarehouse.Model;
-    using global::SysWarehouse.Socket.Common.Util;
+    using static global::SysWarehouse.Socket.Common.Util;
 
     public class sDaBanOrderLists : CCSkinMain
     {
@@ -139,7 +139,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             if (e.Error == null)
             {
                 DataSet result = (DataSet) e.Result;
-                if ((result == null) || (result.Tables[0].Rows.Count < 0))
+                if ((result == null) || (result.Tables[0].Rows.Count <= 0))
                 {
                     MessageBox.Show("无记录");
                     this.lab_sumCount.Text = "0";
@@ -173,8 +173,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
         }
 
         /// <summary>
-        /// Configures the page size and grid, then runs the first search. It runs before Load
-        /// inserts the date pickers.
+        /// Configures the page size and grid, then runs the first search.
         /// </summary>
         private void InitData()
         {
@@ -189,12 +188,10 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
         }
 
         /// <summary>
-        /// Calendar events are wired after InitData, so the first search runs before any date
-        /// selection is possible.
+        /// The first search runs once the date pickers are in place.
         /// </summary>
         private void sDaBanOrderLists_Load(object sender, EventArgs e)
         {
-            this.InitData();
             this.mc_startTime.DateSelected += new DateRangeEventHandler(this.monthCalendar_DateSelected);
             this.mc_stopTime.DateSelected += new DateRangeEventHandler(this.monthCalendar_DateSelected);
             // The Click event toggles each date's calendar. The handler's name does not match the
@@ -209,6 +206,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             this.pageStopDate.Text = DateTime.Now.ToString("yyyy-MM-dd");
             this.BindDate(7, this.pageToolStrip);
             this.BindDate(10, this.pageToolStrip);
+            this.InitData();
         }
 
         /// <summary>
@@ -287,6 +285,65 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 e.Handled = false;
             }
         }
+
+        #region 分页
+        private void lab_pave_Click(object sender, EventArgs e)
+        {
+            int num = Convert.ToInt32(lab_page.Text);
+            num--;
+            if (num < 1)
+            {
+                num = 1;
+                lab_page.Text = num.ToString();
+            }
+            else
+            {
+                int allpage = Convert.ToInt32(lab_sumPage.Text);
+                if (num > allpage)
+                {
+                    allpage = allpage == 0 ? 1 : allpage;
+                    num = allpage;
+                }
+                lab_page.Text = num.ToString();
+            }
+            GetDaBanOdeerList();
+        }
+
+        private void lab_next_Click(object sender, EventArgs e)
+        {
+            int num = Convert.ToInt32(lab_page.Text);
+            num++;
+            int allpage = Convert.ToInt32(lab_sumPage.Text);
+            if (num > allpage)
+            {
+                allpage = allpage == 0 ? 1 : allpage;
+                num = allpage;
+            }
+            lab_page.Text = num.ToString();
+            GetDaBanOdeerList();
+        }
+
+        private void btn_Jump_Click(object sender, EventArgs e)
+        {
+            String jumpNum = txt_jumpNum.Text;
+            if (jumpNum != "")
+            {
+                int jump = int.Parse(jumpNum);
+                if (jump > 0)
+                {
+                    int allpage = Convert.ToInt32(lab_sumPage.Text);
+                    if (jump > allpage)
+                        txt_jumpNum.Text = allpage.ToString();
+                }
+                else
+                    txt_jumpNum.Text = "1";
+                lab_page.Text = txt_jumpNum.Text;
+                GetDaBanOdeerList();
+            }
+            else
+                MessageBox.Show("请输入跳转页数");
+        }
+        #endregion
 
         protected override void Dispose(bool disposing)
         {
@@ -530,11 +587,13 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             this.lab_pave.Name = "lab_pave";
             this.lab_pave.Size = new Size(0x2c, 0x16);
             this.lab_pave.Text = "上一页";
+            this.lab_pave.Click += new EventHandler(this.lab_pave_Click);
             this.toolStripSeparator4.Name = "toolStripSeparator4";
             this.toolStripSeparator4.Size = new Size(6, 0x19);
             this.lab_next.Name = "lab_next";
             this.lab_next.Size = new Size(0x2c, 0x16);
             this.lab_next.Text = "下一页";
+            this.lab_next.Click += new EventHandler(this.lab_next_Click);
             this.txt_jumpNum.Name = "txt_jumpNum";
             this.txt_jumpNum.Size = new Size(100, 0x19);
             this.btn_Jump.DisplayStyle = ToolStripItemDisplayStyle.Text;
@@ -543,6 +602,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             this.btn_Jump.Name = "btn_Jump";
             this.btn_Jump.Size = new Size(0x24, 0x16);
             this.btn_Jump.Text = "跳转";
+            this.btn_Jump.Click += new EventHandler(this.btn_Jump_Click);
             this.comItem.DropDownStyle = ComboBoxStyle.DropDownList;
             this.comItem.Name = "comItem";
             this.comItem.Size = new Size(0x79, 0x19);

@@ -166,6 +166,8 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             this.splitContainer1 = new System.Windows.Forms.SplitContainer();
             this.skinToolStrip1 = new CCWin.SkinControl.SkinToolStrip();
             this.btn_close = new System.Windows.Forms.ToolStripButton();
+            this.btn_Del = new System.Windows.Forms.ToolStripButton();
+            this.btn_Print = new System.Windows.Forms.ToolStripButton();
             this.txt_routName = new CCWin.SkinControl.SkinTextBox();
             this.txt_collMOney = new CCWin.SkinControl.SkinTextBox();
             this.txt_orderNo = new CCWin.SkinControl.SkinTextBox();
@@ -424,7 +426,9 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             this.skinToolStrip1.ItemRadius = 100;
             this.skinToolStrip1.ItemRadiusStyle = CCWin.SkinClass.RoundStyle.All;
             this.skinToolStrip1.Items.AddRange(new ToolStripItem[] {
-            this.btn_close});
+            this.btn_close,
+            this.btn_Del,
+            this.btn_Print});
             this.skinToolStrip1.Location = new Point(0, 0);
             this.skinToolStrip1.Name = "skinToolStrip1";
             this.skinToolStrip1.RadiusStyle = CCWin.SkinClass.RoundStyle.All;
@@ -448,6 +452,24 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             this.btn_close.ToolTipText = "关闭页面";
             this.btn_close.Click += new System.EventHandler(this.btn_close_Click);
             // 
+            // btn_Del
+            // 
+            this.btn_Del.Name = "btn_Del";
+            this.btn_Del.Size = new Size(60, 35);
+            this.btn_Del.Text = "删除订单";
+            this.btn_Del.TextImageRelation = TextImageRelation.ImageAboveText;
+            this.btn_Del.ToolTipText = "删除订单";
+            this.btn_Del.Click += new System.EventHandler(this.btn_Del_Click);
+            // 
+            // btn_Print
+            // 
+            this.btn_Print.Name = "btn_Print";
+            this.btn_Print.Size = new Size(60, 35);
+            this.btn_Print.Text = "打印标签";
+            this.btn_Print.TextImageRelation = TextImageRelation.ImageAboveText;
+            this.btn_Print.ToolTipText = "打印标签";
+            this.btn_Print.Click += new System.EventHandler(this.btn_Print_Click);
+            // 
             // txt_routName
             // 
             this.txt_routName.BackColor = Color.Transparent;
@@ -458,7 +480,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             this.txt_routName.IsPasswordChat = '\0';
             this.txt_routName.IsSystemPasswordChar = false;
             this.txt_routName.Lines = new string[0];
-            this.txt_routName.Location = new Point(313, 119);
+            this.txt_routName.Location = new Point(313, 272);
             this.txt_routName.Margin = new Padding(0);
             this.txt_routName.MaxLength = 32767;
             this.txt_routName.MinimumSize = new Size(28, 28);
@@ -496,7 +518,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             this.txt_collMOney.IsPasswordChat = '\0';
             this.txt_collMOney.IsSystemPasswordChar = false;
             this.txt_collMOney.Lines = new string[0];
-            this.txt_collMOney.Location = new Point(783, 81);
+            this.txt_collMOney.Location = new Point(783, 235);
             this.txt_collMOney.Margin = new Padding(0);
             this.txt_collMOney.MaxLength = 32767;
             this.txt_collMOney.MinimumSize = new Size(28, 28);
@@ -572,7 +594,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             this.txt_warthName.IsPasswordChat = '\0';
             this.txt_warthName.IsSystemPasswordChar = false;
             this.txt_warthName.Lines = new string[0];
-            this.txt_warthName.Location = new Point(66, 119);
+            this.txt_warthName.Location = new Point(66, 272);
             this.txt_warthName.Margin = new Padding(0);
             this.txt_warthName.MaxLength = 32767;
             this.txt_warthName.MinimumSize = new Size(28, 28);
@@ -686,7 +708,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             this.txt_good_quy.IsPasswordChat = '\0';
             this.txt_good_quy.IsSystemPasswordChar = false;
             this.txt_good_quy.Lines = new string[0];
-            this.txt_good_quy.Location = new Point(572, 81);
+            this.txt_good_quy.Location = new Point(572, 235);
             this.txt_good_quy.Margin = new Padding(0);
             this.txt_good_quy.MaxLength = 32767;
             this.txt_good_quy.MinimumSize = new Size(28, 28);
@@ -724,7 +746,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             this.txt_LogId.IsPasswordChat = '\0';
             this.txt_LogId.IsSystemPasswordChar = false;
             this.txt_LogId.Lines = new string[0];
-            this.txt_LogId.Location = new Point(66, 81);
+            this.txt_LogId.Location = new Point(66, 235);
             this.txt_LogId.Margin = new Padding(0);
             this.txt_LogId.MaxLength = 32767;
             this.txt_LogId.MinimumSize = new Size(28, 28);
@@ -1362,7 +1384,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             this.skinTextBox11.IsPasswordChat = '\0';
             this.skinTextBox11.IsSystemPasswordChar = false;
             this.skinTextBox11.Lines = new string[0];
-            this.skinTextBox11.Location = new Point(313, 272);
+            this.skinTextBox11.Location = new Point(313, 119);
             this.skinTextBox11.Margin = new Padding(0);
             this.skinTextBox11.MaxLength = 32767;
             this.skinTextBox11.MinimumSize = new Size(28, 28);
@@ -1400,7 +1422,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             this.skinTextBox12.IsPasswordChat = '\0';
             this.skinTextBox12.IsSystemPasswordChar = false;
             this.skinTextBox12.Lines = new string[0];
-            this.skinTextBox12.Location = new Point(783, 235);
+            this.skinTextBox12.Location = new Point(783, 81);
             this.skinTextBox12.Margin = new Padding(0);
             this.skinTextBox12.MaxLength = 32767;
             this.skinTextBox12.MinimumSize = new Size(28, 28);
@@ -1476,7 +1498,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             this.skinTextBox16.IsPasswordChat = '\0';
             this.skinTextBox16.IsSystemPasswordChar = false;
             this.skinTextBox16.Lines = new string[0];
-            this.skinTextBox16.Location = new Point(66, 272);
+            this.skinTextBox16.Location = new Point(66, 119);
             this.skinTextBox16.Margin = new Padding(0);
             this.skinTextBox16.MaxLength = 32767;
             this.skinTextBox16.MinimumSize = new Size(28, 28);
@@ -1514,7 +1536,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             this.skinTextBox17.IsPasswordChat = '\0';
             this.skinTextBox17.IsSystemPasswordChar = false;
             this.skinTextBox17.Lines = new string[0];
-            this.skinTextBox17.Location = new Point(572, 235);
+            this.skinTextBox17.Location = new Point(572, 81);
             this.skinTextBox17.Margin = new Padding(0);
             this.skinTextBox17.MaxLength = 32767;
             this.skinTextBox17.MinimumSize = new Size(28, 28);
@@ -1552,7 +1574,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             this.skinTextBox18.IsPasswordChat = '\0';
             this.skinTextBox18.IsSystemPasswordChar = false;
             this.skinTextBox18.Lines = new string[0];
-            this.skinTextBox18.Location = new Point(66, 235);
+            this.skinTextBox18.Location = new Point(66, 81);
             this.skinTextBox18.Margin = new Padding(0);
             this.skinTextBox18.MaxLength = 32767;
             this.skinTextBox18.MinimumSize = new Size(28, 28);
@@ -1767,6 +1789,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             this.Name = "sOrderDeatilHimall";
             this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "订单详情";
+            this.Load += new System.EventHandler(this.sOrderDeatilHimall_Load);
             this.splitContainer1.Panel1.ResumeLayout(false);
             this.splitContainer1.Panel1.PerformLayout();
             this.splitContainer1.Panel2.ResumeLayout(false);
@@ -1800,6 +1823,8 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
         private CCWin.SkinControl.SkinTextBox txt_LogId;
         private CCWin.SkinControl.SkinToolStrip skinToolStrip1;
         private System.Windows.Forms.ToolStripButton btn_close;
+        private System.Windows.Forms.ToolStripButton btn_Del;
+        private System.Windows.Forms.ToolStripButton btn_Print;
         private CCWin.SkinControl.SkinTextBox skinTextBox10;
         private CCWin.SkinControl.SkinTextBox skinTextBox17;
         private CCWin.SkinControl.SkinTextBox skinTextBox2;

@@ -547,6 +547,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             this.Text = "未入仓的大版订单";
             this.Load += new System.EventHandler(this.sTSOrderLists_Load);
             this.Click += new System.EventHandler(this.sTSOrderLists_Click);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.sTSOrderLists_FormClosed);
             this.pageToolStrip.ResumeLayout(false);
             this.pageToolStrip.PerformLayout();
             this.skinToolStrip3.ResumeLayout(false);

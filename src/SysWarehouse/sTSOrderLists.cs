@@ -11,7 +11,6 @@ using SysWarehouse.Model;
 using SysWarehouse.Socket;
 using SysWarehouse.Common;
 using Newtonsoft.Json;
-using TALTANO.YJ.LogisticsSystem.SysWarehouse.ProductionSteps;
 
 namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
 {
@@ -92,9 +91,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     // every filter, or the filters would apply outside the numbered set.
                     sql2 = sql2 + ") as bt where bt.RowNum BETWEEN " + numPos;
                     DataTable dt = Helper.DBHelper.GetDataTable(sql2, Helper.DBHelper.cytconnstr);
-                    // Count is never negative, so this test passes for any non-null table. The
-                    // else branch runs only when the table or its rows are null.
-                    if (dt != null && dt.Rows != null && dt.Rows.Count >= 0)
+                    if (dt != null && dt.Rows != null && dt.Rows.Count > 0)
                     {
                         pageDg.DataSource = dt;
                     }
@@ -559,8 +556,8 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 {
                     // A blocked order is flagged as unusual, and the message is printed on the
                     // packing slip. The method then returns, so nothing is booked.
-                    sql = string.Format("update yinorder set UnusualStatus='异常备注',UnusualUser='{0}',UnusualRemark='入仓软件自动识别添加:{1}' where CytMallId={2}", SqlText(UserName), SqlText(sql), SqlNumber(sdata.CytMallId));
-                    Helper.DBHelper.ExcuteNonQuery(sql, Helper.DBHelper.cytconnstr);
+                    string usql = string.Format("update yinorder set UnusualStatus='异常备注',UnusualUser='{0}',UnusualRemark='入仓软件自动识别添加:{1}' where CytMallId={2}", SqlText(UserName), SqlText(sql), SqlNumber(sdata.CytMallId));
+                    Helper.DBHelper.ExcuteNonQuery(usql, Helper.DBHelper.cytconnstr);
                     //保存到装箱单
                     if (IsNewPrint.IsNewP)
                     {
@@ -746,6 +743,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 orderBean.ThirdPlatformId = ((byte?)sdata.shopId == 0) ? ThirdPlatformID : sdata.shopId;
                 orderBean.StartDate = sdata.StartDate.ToString("yyyy-MM-dd HH:mm:ss.fff");
                 orderBean.GradeName = sdata.GradeName;
+                SupplierId = "";
                 if (sdata.HeXuanOid != null)
                 {
                     SupplierId = sdata.HeXuanOid.ToString();
@@ -943,7 +941,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                 // The old merge text for the previous ids is removed from
                                 // DeliveryMemo before the new text is appended, so the memo holds
                                 // only the current merge.
-                                sql = string.Format("update Himall_orders set  MergeOrderIds='{0}',DeliveryMemo=REPLACE(DeliveryMemo,'印捷合并订单【{1}】一直发货；','')+'{2}' where MergeOrderIds='{3}'", SqlText(ids2), SqlText(cytmallid), SqlText(xx), SqlText(cytmallid));
+                                sql = string.Format("update Himall_orders set  MergeOrderIds='{0}',DeliveryMemo=REPLACE(DeliveryMemo,'印捷合并订单【{1}】一起发货；','')+'{2}' where MergeOrderIds='{3}'", SqlText(ids2), SqlText(cytmallid), SqlText(xx), SqlText(cytmallid));
                                 Helper.DBHelper.ExcuteNonQuery(sql, Helper.DBHelper.kiyconnstr);
                                 foreach (string s in ids2.Split(','))
                                 {
@@ -1058,6 +1056,12 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
         private static string SqlNumberList(string value)
         {
             return string.Join(",", value.Split(',').Select(s => SqlNumber(s).ToString()).ToArray());
+        }
+
+        private void sTSOrderLists_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            //窗体关闭，停掉钩子服务
+            listener.Stop();
         }
 
         private void sTSOrderLists_Click(object sender, EventArgs e)

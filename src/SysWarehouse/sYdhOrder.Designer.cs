@@ -129,6 +129,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             this.Text = "扫二维码入仓";
             this.Load += new System.EventHandler(this.sYdhOrder_Load);
             this.SizeChanged += new System.EventHandler(this.sYdhOrder_SizeChanged);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.sYdhOrder_FormClosed);
             this.ResumeLayout(false);
             this.PerformLayout();
 

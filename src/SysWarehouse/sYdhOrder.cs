@@ -6,14 +6,12 @@ using SysWarehouse.Common;
 using CCWin;
 using pub;
 using System.Configuration;
-using TALTANO.YJ.LogisticsSystem.WinFormHelper;
 using SysWarehouse.Model;
 using SysWarehouse.Socket.Common;
 using LogisticsSystemBll.Helper;
 using System.Data.SqlClient;
 using Newtonsoft.Json;
 using LogisticsSystemBll;
-using SysWarehouse.Bll.Helper;
 
 namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
 {
@@ -629,6 +627,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     orderBean.StartDate = BeanMainData.StartDate.ToString("yyyy-MM-dd HH:mm:ss.fff");
                     orderBean.GradeName = BeanMainData.GradeName;
 
+                    SupplierId = "";
                     if (BeanMainData.HeXuanOid != null)
                     {
                         SupplierId = BeanMainData.HeXuanOid.ToString();//工厂发货-供应商ID
@@ -782,7 +781,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
 
                 int orderid=0;
                 // This fetch happens before saving because its first row feeds the shipping
-                // prompt. It assumes at least one row comes back.
+                // prompt.
                 IList<sTsHpOrder> by = Util.Order.GetOrderByHP(Convert.ToString(orderBean.CytMallId));
 
                
@@ -874,12 +873,12 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                     new SqlParameter("@mergeids", mergeids),
                                     new SqlParameter("@MergeOrderIds", MergeOrderIds) });
                                 //添加备注
-                                string mergeremarkinfo = "印捷合并订单【" + mergeids + "】一直发货；";
+                                string mergeremarkinfo = "印捷合并订单【" + mergeids + "】一起发货；";
                                 //给商城系统保留的合单信息(备注)
                                 sqlupdate = "update Himall_orders set  MergeOrderIds=@mergeids,DeliveryMemo=REPLACE(DeliveryMemo,@oldremark,'')+@mergeremarkinfo where MergeOrderIds=@MergeOrderIds";
                                 DBHelper.ExcuteNonQuery(sqlupdate, DBHelper.kiyconnstr, new SqlParameter[] {
                                     new SqlParameter("@mergeids", mergeids),
-                                    new SqlParameter("@oldremark", "印捷合并订单【" + MergeOrderIds + "】一直发货；"),
+                                    new SqlParameter("@oldremark", "印捷合并订单【" + MergeOrderIds + "】一起发货；"),
                                     new SqlParameter("@mergeremarkinfo", mergeremarkinfo),
                                     new SqlParameter("@MergeOrderIds", MergeOrderIds) });
                                 //记录商城系统的操作日志
@@ -914,12 +913,13 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                         new SqlParameter("@Operator", operator1) });
                                 }
 
+                                if (by == null || by.Count == 0) return;
                                 sPromptBox frm = new sPromptBox(by[0].ids, by[0].ShipTo, by[0].CellPhone, by[0].RegionFullName + by[0].Address, orderid.ToString(), ThirdPlatformId, Convert.ToString(orderBean.CytMallId), txt_selectValue.Text.Trim(),UserName);
                                 frm.StartPosition = FormStartPosition.CenterParent;
                                 frm.ShowDialog();
                             }
                         }
-                        else
+                        else if (by != null && by.Count > 0)
                         {
                             sPromptBox frm = new sPromptBox(by[0].ids, by[0].ShipTo, by[0].CellPhone, by[0].RegionFullName + by[0].Address, orderid.ToString(), ThirdPlatformId, Convert.ToString(orderBean.CytMallId), txt_selectValue.Text.Trim(),UserName);
                             frm.StartPosition = FormStartPosition.CenterParent;
@@ -966,6 +966,12 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     }
                 }
             }
+        }
+
+        private void sYdhOrder_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            //窗体关闭，停掉钩子服务
+            listener.Stop();
         }
 
         private void sYdhOrder_SizeChanged(object sender, EventArgs e)
