@@ -462,6 +462,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             this.toolStripLabel1.Text = "关键字:";
             this.pagetxt_keyWord.Name = "pagetxt_keyWord";
             this.pagetxt_keyWord.Size = new Size(100, 0x1b);
+            this.pagetxt_keyWord.TextBox.MinimumSize = new Size(100, 0);
             this.toolStripLabel6.Name = "toolStripLabel6";
             this.toolStripLabel6.Size = new Size(0x2f, 0x18);
             this.toolStripLabel6.Text = "会员号:";
@@ -474,11 +475,13 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             this.toolStripLabel2.Text = "开始时间:";
             this.pageStartDate.Name = "pageStartDate";
             this.pageStartDate.Size = new Size(100, 0x1b);
+            this.pageStartDate.TextBox.MinimumSize = new Size(100, 0);
             this.toolStripLabel4.Name = "toolStripLabel4";
             this.toolStripLabel4.Size = new Size(0x17, 0x18);
             this.toolStripLabel4.Text = "至:";
             this.pageStopDate.Name = "pageStopDate";
             this.pageStopDate.Size = new Size(100, 0x1b);
+            this.pageStopDate.TextBox.MinimumSize = new Size(100, 0);
             this.toolStripSeparator7.Name = "toolStripSeparator7";
             this.toolStripSeparator7.Size = new Size(6, 0x1b);
             this.pagetBtn_search.Image = (Image) manager.GetObject("pagetBtn_search.Image");
@@ -596,6 +599,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             this.lab_next.Click += new EventHandler(this.lab_next_Click);
             this.txt_jumpNum.Name = "txt_jumpNum";
             this.txt_jumpNum.Size = new Size(100, 0x19);
+            this.txt_jumpNum.TextBox.MinimumSize = new Size(100, 0);
             this.btn_Jump.DisplayStyle = ToolStripItemDisplayStyle.Text;
             this.btn_Jump.Image = (Image) manager.GetObject("btn_Jump.Image");
             this.btn_Jump.ImageTransparentColor = Color.Magenta;

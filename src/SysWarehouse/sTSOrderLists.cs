@@ -94,6 +94,8 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     if (dt != null && dt.Rows != null && dt.Rows.Count > 0)
                     {
                         pageDg.DataSource = dt;
+                        // Mono 的链接列不显示空值的 NullValue，也不响应点击，所以把“下一步工序”写进单元格
+                        foreach (DataGridViewRow row in pageDg.Rows) row.Cells[13].Value = 操作.DefaultCellStyle.NullValue;
                     }
                     else
                     {
