@@ -1,0 +1,141 @@
+using System;
+using System.Configuration;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using LogisticsSystemBll.Helper;
+using SysWarehouse.Common;
+using SysWarehouse.Model;
+using TALTANO.YJ.LogisticsSystem.ComClass.ComClass;
+using TALTANO.YJ.LogisticsSystem.SysWarehouse;
+using Xunit;
+using static LogisticsSystem.Tests.FormDriver;
+
+namespace LogisticsSystem.Tests
+{
+    // 扫码窗口共用：登录时写入的设置、打卡人、旧打印机，读回其后打出的标签
+    public abstract class WindowTest : IDisposable
+    {
+        static readonly string[] keys = { "UserId", "RoleId", "ThirdPlatformId", "UserName" };
+        readonly string[] old = keys.Select(k => ConfigurationManager.AppSettings[k]).ToArray();
+        readonly long at = File.Exists(PrinterDll.OutputFile) ? new FileInfo(PrinterDll.OutputFile).Length : 0;
+
+        protected WindowTest()
+        {
+            string[] values = { "1", "1", "1", "仓管甲" };
+            for (int i = 0; i < keys.Length; i++) XMLHelper.getInstance.WriteNode(keys[i], values[i]);
+            ShuakaUser.MyName = "员工甲"; ShuakaUser.Id = 7; ShuakaUser.IDNo = "1001";
+            IsNewPrint.IsNewP = false;
+        }
+
+        public void Dispose()
+        {
+            for (int i = 0; i < keys.Length; i++) XMLHelper.getInstance.WriteNode(keys[i], old[i]);
+        }
+
+        protected string Labels()
+        {
+            byte[] all = File.Exists(PrinterDll.OutputFile) ? File.ReadAllBytes(PrinterDll.OutputFile) : new byte[at];
+            return Encoding.UTF8.GetString(all, (int)at, all.Length - (int)at);
+        }
+
+        // 扫码枪：文本已打进输入框，按键经窗体的监听进来
+        protected static void Scan(Form form, string box, string keys = "1")
+        {
+            if (box != null) Get<TextBox>(form, "txt_selectValue").Text = box;
+            ScanerHook hook = Get<ScanerHook>(form, "listener");
+            foreach (char c in keys.ToUpper() + "\r")
+            {
+                Message m = Message.Create(IntPtr.Zero, 0x100, (IntPtr)(c == '-' ? 0xBD : c), IntPtr.Zero);
+                hook.PreFilterMessage(ref m);
+            }
+        }
+
+        protected static object Yj(string sql, params object[] v) => Db.Scalar(DBHelper.yjconnstr, sql, v);
+    }
+
+    // 扫二维码入仓（sYdhOrder）
+    public class sYdhOrderTests : WindowTest
+    {
+        static sYdhOrder Open()
+        {
+            sYdhOrder form = new sYdhOrder();
+            form.Show();
+            return form;
+        }
+
+        [Fact]
+        public void EachQrFormatBooksItsOrderWithALabel()
+        {
+            long a = Db.NewId(), b = Db.NewId(), c = Db.NewId();
+            Db.MallOrder(a, 501);
+            long yb = Db.MallOrder(b, 501), yc = Db.MallOrder(c, 501);
+            Db.Exec(DBHelper.kiyconnstr, "update Himall_Orders set hexuanOid=5 where Id=@p0", a);
+            Run(() =>
+            {
+                sYdhOrder form = Open();
+                Scan(form, "X" + "A" + a + "A.pdf");
+                Scan(form, "名片A-YY" + yb + "YY.pdf");
+                Scan(form, "名片yy" + yc + "yy.pdf");
+            });
+            Assert.Empty(Messages);
+            foreach (var (mall, supplier) in new[] { (a, "5"), (b, ""), (c, "") })
+            {
+                Assert.Equal(new object[] { "员工甲", supplier }, new[] { Yj("select CreateName from LogisticsOrder where CytMallId=@p0", mall), Yj("select isnull(SupplierId,'') from LogisticsOrder where CytMallId=@p0", mall) });
+                Assert.Contains("QA," + Yj("select Id from LogisticsOrder where CytMallId=@p0", mall) + "-001", Labels());
+            }
+        }
+
+        [Fact]
+        public void BusinessCardOnPlatform4ScannedAgainGetsAnotherBox()
+        {
+            long a = Db.NewId();
+            Db.MallOrder(a, 501);
+            Db.Exec(DBHelper.kiyconnstr, "update Himall_Orders set ShopId=4 where Id=@p0", a);
+            Run(() =>
+            {
+                sYdhOrder form = Open();
+                Scan(form, "A" + a + "A");
+                Scan(form, "A" + a + "A");
+            });
+            object id = Yj("select Id from LogisticsOrder where CytMallId=@p0", a);
+            Assert.Equal(2, Convert.ToInt32(Yj("select Goods_Qty from LogisticsOrder where Id=@p0", id)));
+            Assert.Equal(2, Labels().Split('\n').Count(l => l.Contains("QA," + id + "-001")));
+        }
+
+        [Fact]
+        public void WrongTextUnknownOrderAndUnfinishedStepAreRefused()
+        {
+            long a = Db.NewId();
+            long ya = Db.MallOrder(a, 501);
+            Db.Exec(DBHelper.cytconnstr, "insert into Afterprocess(orderid,processlist,allprocessflag,processflag,isrequire,makedate) values(@p0,'1.压痕,2.粘盒',2,1,1,getdate())", ya);
+            Run(() =>
+            {
+                sYdhOrder form = Open();
+                Scan(form, "hello");
+                Scan(form, "A0A");
+                Scan(form, "A" + a + "A");
+            });
+            Assert.Equal(new[] { "扫二维码得到的信息不正确，请确认二维码信息中是否有我们订单的文件名信息！", "未查询到订单信息：0" }, Messages);
+            Assert.Contains("生产单号:" + ya, Labels());
+            Assert.Equal(new object[] { "入仓软件自动识别添加:总工序【1.压痕,2.粘盒】;未完成下一步工序【2.粘盒】暂不能入仓！", 0 },
+                new[] { Db.Scalar(DBHelper.cytconnstr, "select UnusualRemark from YinOrder where id=@p0", ya), Convert.ToInt32(Yj("select count(1) from LogisticsOrder where CytMallId=@p0", a)) });
+        }
+
+        // 与前日的自动合并单合并：商城备注换成新的合并单号，本单不在合并组时不弹提示
+        [Fact]
+        public void OlderMergeIsReplacedInTheMallMemo()
+        {
+            long a = Db.NewId(), old = Db.NewId();
+            Db.MallOrder(a, 501);
+            Db.MallOrder(old, 501, merge: old + "," + a);
+            string memo = "印捷合并订单【" + old + "," + a + "】一起发货；";
+            Db.Exec(DBHelper.kiyconnstr, "update Himall_Orders set DeliveryMemo=@p1 where Id=@p0", old, memo);
+            Db.Exec(DBHelper.yjconnstr, "insert into LogisticsOrder(CytMallId,MergeOrderIds,isauto,CreateDate) values(@p0,@p1,1,@p2)", old, old + "," + a, DateTime.Now.AddDays(-2));
+            Run(() => Scan(Open(), "A" + a + "A"));
+            Assert.Empty(Messages);
+            Assert.DoesNotContain(memo, Convert.ToString(Db.Scalar(DBHelper.kiyconnstr, "select DeliveryMemo from Himall_Orders where Id=@p0", old)));
+        }
+    }
+}
