@@ -198,6 +198,8 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             // event it is attached to.
             this.pageStartDate.Click += new EventHandler(this.toolStripTextBox_Leave);
             this.pageStopDate.Click += new EventHandler(this.toolStripTextBox_Leave);
+            this.pageStartDate.Control.Click += (s, ev) => this.pageStartDate.PerformClick();//Mono 不转发文本框的 Click
+            this.pageStopDate.Control.Click += (s, ev) => this.pageStopDate.PerformClick();
             this.pageStartDate.KeyPress += new KeyPressEventHandler(this.Time_KeyPress);
             this.pageStopDate.KeyPress += new KeyPressEventHandler(this.Time_KeyPress);
             // Both boxes start at today's date, in the same format that monthCalendar_DateSelected
@@ -462,7 +464,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             this.toolStripLabel1.Text = "关键字:";
             this.pagetxt_keyWord.Name = "pagetxt_keyWord";
             this.pagetxt_keyWord.Size = new Size(100, 0x1b);
-            this.pagetxt_keyWord.TextBox.MinimumSize = new Size(100, 0);
+            this.pagetxt_keyWord.Control.MinimumSize = new Size(100, 0);//Mono 按文字宽度排版
             this.toolStripLabel6.Name = "toolStripLabel6";
             this.toolStripLabel6.Size = new Size(0x2f, 0x18);
             this.toolStripLabel6.Text = "会员号:";
@@ -475,13 +477,13 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             this.toolStripLabel2.Text = "开始时间:";
             this.pageStartDate.Name = "pageStartDate";
             this.pageStartDate.Size = new Size(100, 0x1b);
-            this.pageStartDate.TextBox.MinimumSize = new Size(100, 0);
+            this.pageStartDate.Control.MinimumSize = new Size(100, 0);//Mono 按文字宽度排版
             this.toolStripLabel4.Name = "toolStripLabel4";
             this.toolStripLabel4.Size = new Size(0x17, 0x18);
             this.toolStripLabel4.Text = "至:";
             this.pageStopDate.Name = "pageStopDate";
             this.pageStopDate.Size = new Size(100, 0x1b);
-            this.pageStopDate.TextBox.MinimumSize = new Size(100, 0);
+            this.pageStopDate.Control.MinimumSize = new Size(100, 0);//Mono 按文字宽度排版
             this.toolStripSeparator7.Name = "toolStripSeparator7";
             this.toolStripSeparator7.Size = new Size(6, 0x1b);
             this.pagetBtn_search.Image = (Image) manager.GetObject("pagetBtn_search.Image");
@@ -599,7 +601,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             this.lab_next.Click += new EventHandler(this.lab_next_Click);
             this.txt_jumpNum.Name = "txt_jumpNum";
             this.txt_jumpNum.Size = new Size(100, 0x19);
-            this.txt_jumpNum.TextBox.MinimumSize = new Size(100, 0);
+            this.txt_jumpNum.Control.MinimumSize = new Size(100, 0);//Mono 按文字宽度排版
             this.btn_Jump.DisplayStyle = ToolStripItemDisplayStyle.Text;
             this.btn_Jump.Image = (Image) manager.GetObject("btn_Jump.Image");
             this.btn_Jump.ImageTransparentColor = Color.Magenta;

@@ -134,7 +134,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             // 
             this.pagetxt_keyWord.Name = "pagetxt_keyWord";
             this.pagetxt_keyWord.Size = new System.Drawing.Size(100, 27);
-            this.pagetxt_keyWord.TextBox.MinimumSize = new System.Drawing.Size(100, 0);
+            this.pagetxt_keyWord.Control.MinimumSize = new System.Drawing.Size(100, 0);//Mono 按文字宽度排版
             this.pagetxt_keyWord.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pagetxt_keyWord_KeyPress);
             // 
             // toolStripSeparator7
@@ -310,7 +310,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             // 
             this.txt_jumpNum.Name = "txt_jumpNum";
             this.txt_jumpNum.Size = new System.Drawing.Size(100, 25);
-            this.txt_jumpNum.TextBox.MinimumSize = new System.Drawing.Size(100, 0);
+            this.txt_jumpNum.Control.MinimumSize = new System.Drawing.Size(100, 0);//Mono 按文字宽度排版
             // 
             // btn_Jump
             // 
