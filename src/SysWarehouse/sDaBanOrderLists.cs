@@ -10,7 +10,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
     using System.Drawing;
     using System.Windows.Forms;
     using global::SysWarehouse.Model;
-    using global::SysWarehouse.Socket.Common.Util;
+    using static global::SysWarehouse.Socket.Common.Util;
 
     public class sDaBanOrderLists : CCSkinMain
     {
@@ -139,7 +139,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             if (e.Error == null)
             {
                 DataSet result = (DataSet) e.Result;
-                if ((result == null) || (result.Tables[0].Rows.Count < 0))
+                if ((result == null) || (result.Tables[0].Rows.Count <= 0))
                 {
                     MessageBox.Show("无记录");
                     this.lab_sumCount.Text = "0";
@@ -173,8 +173,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
         }
 
         /// <summary>
-        /// Configures the page size and grid, then runs the first search. It runs before Load
-        /// inserts the date pickers.
+        /// Configures the page size and grid, then runs the first search.
         /// </summary>
         private void InitData()
         {
@@ -189,18 +188,18 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
         }
 
         /// <summary>
-        /// Calendar events are wired after InitData, so the first search runs before any date
-        /// selection is possible.
+        /// The first search runs once the date pickers are in place.
         /// </summary>
         private void sDaBanOrderLists_Load(object sender, EventArgs e)
         {
-            this.InitData();
             this.mc_startTime.DateSelected += new DateRangeEventHandler(this.monthCalendar_DateSelected);
             this.mc_stopTime.DateSelected += new DateRangeEventHandler(this.monthCalendar_DateSelected);
             // The Click event toggles each date's calendar. The handler's name does not match the
             // event it is attached to.
             this.pageStartDate.Click += new EventHandler(this.toolStripTextBox_Leave);
             this.pageStopDate.Click += new EventHandler(this.toolStripTextBox_Leave);
+            this.pageStartDate.Control.Click += (s, ev) => this.pageStartDate.PerformClick();//Mono 不转发文本框的 Click
+            this.pageStopDate.Control.Click += (s, ev) => this.pageStopDate.PerformClick();
             this.pageStartDate.KeyPress += new KeyPressEventHandler(this.Time_KeyPress);
             this.pageStopDate.KeyPress += new KeyPressEventHandler(this.Time_KeyPress);
             // Both boxes start at today's date, in the same format that monthCalendar_DateSelected
@@ -209,6 +208,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             this.pageStopDate.Text = DateTime.Now.ToString("yyyy-MM-dd");
             this.BindDate(7, this.pageToolStrip);
             this.BindDate(10, this.pageToolStrip);
+            this.InitData();
         }
 
         /// <summary>
@@ -287,6 +287,65 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 e.Handled = false;
             }
         }
+
+        #region 分页
+        private void lab_pave_Click(object sender, EventArgs e)
+        {
+            int num = Convert.ToInt32(lab_page.Text);
+            num--;
+            if (num < 1)
+            {
+                num = 1;
+                lab_page.Text = num.ToString();
+            }
+            else
+            {
+                int allpage = Convert.ToInt32(lab_sumPage.Text);
+                if (num > allpage)
+                {
+                    allpage = allpage == 0 ? 1 : allpage;
+                    num = allpage;
+                }
+                lab_page.Text = num.ToString();
+            }
+            GetDaBanOdeerList();
+        }
+
+        private void lab_next_Click(object sender, EventArgs e)
+        {
+            int num = Convert.ToInt32(lab_page.Text);
+            num++;
+            int allpage = Convert.ToInt32(lab_sumPage.Text);
+            if (num > allpage)
+            {
+                allpage = allpage == 0 ? 1 : allpage;
+                num = allpage;
+            }
+            lab_page.Text = num.ToString();
+            GetDaBanOdeerList();
+        }
+
+        private void btn_Jump_Click(object sender, EventArgs e)
+        {
+            String jumpNum = txt_jumpNum.Text;
+            if (jumpNum != "")
+            {
+                int jump = int.Parse(jumpNum);
+                if (jump > 0)
+                {
+                    int allpage = Convert.ToInt32(lab_sumPage.Text);
+                    if (jump > allpage)
+                        txt_jumpNum.Text = allpage.ToString();
+                }
+                else
+                    txt_jumpNum.Text = "1";
+                lab_page.Text = txt_jumpNum.Text;
+                GetDaBanOdeerList();
+            }
+            else
+                MessageBox.Show("请输入跳转页数");
+        }
+        #endregion
 
         protected override void Dispose(bool disposing)
         {
@@ -405,6 +464,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             this.toolStripLabel1.Text = "关键字:";
             this.pagetxt_keyWord.Name = "pagetxt_keyWord";
             this.pagetxt_keyWord.Size = new Size(100, 0x1b);
+            this.pagetxt_keyWord.Control.MinimumSize = new Size(100, 0);//Mono 按文字宽度排版
             this.toolStripLabel6.Name = "toolStripLabel6";
             this.toolStripLabel6.Size = new Size(0x2f, 0x18);
             this.toolStripLabel6.Text = "会员号:";
@@ -417,11 +477,13 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             this.toolStripLabel2.Text = "开始时间:";
             this.pageStartDate.Name = "pageStartDate";
             this.pageStartDate.Size = new Size(100, 0x1b);
+            this.pageStartDate.Control.MinimumSize = new Size(100, 0);//Mono 按文字宽度排版
             this.toolStripLabel4.Name = "toolStripLabel4";
             this.toolStripLabel4.Size = new Size(0x17, 0x18);
             this.toolStripLabel4.Text = "至:";
             this.pageStopDate.Name = "pageStopDate";
             this.pageStopDate.Size = new Size(100, 0x1b);
+            this.pageStopDate.Control.MinimumSize = new Size(100, 0);//Mono 按文字宽度排版
             this.toolStripSeparator7.Name = "toolStripSeparator7";
             this.toolStripSeparator7.Size = new Size(6, 0x1b);
             this.pagetBtn_search.Image = (Image) manager.GetObject("pagetBtn_search.Image");
@@ -530,19 +592,23 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             this.lab_pave.Name = "lab_pave";
             this.lab_pave.Size = new Size(0x2c, 0x16);
             this.lab_pave.Text = "上一页";
+            this.lab_pave.Click += new EventHandler(this.lab_pave_Click);
             this.toolStripSeparator4.Name = "toolStripSeparator4";
             this.toolStripSeparator4.Size = new Size(6, 0x19);
             this.lab_next.Name = "lab_next";
             this.lab_next.Size = new Size(0x2c, 0x16);
             this.lab_next.Text = "下一页";
+            this.lab_next.Click += new EventHandler(this.lab_next_Click);
             this.txt_jumpNum.Name = "txt_jumpNum";
             this.txt_jumpNum.Size = new Size(100, 0x19);
+            this.txt_jumpNum.Control.MinimumSize = new Size(100, 0);//Mono 按文字宽度排版
             this.btn_Jump.DisplayStyle = ToolStripItemDisplayStyle.Text;
             this.btn_Jump.Image = (Image) manager.GetObject("btn_Jump.Image");
             this.btn_Jump.ImageTransparentColor = Color.Magenta;
             this.btn_Jump.Name = "btn_Jump";
             this.btn_Jump.Size = new Size(0x24, 0x16);
             this.btn_Jump.Text = "跳转";
+            this.btn_Jump.Click += new EventHandler(this.btn_Jump_Click);
             this.comItem.DropDownStyle = ComboBoxStyle.DropDownList;
             this.comItem.Name = "comItem";
             this.comItem.Size = new Size(0x79, 0x19);

@@ -28,7 +28,10 @@ namespace LogisticsSystem.Tests
                 timer.Start();
                 try { body(); } catch (Exception ex) { error = ex; }
                 timer.Stop();
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
+                // Dialogs that were shown and closed stay undisposed; a Form finalized after the test domain's
+                // fonts are gone crashes Mono's runner, so every form seen is disposed here.
+                foreach (Form f in Application.OpenForms.Cast<Form>().Concat(seen).ToList()) f.Dispose();
+                seen.Clear();
             });
             Messages.Clear();
             OnForm = null;
@@ -38,10 +41,13 @@ namespace LogisticsSystem.Tests
             if (error != null) throw new Exception(error.Message, error);
         }
 
+        static readonly HashSet<Form> seen = new HashSet<Form>();
+
         static void Answer()
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
             {
+                seen.Add(f);
                 if (!f.Visible) continue;
                 if (f.GetType().Name == "MessageBoxForm")
                 {
