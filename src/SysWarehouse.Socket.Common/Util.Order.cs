@@ -292,7 +292,8 @@ namespace SysWarehouse.Socket.Common
                 if (sendUserId != -1) { from += " and UserId=@userId"; ps.Add(new SqlParameter("@userId", sendUserId)); }
                 if (!string.IsNullOrWhiteSpace(startTime)) { from += " and CreateDate>=@start"; ps.Add(new SqlParameter("@start", Convert.ToDateTime(startTime))); }
                 if (!string.IsNullOrWhiteSpace(endTime)) { from += " and CreateDate<=@end"; ps.Add(new SqlParameter("@end", Convert.ToDateTime(endTime))); }
-                return Page("Id as OrderId,UserId,ThirdPlatformOrderNo,CytMallId,ReceiveName,ReceiveTelePhone,ReceiveAddress,Goods_Qty,CreateDate", from, "Id desc",
+                return Page("Id as OrderId,UserId,ThirdPlatformOrderNo,CytMallId,ReceiveName,ReceiveTelePhone,ReceiveAddress,Goods_Qty,CreateDate,"
+                    + "CollectionMoney,PayCollectionMoney,isnull(CollectionMoney,0)-isnull(PayCollectionMoney,0) as intMustPay", from, "Id desc",
                     pageIndex, pageRecord, DBHelper.yjconnstr, ps, out total);
             }
 

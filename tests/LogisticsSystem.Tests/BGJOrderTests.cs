@@ -13,6 +13,7 @@ using SysWarehouse.Model;
 using TALTANO.YJ.LogisticsSystem.ComClass.ComClass;
 using TALTANO.YJ.LogisticsSystem.SysWarehouse;
 using Xunit;
+using static LogisticsSystem.Tests.Db;
 
 namespace LogisticsSystem.Tests
 {
@@ -63,14 +64,6 @@ namespace LogisticsSystem.Tests
             Db.Exec(DBHelper.yjconnstr, "insert into LogisticsOrder(CytMallId,ThirdPlatformId,Qitems,Goods_Qty,Status,CreateDate) values(@p0,2,'彩色拼版不干胶',1,8,getdate())", mallId);
 
         static int Booked(long mallId) => Convert.ToInt32(Db.Scalar(DBHelper.yjconnstr, "select count(1) from LogisticsOrder where CytMallId=@p0", mallId));
-
-        static long Length(string file) => File.Exists(file) ? new FileInfo(file).Length : 0;
-
-        static string Since(string file, long at)
-        {
-            byte[] all = File.ReadAllBytes(file);
-            return Encoding.UTF8.GetString(all, (int)at, all.Length - (int)at);
-        }
 
         T Get<T>(string name) => (T)typeof(BGJOrder).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
 

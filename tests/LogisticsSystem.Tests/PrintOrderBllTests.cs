@@ -8,20 +8,13 @@ using Microsoft.Reporting.WinForms;
 using SysWarehouse.Socket.Common;
 using TALTANO.YJ.LogisticsSystem.ComClass.ComClass;
 using Xunit;
+using static LogisticsSystem.Tests.Db;
 
 namespace LogisticsSystem.Tests
 {
     // Util.PrintOrder（PrintOrderBll）：标签打印机的标签、新打印机的单据，读回标签与报表替身记下的内容
     public class PrintOrderBllTests
     {
-        static long Length(string file) => File.Exists(file) ? new FileInfo(file).Length : 0;
-
-        static string Since(string file, long at)
-        {
-            byte[] all = File.ReadAllBytes(file);
-            return Encoding.UTF8.GetString(all, (int)at, all.Length - (int)at);
-        }
-
         // 报表替身记下的一个数据源：各行按列名取值
         static List<Dictionary<string, string>> Rows(string text, string dataSet)
         {

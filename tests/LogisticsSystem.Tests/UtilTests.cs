@@ -2,7 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
+using System.IO;
 using System.Linq;
+using System.Text;
 using System.Threading;
 using LogisticsSystemBll.Helper;
 using Newtonsoft.Json;
@@ -18,6 +20,15 @@ namespace LogisticsSystem.Tests
     {
         static int seq = Environment.TickCount & 0xFFFFF;
         public static long NewId() => 700000000 + Interlocked.Increment(ref seq);
+
+        // 替身写下的记录文件：某一位置之后新写的内容
+        public static long Length(string file) => File.Exists(file) ? new FileInfo(file).Length : 0;
+
+        public static string Since(string file, long at)
+        {
+            byte[] all = File.ReadAllBytes(file);
+            return Encoding.UTF8.GetString(all, (int)at, all.Length - (int)at);
+        }
 
         public static void Exec(string conn, string sql, params object[] values)
         {
@@ -250,7 +261,8 @@ namespace LogisticsSystem.Tests
             Assert.Equal(50, Util.Order.GetOrderInfo(Db.Map("LogisticsNo_PKey", id)).Single().Status);
 
             int total = 0;
-            Assert.Equal(id, Convert.ToInt32(Util.Order.GetOrderExpressRecords(ref total, id, -1, "", "", 1, 50).Rows[0]["OrderId"]));
+            DataRow express = Util.Order.GetOrderExpressRecords(ref total, id, -1, "", "", 1, 50).Rows[0];
+            Assert.Equal(new object[] { id, 20m }, new object[] { Convert.ToInt32(express["OrderId"]), Convert.ToDecimal(express["intMustPay"]) });
             Assert.True(Util.Order.ExpressChangeDistribution(id, 1, "甲"));
             Assert.False(Util.Order.ExpressChangeDistribution(id, 1, "甲"));
             Assert.Equal(0, Util.Order.GetOrderExpressRecords(ref total, id, -1, "", "", 1, 50).Rows.Count);

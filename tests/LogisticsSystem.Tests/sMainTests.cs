@@ -168,7 +168,7 @@ namespace LogisticsSystem.Tests
             MallOrder(97004, "单张");
             Yj("delete from LogisticsOrder where CytMallId=97004");
             string reports = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "reports.txt");
-            long printed = File.Exists(reports) ? new FileInfo(reports).Length : 0;
+            long printed = Db.Length(reports);
             Run(() =>
             {
                 sMain main = Open();
@@ -181,7 +181,7 @@ namespace LogisticsSystem.Tests
             object id = Value("select Id from LogisticsOrder where CytMallId=97004 and Goods_Qty=2");
             Assert.NotNull(id);
             Assert.Equal(2, Convert.ToInt32(Value("select count(1) from LogisticsOrder_List where LogisticsNO_PKey=" + id)));
-            Assert.Contains("97004", File.ReadAllText(reports).Substring((int)printed));
+            Assert.Contains("97004", Db.Since(reports, printed));
         }
 
         [Fact]
