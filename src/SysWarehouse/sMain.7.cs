@@ -10,7 +10,6 @@ using ThoughtWorks.QRCode.Codec;
 using ThoughtWorks.QRCode.Codec.Data;
 using System.Security.Cryptography;
 using pub.DranelorSocket.SingletonSocket;
-using System.Speech.Recognition;
 using System.Speech.Synthesis;
 
 namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
