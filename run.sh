@@ -38,6 +38,7 @@ case "$1" in
   test)
     [ -n "$NOBUILD" ] || build; printer; export DATA=$(mktemp -d); hosts
     T=tests/LogisticsSystem.Tests/bin/Debug
+    cp src/App.config "$T/LogisticsSystem.Tests.dll.config"  # the tests write settings; start from the shipped ones
     set +e
     xvfb-run -a mono "$T/runner/xunit.console.exe" "$T/LogisticsSystem.Tests.dll" -noshadow -parallel none -xml "$DATA/results.xml"
     rc=$?

@@ -20,7 +20,8 @@ namespace LogisticsSystem.Tests
     // 不干胶大版入仓（BGJOrder）：打卡、扫码入仓、拒收、已入仓、入仓按钮、刷新大版、列表的备注与复制单号
     public class BGJOrderTests : IDisposable
     {
-        readonly string oldRole = ConfigurationManager.AppSettings["RoleId"], oldUser = ConfigurationManager.AppSettings["UserId"];
+        readonly string oldRole = ConfigurationManager.AppSettings["RoleId"], oldUser = ConfigurationManager.AppSettings["UserId"],
+            oldPlatform = ConfigurationManager.AppSettings["ThirdPlatformId"];
         readonly bool oldNewP = IsNewPrint.IsNewP;
         readonly BGJOrder form;
         readonly Dialogs dialogs = new Dialogs();
@@ -30,6 +31,7 @@ namespace LogisticsSystem.Tests
             // 登录时写入的设置
             XMLHelper.getInstance.WriteNode("RoleId", "0");
             XMLHelper.getInstance.WriteNode("UserId", "9");
+            XMLHelper.getInstance.WriteNode("ThirdPlatformId", "3");
             ShuakaUser.MyName = "员工甲"; ShuakaUser.Id = 7; ShuakaUser.IDNo = "1001";
             IsNewPrint.IsNewP = false; // 标签打印机
             form = new BGJOrder();
@@ -42,6 +44,7 @@ namespace LogisticsSystem.Tests
             dialogs.Dispose();
             XMLHelper.getInstance.WriteNode("RoleId", oldRole);
             XMLHelper.getInstance.WriteNode("UserId", oldUser);
+            XMLHelper.getInstance.WriteNode("ThirdPlatformId", oldPlatform);
             IsNewPrint.IsNewP = oldNewP;
         }
 
