@@ -23,21 +23,13 @@ namespace LogisticsSystemBll.ComClass.KeyboardHookLib
 
         public void InstallHook(ProcessKeyHandle clientMethod)
         {
-            if (this.clientMethod == null)
-                Application.AddMessageFilter(this);
             this.clientMethod = clientMethod;
-        }
-
-        public void UninstallHook()
-        {
-            if (clientMethod != null)
-                Application.RemoveMessageFilter(this);
-            clientMethod = null;
+            Application.AddMessageFilter(this);
         }
 
         public bool PreFilterMessage(ref Message m)
         {
-            if (m.Msg == WM_KEYDOWN && clientMethod != null)
+            if (m.Msg == WM_KEYDOWN)
                 clientMethod(new HookStruct { vkCode = (int)m.WParam & 0xFFFF });
             return false;
         }
