@@ -1,9 +1,7 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using Newtonsoft.Json;
-using Newtonsoft.Json.Linq;
 
 namespace pub
 {
@@ -37,8 +35,6 @@ namespace pub
                 return (Map)obj;
             if (obj is string)
                 return JsonConvert.DeserializeObject<Map>((string)obj, JsonSettings);
-            if (obj is JToken)
-                return ObjectToMap(((JToken)obj).ToString(Formatting.None));
             Map map = new Map();
             foreach (var p in obj.GetType().GetProperties())
                 if (p.CanRead && p.GetIndexParameters().Length == 0)
@@ -47,14 +43,12 @@ namespace pub
         }
 
         /// <summary>
-        /// Map（一行）、Map列表或JSON文本转DataTable
+        /// Map（一行）或JSON文本转DataTable
         /// </summary>
         public static DataTable objectToDataTable(object obj)
         {
             if (obj == null)
                 return null;
-            if (obj is DataTable)
-                return (DataTable)obj;
             if (obj is string)
             {
                 string json = ((string)obj).Trim();
@@ -63,19 +57,14 @@ namespace pub
                 return objectToDataTable(ObjectToMap(json));
             }
             DataTable dt = new DataTable();
-            IEnumerable rows = obj is Map ? new[] { obj } : obj as IEnumerable;
-            foreach (object item in rows)
+            DataRow row = dt.NewRow();
+            foreach (KeyValuePair<string, object> kv in ((Map)obj).values)
             {
-                Map map = ObjectToMap(item);
-                DataRow row = dt.NewRow();
-                foreach (KeyValuePair<string, object> kv in map.values)
-                {
-                    if (!dt.Columns.Contains(kv.Key))
-                        dt.Columns.Add(kv.Key, kv.Value == null || kv.Value is DBNull ? typeof(object) : Nullable.GetUnderlyingType(kv.Value.GetType()) ?? kv.Value.GetType());
-                    row[kv.Key] = kv.Value ?? DBNull.Value;
-                }
-                dt.Rows.Add(row);
+                if (!dt.Columns.Contains(kv.Key))
+                    dt.Columns.Add(kv.Key, kv.Value == null || kv.Value is DBNull ? typeof(object) : kv.Value.GetType());
+                row[kv.Key] = kv.Value ?? DBNull.Value;
             }
+            dt.Rows.Add(row);
             return dt;
         }
     }
