@@ -4,6 +4,7 @@ using System.Data;
 using System.Data.SqlClient;
 using LogisticsSystemBll.Helper;
 using LogisticsSystemBll.Model;
+using SysWarehouse.Socket.Common;
 
 namespace LogisticsSystemBll
 {
@@ -76,11 +77,8 @@ namespace LogisticsSystemBll
         /// </summary>
         public List<Remind> GetRemind(string isLocal, string kind)
         {
-            List<Remind> list = new List<Remind>();
-            foreach (DataRow row in DBHelper.GetDataTable("select RemindNumber,PriceRatioRemind,Symbol,PriceRatio from Remind where IsLocal=@IsLocal and RemindType=@RemindType order by Id", DBHelper.yjconnstr,
-                new SqlParameter("@IsLocal", isLocal), new SqlParameter("@RemindType", kind)).Rows)
-                list.Add(new Remind { RemindNumber = Convert.ToDecimal(row["RemindNumber"]), PriceRatioRemind = Convert.ToDecimal(row["PriceRatioRemind"]), Symbol = row["Symbol"].ToString(), PriceRatio = Convert.ToDecimal(row["PriceRatio"]) });
-            return list;
+            return Util.ToList<Remind>(DBHelper.GetDataTable("select RemindNumber,PriceRatioRemind,Symbol,PriceRatio from Remind where IsLocal=@IsLocal and RemindType=@RemindType order by Id", DBHelper.yjconnstr,
+                new SqlParameter("@IsLocal", isLocal), new SqlParameter("@RemindType", kind)));
         }
 
         /// <summary>

@@ -37,7 +37,7 @@ namespace LogisticsSystemBll
                 if (!string.IsNullOrEmpty(ThirdPlatformId)) { sql += " and ThirdPlatformId=@tp"; ps.Add(new SqlParameter("@tp", ThirdPlatformId)); }
             }
             if (!string.IsNullOrEmpty(id)) { sql += " and Id=@id"; ps.Add(new SqlParameter("@id", id)); }
-            return Util.ToList<LogisticsOrder>(DBHelper.GetDataTable(sql + " order by Id desc", DBHelper.yjconnstr, ps.ToArray())).ToList();
+            return Util.ToList<LogisticsOrder>(DBHelper.GetDataTable(sql + " order by Id desc", DBHelper.yjconnstr, ps.ToArray()));
         }
 
         /// <summary>

@@ -32,7 +32,7 @@ namespace SysWarehouse.Socket.Common
         /// <summary>
         /// 表数据转为实体列表（按列名对应属性；object 属性保留 DBNull，字符串空值为 ""）
         /// </summary>
-        public static IList<T> ToList<T>(DataTable dt) where T : new()
+        public static List<T> ToList<T>(DataTable dt) where T : new()
         {
             List<T> list = new List<T>();
             foreach (DataRow dr in dt.Rows)
