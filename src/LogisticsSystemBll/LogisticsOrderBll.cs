@@ -53,7 +53,7 @@ namespace LogisticsSystemBll
         /// </summary>
         public int getorderflag(string ThirdPlatformOrderNo)
         {
-            return Convert.ToInt32(Util.Scalar("select flag from yinorder where id=@id", DBHelper.cytconnstr, new SqlParameter("@id", ThirdPlatformOrderNo ?? "")));
+            return Convert.ToInt32(DBHelper.ExecuteScalar2("select flag from yinorder where id=@id", DBHelper.cytconnstr, new SqlParameter("@id", ThirdPlatformOrderNo ?? "")));
         }
 
         /// <summary>
@@ -88,8 +88,8 @@ namespace LogisticsSystemBll
         private int BanFlag(string banTable, string banKey, string banDate, int days, string mallId, long sorderId)
         {
             object flag = sorderId != 0
-                ? Util.Scalar("select top 1 db.flag from Yinorder_Sorder s inner join " + banTable + " db on s.banid=db." + banKey + " where s.id=@id", DBHelper.cytconnstr, new SqlParameter("@id", sorderId))
-                : Util.Scalar("select top 1 db.flag from yinorder y inner join " + banTable + " db on y.dabanid=db." + banKey + " where y.cytmallid=@id and db." + banDate
+                ? DBHelper.ExecuteScalar2("select top 1 db.flag from Yinorder_Sorder s inner join " + banTable + " db on s.banid=db." + banKey + " where s.id=@id", DBHelper.cytconnstr, new SqlParameter("@id", sorderId))
+                : DBHelper.ExecuteScalar2("select top 1 db.flag from yinorder y inner join " + banTable + " db on y.dabanid=db." + banKey + " where y.cytmallid=@id and db." + banDate
                     + ">=y.createdate-" + days, DBHelper.cytconnstr, new SqlParameter("@id", mallId ?? ""));
             return flag == null || flag == DBNull.Value ? 0 : Convert.ToInt32(flag);
         }
@@ -115,7 +115,7 @@ namespace LogisticsSystemBll
         /// </summary>
         public int getbanhjg(string mallId, long sorderId)
         {
-            int n = Convert.ToInt32(Util.Scalar("select count(1) from Afterprocess where orderid in (select id from yinorder where cytmallid=@id)", DBHelper.cytconnstr, new SqlParameter("@id", mallId ?? "")));
+            int n = Convert.ToInt32(DBHelper.ExecuteScalar2("select count(1) from Afterprocess where orderid in (select id from yinorder where cytmallid=@id)", DBHelper.cytconnstr, new SqlParameter("@id", mallId ?? "")));
             return n > 0 ? 1 : 0;
         }
 
@@ -159,8 +159,8 @@ namespace LogisticsSystemBll
         /// </summary>
         public void getordermsg(string mallId, ref int kuans, ref string memo)
         {
-            kuans = Convert.ToInt32(Util.Scalar("select top 1 isnull(kuans,0) from yinorder where cytmallid=@id", DBHelper.cytconnstr, new SqlParameter("@id", mallId ?? "")));
-            memo = Convert.ToString(Util.Scalar("select DeliveryMemo from Himall_orders where id=@id", DBHelper.kiyconnstr, new SqlParameter("@id", mallId ?? "")));
+            kuans = Convert.ToInt32(DBHelper.ExecuteScalar2("select top 1 isnull(kuans,0) from yinorder where cytmallid=@id", DBHelper.cytconnstr, new SqlParameter("@id", mallId ?? "")));
+            memo = Convert.ToString(DBHelper.ExecuteScalar2("select DeliveryMemo from Himall_orders where id=@id", DBHelper.kiyconnstr, new SqlParameter("@id", mallId ?? "")));
         }
     }
 }

@@ -41,7 +41,7 @@ namespace SysWarehouse.Socket.Common
                 if (type == 1 || type == 3)
                     where = "y.id=@no" + Where(p, "logissupplierid", "ho.ShopId=@logissupplierid", ps);
                 else if (type == 2)
-                    no = Convert.ToString(Scalar("select CytMallId from LogisticsOrder where Id=@no", DBHelper.yjconnstr, new SqlParameter("@no", no)));
+                    no = Convert.ToString(DBHelper.ExecuteScalar2("select CytMallId from LogisticsOrder where Id=@no", DBHelper.yjconnstr, new SqlParameter("@no", no)));
                 ps.Add(new SqlParameter("@no", no));
                 DataTable dt = DBHelper.GetDataTable(@"select top 1 y.id as ThirdPlatformOrderNo,ho.id as CytMallId,isnull(ho.UserId,0) as UserId,ho.ShopId as shopId,
                     ho.ReceName,ho.UserTel,ho.Address,ho.Company,ho.GradeName,ho.StartDate,ho.OrderStatus,isnull(ho.Price,0) as Price,isnull(ho.Newprice,0) as Newprice,
@@ -112,7 +112,7 @@ namespace SysWarehouse.Socket.Common
             /// </summary>
             public static bool ExistsBySql(string mallId)
             {
-                return Convert.ToInt32(Scalar("select count(1) from LogisticsOrder where CytMallId=@id", DBHelper.yjconnstr, new SqlParameter("@id", mallId ?? ""))) > 0;
+                return Convert.ToInt32(DBHelper.ExecuteScalar2("select count(1) from LogisticsOrder where CytMallId=@id", DBHelper.yjconnstr, new SqlParameter("@id", mallId ?? ""))) > 0;
             }
 
             /// <summary>
@@ -127,7 +127,7 @@ namespace SysWarehouse.Socket.Common
                         ps.Add(new SqlParameter("@" + c, typeof(sLogisticsOrder).GetProperty(c).GetValue(order, null) ?? DBNull.Value));
                     DBHelper.ExcuteNonQuery("insert into LogisticsOrder(" + string.Join(",", SaveColumns) + ",CreateDate) values(@" + string.Join(",@", SaveColumns) + ",getdate())",
                         DBHelper.yjconnstr, ps.ToArray());
-                    newId = Convert.ToInt32(Scalar("select top 1 Id from LogisticsOrder where CytMallId=@id order by Id desc", DBHelper.yjconnstr,
+                    newId = Convert.ToInt32(DBHelper.ExecuteScalar2("select top 1 Id from LogisticsOrder where CytMallId=@id order by Id desc", DBHelper.yjconnstr,
                         new SqlParameter("@id", (object)order.CytMallId ?? DBNull.Value)));
                     DBHelper.ExcuteNonQuery("update LogisticsOrder set LogisticsNo=convert(nvarchar(50),Id) where Id=@id", DBHelper.yjconnstr, new SqlParameter("@id", newId));
                     for (int i = 1; i <= order.Goods_Qty; i++)
@@ -187,7 +187,7 @@ namespace SysWarehouse.Socket.Common
             /// </summary>
             public static string GetFaHuoType(string userId)
             {
-                object type = Scalar("select FaHuoType from Himall_Members where Id=@id", DBHelper.kiyconnstr, new SqlParameter("@id", userId ?? ""));
+                object type = DBHelper.ExecuteScalar2("select FaHuoType from Himall_Members where Id=@id", DBHelper.kiyconnstr, new SqlParameter("@id", userId ?? ""));
                 return type == null || type == DBNull.Value ? null : type.ToString();
             }
 
@@ -333,7 +333,7 @@ namespace SysWarehouse.Socket.Common
                     ps.Add(new SqlParameter("@" + c, p.containKey(c) ? (object)Convert.ToString(p.get(c)) : DBNull.Value));
                 DBHelper.ExcuteNonQuery("insert into OrderGroup(" + string.Join(",", cols) + ",CreateDate) values(@" + string.Join(",@", cols) + ",getdate())",
                     DBHelper.yjconnstr, ps.ToArray());
-                int groupId = Convert.ToInt32(Scalar("select top 1 Id from OrderGroup where uid=@uid and info=@info order by Id desc", DBHelper.yjconnstr,
+                int groupId = Convert.ToInt32(DBHelper.ExecuteScalar2("select top 1 Id from OrderGroup where uid=@uid and info=@info order by Id desc", DBHelper.yjconnstr,
                     new SqlParameter("@uid", Convert.ToString(p.get("uid"))), new SqlParameter("@info", Convert.ToString(p.get("info")))));
                 List<SqlParameter> ids = new List<SqlParameter> { new SqlParameter("@gid", groupId) };
                 List<string> names = new List<string>();

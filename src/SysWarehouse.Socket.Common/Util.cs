@@ -69,18 +69,12 @@ namespace SysWarehouse.Socket.Common
             return " and " + condition;
         }
 
-        internal static object Scalar(string sql, string conn, params SqlParameter[] ps)
-        {
-            DataTable dt = DBHelper.GetDataTable(sql, conn, ps);
-            return dt.Rows.Count > 0 ? dt.Rows[0][0] : null;
-        }
-
         /// <summary>
         /// 分页查询：select 语句按 orderBy 编号后取第 page 页，total 为总行数
         /// </summary>
         internal static DataTable Page(string select, string from, string orderBy, int page, int pageSize, string conn, List<SqlParameter> ps, out int total)
         {
-            total = Convert.ToInt32(Scalar("select count(1) " + from, conn, ps.ToArray()));
+            total = Convert.ToInt32(DBHelper.ExecuteScalar2("select count(1) " + from, conn, ps.ToArray()));
             if (page < 1) page = 1;
             string sql = "select * from (select ROW_NUMBER() OVER(ORDER BY " + orderBy + ") AS [RowNum], " + select + " " + from
                 + ") as bt where bt.RowNum BETWEEN " + ((page - 1) * pageSize + 1) + " AND " + page * pageSize;

@@ -42,11 +42,12 @@ namespace LogisticsSystemBll.Helper
             return obj == null || obj == DBNull.Value ? 0 : Convert.ToInt32(obj);
         }
 
-        public static object ExecuteScalar2(string sql, string conn)
+        public static object ExecuteScalar2(string sql, string conn, params SqlParameter[] parms)
         {
             using (SqlConnection con = new SqlConnection(conn))
             using (SqlCommand cmd = new SqlCommand(sql, con))
             {
+                cmd.Parameters.AddRange(parms);
                 con.Open();
                 return cmd.ExecuteScalar();
             }
