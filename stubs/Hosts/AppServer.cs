@@ -66,7 +66,7 @@ static class AppServer
     /// </summary>
     static JsonNode GetAutoInHourse()
     {
-        using var con = Db.OpenAll("Lanrarel_System");
+        using var con = Tds.Connect("Lanrarel_System");
         return Db.Rows(con, @"select y.id, y.cytmallid as LanrarelMallId, o.ExpressCompanyName, o.hexuanOid
             from yinorder y inner join Lanrarel_Mall.Himall_orders o on o.id = y.cytmallid
             where o.hexuanOid is not null
@@ -79,7 +79,7 @@ static class AppServer
     /// </summary>
     static JsonNode AddressMatchDis(string address)
     {
-        using var con = Db.OpenAll("NORVIVIA_YJ");
+        using var con = Tds.Connect("NORVIVIA_YJ");
         var rows = Db.Rows(con, @"select a.WayID, ifnull(a.AdminID, 0) as AdminID, m.RealName, m.Mobile as strMobile, a.WID, a.AddressCode
             from DeliveryArea a left join Admin m on m.Id = a.AdminID
             where @address like '%' || a.AreaName || '%'
@@ -97,7 +97,7 @@ static class AppServer
     /// </summary>
     static JsonNode EnterWhareHourse(JsonObject p)
     {
-        using var con = Db.OpenAll("NORVIVIA_YJ");
+        using var con = Tds.Connect("NORVIVIA_YJ");
         // 商城订单号在 LogisticsOrder 中的列名为 CytMallId
         p["CytMallId"] = p["LanrarelMallId"]?.DeepClone();
         p.Remove("LanrarelMallId");

@@ -1,5 +1,5 @@
 // Stand-in helper: rows of the stand-in databases (SQLite files) as JSON, shared by the
-// application server and web service stand-ins.
+// stand-in hosts.
 using System.Text.Encodings.Web;
 using System.Text.Json;
 using System.Text.Json.Nodes;
@@ -9,17 +9,6 @@ static class Db
 {
     /// <summary>JSON written with Chinese text as it is.</summary>
     public static readonly JsonSerializerOptions Json = new JsonSerializerOptions { Encoder = JavaScriptEncoder.UnsafeRelaxedJsonEscaping };
-
-    /// <summary>Opens one database with the other two attached under their names.</summary>
-    public static SqliteConnection OpenAll(string database)
-    {
-        var con = Hosts.Open(database);
-        var attached = Rows(con, "select name from pragma_database_list").Select(r => (string)r["name"]).ToList();
-        foreach (var other in new[] { "Lanrarel_System", "NORVIVIA_YJ", "Lanrarel_Mall" })
-            if (other != database && !attached.Contains(other))
-                Exec(con, "ATTACH DATABASE '" + Path.Combine(Hosts.DataDir, other + ".db").Replace("'", "''") + "' AS " + other);
-        return con;
-    }
 
     public static SqliteCommand Cmd(SqliteConnection con, string sql, params (string, object)[] args)
     {

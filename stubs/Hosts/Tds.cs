@@ -45,27 +45,18 @@ static class Tds
         using var con = Hosts.Open(db);
         foreach (var (table, cols) in TSqlRewrite.ParseSchema(schema))
         {
-            var have = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
-            using (var cmd = new SqliteCommand($"SELECT name FROM pragma_table_info('{table}')", con))
-            using (var r = cmd.ExecuteReader())
-                while (r.Read()) have.Add(r.GetString(0));
+            var have = Db.Rows(con, $"SELECT name FROM pragma_table_info('{table}')").Select(r => (string)r["name"]).ToHashSet(StringComparer.OrdinalIgnoreCase);
             if (have.Count == 0)
-                Exec(con, $"CREATE TABLE [{table}] ({string.Join(", ", cols.Select(c => TSqlRewrite.ColumnDef(c.Col, c.Identity, c.Extra)))})");
+                Db.Exec(con, $"CREATE TABLE [{table}] ({string.Join(", ", cols.Select(c => TSqlRewrite.ColumnDef(c.Col, c.Identity, c.Extra)))})");
             else
                 foreach (var c in cols.Where(c => !have.Contains(c.Col.Name)))
-                    Exec(con, $"ALTER TABLE [{table}] ADD COLUMN {TSqlRewrite.ColumnDef(c.Col, false, "")}");
+                    Db.Exec(con, $"ALTER TABLE [{table}] ADD COLUMN {TSqlRewrite.ColumnDef(c.Col, false, "")}");
             foreach (var c in cols)
             {
-                if (c.Identity) Exec(con, TSqlRewrite.IdentityTrigger(table, c.Col.Name));
+                if (c.Identity) Db.Exec(con, TSqlRewrite.IdentityTrigger(table, c.Col.Name));
                 ColumnTypes.TryAdd(c.Col.Name, c.Col.Type.StartsWith("smalldate", StringComparison.OrdinalIgnoreCase) ? "datetime" : c.Col.Type);
             }
         }
-    }
-
-    static void Exec(SqliteConnection con, string sql)
-    {
-        using var cmd = new SqliteCommand(sql, con);
-        cmd.ExecuteNonQuery();
     }
 
     // ---- one client connection ----
@@ -144,15 +135,13 @@ static class Tds
         }
     }
 
-    static SqliteConnection Connect(string db)
+    /// <summary>Opens one database with the others attached under their names (also for the other stand-in hosts).</summary>
+    public static SqliteConnection Connect(string db)
     {
         var con = Hosts.Open(db);
-        var attached = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
-        using (var cmd = new SqliteCommand("SELECT name FROM pragma_database_list", con))
-        using (var r = cmd.ExecuteReader())
-            while (r.Read()) attached.Add(r.GetString(0));
+        var attached = Db.Rows(con, "SELECT name FROM pragma_database_list").Select(r => (string)r["name"]).ToHashSet(StringComparer.OrdinalIgnoreCase);
         foreach (var other in Databases.Where(d => !d.Equals(db, StringComparison.OrdinalIgnoreCase) && !attached.Contains(d)))
-            Exec(con, $"ATTACH DATABASE '{Path.Combine(Hosts.DataDir, other + ".db").Replace("'", "''")}' AS [{other}]");
+            Db.Exec(con, $"ATTACH DATABASE '{Path.Combine(Hosts.DataDir, other + ".db").Replace("'", "''")}' AS [{other}]");
         raw.sqlite3_busy_timeout(con.Handle, 10000);
         return con;
     }

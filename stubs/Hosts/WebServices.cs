@@ -56,7 +56,7 @@ static class WebServices
     /// <summary>商城订单生成物流单所需的信息</summary>
     static JsonObject BuildLogisOrder(string orderId)
     {
-        using var con = Db.OpenAll("Lanrarel_Mall");
+        using var con = Tds.Connect("Lanrarel_Mall");
         var rows = Db.Rows(con, @"select QitemTitle, Address, UserId, GradeName, StartDate, ShopId, ReceName, Company, UserTel,
                 IsCollect, CollectionMoney, PrintFileName, Price, remindtype as Remindtype
             from Himall_orders where id = @id", ("@id", orderId));
@@ -70,7 +70,7 @@ static class WebServices
     /// <summary>快递单转配送：通知配送端该物流单改由自己配送</summary>
     static JsonObject ExpressChangeDistribution(string orderId)
     {
-        using var con = Db.OpenAll("NORVIVIA_YJ");
+        using var con = Tds.Connect("NORVIVIA_YJ");
         var rows = Db.Rows(con, "select Id, ThirdPlatformOrderNo from LogisticsOrder where Id = @id", ("@id", orderId));
         if (rows.Count == 0)
             return new JsonObject { ["Success"] = false, ["Message"] = "物流单" + orderId + "不存在" };
