@@ -13,14 +13,7 @@ static class AppServer
     {
         var listener = new TcpListener(IPAddress.Loopback, port);
         listener.Start();
-        new Thread(() =>
-        {
-            while (true)
-            {
-                var client = listener.AcceptTcpClient();
-                new Thread(() => Serve(client)) { IsBackground = true }.Start();
-            }
-        }) { IsBackground = true }.Start();
+        Hosts.Loop(listener.AcceptTcpClient, Serve);
     }
 
     static void Serve(TcpClient client)

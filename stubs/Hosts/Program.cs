@@ -15,6 +15,19 @@ static class Hosts
         return con;
     }
 
+    /// <summary>Serves each connection that accept returns on its own background thread.</summary>
+    public static void Loop<T>(Func<T> accept, Action<T> serve)
+    {
+        new Thread(() =>
+        {
+            while (true)
+            {
+                var next = accept();
+                new Thread(() => serve(next)) { IsBackground = true }.Start();
+            }
+        }) { IsBackground = true }.Start();
+    }
+
     static void Main(string[] args)
     {
         DataDir = Path.GetFullPath(args.Length > 0 ? args[0] : ".data");

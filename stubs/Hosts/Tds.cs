@@ -28,14 +28,7 @@ static class Tds
             CreateDatabase(Path.GetFileNameWithoutExtension(file), File.ReadAllText(file));
         var listener = new TcpListener(IPAddress.Loopback, port);
         listener.Start();
-        new Thread(() =>
-        {
-            while (true)
-            {
-                var client = listener.AcceptTcpClient();
-                new Thread(() => Serve(client)) { IsBackground = true }.Start();
-            }
-        }) { IsBackground = true }.Start();
+        Hosts.Loop(listener.AcceptTcpClient, Serve);
     }
 
     // Creates the tables (and adds columns that a newer db/*.sql names) in <data>/<db>.db.

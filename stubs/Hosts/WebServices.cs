@@ -14,14 +14,7 @@ static class WebServices
         var listener = new HttpListener();
         listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
         listener.Start();
-        new Thread(() =>
-        {
-            while (true)
-            {
-                var context = listener.GetContext();
-                ThreadPool.QueueUserWorkItem(_ => Serve(context));
-            }
-        }) { IsBackground = true }.Start();
+        Hosts.Loop(listener.GetContext, Serve);
     }
 
     static void Serve(HttpListenerContext context)

@@ -12,14 +12,7 @@ static class WebSocketPage
         var listener = new HttpListener();
         listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
         listener.Start();
-        new Thread(() =>
-        {
-            while (true)
-            {
-                var context = listener.GetContext();
-                _ = Serve(context);
-            }
-        }) { IsBackground = true }.Start();
+        Hosts.Loop(listener.GetContext, context => _ = Serve(context));
     }
 
     static async Task Serve(HttpListenerContext context)
