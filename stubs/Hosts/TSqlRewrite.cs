@@ -212,7 +212,7 @@ static class TSqlRewrite
                         }
                     default:
                         sb.Append(tok.Text).Append('(').Append(Emit(c, lp + 1, rp, out _)).Append(')');
-                        if (name == "replace" || name == "ltrim" || name == "rtrim" || name == "upper" || name == "lower" || name == "substring") v = V.Str;
+                        if (StringFunctions.Contains(name)) v = V.Str;
                         break;
                 }
                 i = rp;
@@ -281,10 +281,12 @@ static class TSqlRewrite
             int lp = Next(c, j + 1, end);
             if (lp >= end || c.T[lp].Kind != K.LParen) return false;
             if (w == "convert") return SqliteCast(c.T[Next(c, lp + 1, end)].Text.ToLowerInvariant()) == "TEXT";
-            return w == "replace" || w == "ltrim" || w == "rtrim" || w == "upper" || w == "lower" || w == "substring";
+            return StringFunctions.Contains(w);
         }
         return false;
     }
+
+    static readonly HashSet<string> StringFunctions = new() { "replace", "ltrim", "rtrim", "upper", "lower", "substring" };
 
     static string SqliteCast(string type) => type switch
     {
