@@ -26,8 +26,8 @@ namespace Microsoft.Reporting.WinForms
             Value = dataSourceValue;
         }
 
-        public string Name { get; set; }
-        public object Value { get; set; }
+        public string Name { get; }
+        public object Value { get; }
     }
 
     public sealed class LocalReport
