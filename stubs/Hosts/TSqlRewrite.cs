@@ -16,7 +16,7 @@ using System.Text.RegularExpressions;
 
 static class TSqlRewrite
 {
-    public const string DateFormat = "%Y-%m-%d %H:%M:%f";
+    const string DateFormat = "%Y-%m-%d %H:%M:%f";
     const string Now = "strftime('" + DateFormat + "','now','localtime')";
 
     enum K { Ws, Word, Str, Num, Param, Op, LParen, RParen, Comma, Other }
@@ -220,7 +220,7 @@ static class TSqlRewrite
             else if (tok.Kind == K.Word)
             {
                 sb.Append(tok.Out);
-                if (tok.Out == tok.Text && IsKeyword(tok.Text)) operand = false;
+                if (tok.Out == tok.Text && Keywords.Contains(tok.Text)) operand = false;
                 else if (c.Types.TryGetValue(tok.Last, out var ty) && ty.StartsWith("date", StringComparison.OrdinalIgnoreCase)) v = V.Date;
             }
             else if (tok.Kind == K.Str) { sb.Append(tok.Text); v = V.Str; }
@@ -301,8 +301,6 @@ static class TSqlRewrite
         "outer", "order", "by", "group", "having", "desc", "asc", "update", "set", "insert", "into", "values", "delete",
         "between", "case", "when", "then", "else", "end", "distinct", "union", "all", "exists", "over", "top",
     };
-
-    static bool IsKeyword(string w) => Keywords.Contains(w);
 
     // Where the SELECT that starts before i ends: its closing parenthesis, ';', UNION.. or the end.
     static int ScopeEnd(Ctx c, int i, int end)
