@@ -16,7 +16,7 @@ using System.Text.RegularExpressions;
 
 static class TSqlRewrite
 {
-    public const string DateFormat = "%Y-%m-%d %H:%M:%f";
+    const string DateFormat = "%Y-%m-%d %H:%M:%f";
     const string Now = "strftime('" + DateFormat + "','now','localtime')";
 
     enum K { Ws, Word, Str, Num, Param, Op, LParen, RParen, Comma, Other }
@@ -212,7 +212,7 @@ static class TSqlRewrite
                         }
                     default:
                         sb.Append(tok.Text).Append('(').Append(Emit(c, lp + 1, rp, out _)).Append(')');
-                        if (name == "replace" || name == "ltrim" || name == "rtrim" || name == "upper" || name == "lower" || name == "substring") v = V.Str;
+                        if (StringFunctions.Contains(name)) v = V.Str;
                         break;
                 }
                 i = rp;
@@ -220,7 +220,7 @@ static class TSqlRewrite
             else if (tok.Kind == K.Word)
             {
                 sb.Append(tok.Out);
-                if (tok.Out == tok.Text && IsKeyword(tok.Text)) operand = false;
+                if (tok.Out == tok.Text && Keywords.Contains(tok.Text)) operand = false;
                 else if (c.Types.TryGetValue(tok.Last, out var ty) && ty.StartsWith("date", StringComparison.OrdinalIgnoreCase)) v = V.Date;
             }
             else if (tok.Kind == K.Str) { sb.Append(tok.Text); v = V.Str; }
@@ -281,10 +281,12 @@ static class TSqlRewrite
             int lp = Next(c, j + 1, end);
             if (lp >= end || c.T[lp].Kind != K.LParen) return false;
             if (w == "convert") return SqliteCast(c.T[Next(c, lp + 1, end)].Text.ToLowerInvariant()) == "TEXT";
-            return w == "replace" || w == "ltrim" || w == "rtrim" || w == "upper" || w == "lower" || w == "substring";
+            return StringFunctions.Contains(w);
         }
         return false;
     }
+
+    static readonly HashSet<string> StringFunctions = new() { "replace", "ltrim", "rtrim", "upper", "lower", "substring" };
 
     static string SqliteCast(string type) => type switch
     {
@@ -299,8 +301,6 @@ static class TSqlRewrite
         "outer", "order", "by", "group", "having", "desc", "asc", "update", "set", "insert", "into", "values", "delete",
         "between", "case", "when", "then", "else", "end", "distinct", "union", "all", "exists", "over", "top",
     };
-
-    static bool IsKeyword(string w) => Keywords.Contains(w);
 
     // Where the SELECT that starts before i ends: its closing parenthesis, ';', UNION.. or the end.
     static int ScopeEnd(Ctx c, int i, int end)
