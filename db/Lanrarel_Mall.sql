@@ -18,18 +18,7 @@ CREATE TABLE [dbo].[Himall_Orders] (
     [IsCollect] bit NULL,
     [CollectionMoney] decimal(18,2) NULL,
     [ExpressCompanyName] nvarchar(50) NULL,
-    [hexuanOid] int NULL
-);
-
-CREATE TABLE [dbo].[Himall_OrderOperationLogs] (
-    [OrderId] bigint NULL,
-    [Operator] nvarchar(50) NULL,
-    [OperateDate] datetime NULL,
-    [OperateContent] nvarchar(500) NULL
-);
-
--- ===== 入仓服务（Util、打印）用到的表和列 =====
-ALTER TABLE [dbo].[Himall_Orders] ADD
+    [hexuanOid] int NULL,
     [OrderStatus] int NULL,
     [Newprice] decimal(18,2) NULL,
     [OnlinePaymentDiscounts] decimal(18,2) NULL,
@@ -55,8 +44,17 @@ ALTER TABLE [dbo].[Himall_Orders] ADD
     [Shuliang] int NULL,
     [width] decimal(18,2) NULL,
     [height] decimal(18,2) NULL,
-    [pingfang] decimal(18,4) NULL;
+    [pingfang] decimal(18,4) NULL
+);
 
+CREATE TABLE [dbo].[Himall_OrderOperationLogs] (
+    [OrderId] bigint NULL,
+    [Operator] nvarchar(50) NULL,
+    [OperateDate] datetime NULL,
+    [OperateContent] nvarchar(500) NULL
+);
+
+-- ===== 入仓服务（Util、打印）用到的表和列 =====
 CREATE TABLE [dbo].[Himall_Members] (
     [Id] bigint NOT NULL PRIMARY KEY,
     [companyName] nvarchar(100) NULL,

@@ -66,13 +66,15 @@ CREATE TABLE [dbo].[YinOrder] (
     [UnusualStatus] nvarchar(50) NULL,
     [UnusualUser] nvarchar(50) NULL,
     [UnusualRemark] nvarchar(500) NULL,
-    [createdate] datetime NULL
+    [createdate] datetime NULL,
+    [RucangUser] nvarchar(50) NULL
 );
 
 CREATE TABLE [dbo].[Yinorder_Sorder] (
     [id] bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [banid] int NULL,
-    [createdate] datetime NULL
+    [createdate] datetime NULL,
+    [flag] int NULL
 );
 
 CREATE TABLE [dbo].[OrderFlag] (
@@ -144,12 +146,6 @@ CREATE TABLE [dbo].[Management] (
 );
 
 -- ===== 入仓服务（Util、LogisticsOrderBll）用到的表和列 =====
-ALTER TABLE [dbo].[YinOrder] ADD
-    [RucangUser] nvarchar(50) NULL;
-
-ALTER TABLE [dbo].[Yinorder_Sorder] ADD
-    [flag] int NULL;
-
 CREATE TABLE [dbo].[UserInfo] (
     [Id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [UserName] nvarchar(50) NULL,

@@ -2,7 +2,8 @@
 CREATE TABLE [dbo].[LogInfo] (
     [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [Date] datetime NULL,
-    [description] nvarchar(max) NULL
+    [description] nvarchar(max) NULL,
+    [UserName] nvarchar(50) NULL
 );
 
 CREATE TABLE [dbo].[LogisticsOrder] (
@@ -42,7 +43,19 @@ CREATE TABLE [dbo].[LogisticsOrder] (
     [Goods_Qty] int NULL,
     [SupplierId] nvarchar(50) NULL,
     [RemindType] int NULL,
-    [IsExpressSingle] bit NULL
+    [IsExpressSingle] bit NULL,
+    [LogisticsNo] nvarchar(50) NULL,
+    [CreateId] bigint NULL,
+    [CreateName] nvarchar(50) NULL,
+    [Remind] nvarchar(200) NULL,
+    [RemindPrice] decimal(18,2) NULL,
+    [RemindLogId] bigint NULL,
+    [CarrierCompanyId] int NULL,
+    [NeedingAttention] nvarchar(500) NULL,
+    [LocalName] nvarchar(100) NULL,
+    [WareHouseName] nvarchar(50) NULL,
+    [RouteName] nvarchar(100) NULL,
+    [GroupId] int NULL
 );
 
 -- 应用服务器 tbAddressMatchDis：收货地址匹配配送区域（地址中包含 AreaName）与业务员
@@ -63,23 +76,6 @@ CREATE TABLE [dbo].[Admin] (
 );
 
 -- ===== 入仓服务（Util、LogisticsOrderBll、订单包）用到的表和列 =====
-ALTER TABLE [dbo].[LogisticsOrder] ADD
-    [LogisticsNo] nvarchar(50) NULL,
-    [CreateId] bigint NULL,
-    [CreateName] nvarchar(50) NULL,
-    [Remind] nvarchar(200) NULL,
-    [RemindPrice] decimal(18,2) NULL,
-    [RemindLogId] bigint NULL,
-    [CarrierCompanyId] int NULL,
-    [NeedingAttention] nvarchar(500) NULL,
-    [LocalName] nvarchar(100) NULL,
-    [WareHouseName] nvarchar(50) NULL,
-    [RouteName] nvarchar(100) NULL,
-    [GroupId] int NULL;
-
-ALTER TABLE [dbo].[LogInfo] ADD
-    [UserName] nvarchar(50) NULL;
-
 CREATE TABLE [dbo].[LogisticsOrder_List] (
     [LogisticsNo] nvarchar(50) NULL,
     [LogisticsNO_PKey] bigint NULL,

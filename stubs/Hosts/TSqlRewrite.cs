@@ -10,7 +10,7 @@
 //   [db].[dbo].[t], [dbo].[t], server.db.dbo.t -> t in this database, db.t in an attached one
 //   @Param                   -> @param (parameter names without regard to case)
 //   N'..'                    -> '..'
-// It also turns the CREATE TABLE (and ALTER TABLE .. ADD) statements of db/*.sql into SQLite tables.
+// It also turns the CREATE TABLE statements of db/*.sql into SQLite tables.
 using System.Text;
 using System.Text.RegularExpressions;
 
@@ -334,16 +334,16 @@ static class TSqlRewrite
     public static List<(string Table, List<(Column Col, bool Identity, string Extra)> Cols)> ParseSchema(string text)
     {
         var r = new List<(string, List<(Column, bool, string)>)>();
-        foreach (Match m in Regex.Matches(text, @"(?:CREATE\s+TABLE\s+(?:\[?dbo\]?\.)?\[?(\w+)\]?\s*\((.*?)\)|ALTER\s+TABLE\s+(?:\[?dbo\]?\.)?\[?(\w+)\]?\s+ADD\s+(.*?))\s*;", RegexOptions.Singleline | RegexOptions.IgnoreCase))
+        foreach (Match m in Regex.Matches(text, @"CREATE\s+TABLE\s+(?:\[?dbo\]?\.)?\[?(\w+)\]?\s*\((.*?)\)\s*;", RegexOptions.Singleline | RegexOptions.IgnoreCase))
         {
             var cols = new List<(Column, bool, string)>();
-            foreach (var line in Regex.Split(m.Groups[2].Value + m.Groups[4].Value, @",\s*\n"))
+            foreach (var line in Regex.Split(m.Groups[2].Value, @",\s*\n"))
             {
                 var cm = Regex.Match(line.Trim(), @"^\[?(\w+)\]?\s+(\w+(?:\s*\([^)]*\))?)\s*(IDENTITY\s*\(\s*\d+\s*,\s*\d+\s*\))?\s*(.*)$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
                 if (!cm.Success) continue;
                 cols.Add((new Column(cm.Groups[1].Value, cm.Groups[2].Value.Replace(" ", "")), cm.Groups[3].Success, cm.Groups[4].Value.Trim().TrimEnd(',')));
             }
-            r.Add((m.Groups[1].Value + m.Groups[3].Value, cols));
+            r.Add((m.Groups[1].Value, cols));
         }
         return r;
     }
