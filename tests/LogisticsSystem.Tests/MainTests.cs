@@ -48,6 +48,11 @@ namespace LogisticsSystem.Tests
             Exec("insert into UserInfo(Id,UserName,Password,RoleId,Address) values(9202,'main02','',3,'广东省广州市白云区')", DBHelper.cytconnstr);
             Exec("delete from ThirdPlatform where Id=92");
             Exec("insert into ThirdPlatform(Id,Name,Address) values(92,'印捷','广东省广州市番禺区')");
+        }
+
+        // 登录时写入的设置，每个测试各自写
+        public MainTests()
+        {
             foreach (var kv in new Dictionary<string, string> { { "UserId", "9201" }, { "RoleId", "3" }, { "ThirdPlatformId", "92" }, { "UserName", "main01" } })
                 XMLHelper.getInstance.WriteNode(kv.Key, kv.Value);
         }
@@ -172,6 +177,7 @@ namespace LogisticsSystem.Tests
             Order(9305, 1, 10m);
             Run(() =>
             {
+                long at = Db.Length(TALTANO.YJ.LogisticsSystem.ComClass.ComClass.PrinterDll.OutputFile);
                 Main main = Open();
                 var windows = new[] { ("btn_BackWar_Click", "9305-001", "订单9305-001入仓成功"), ("but_BackWar_Click", "9305-001", "订单扫描过"), ("btn_print_Click", "9305", "订单9305已打印1张箱标签") };
                 foreach (var (button, text, result) in windows)
@@ -190,7 +196,7 @@ namespace LogisticsSystem.Tests
                     Assert.Contains(result, shown);
                     Assert.True(main.Visible);
                 }
-                Assert.Contains("QA,9305-001", System.IO.File.ReadAllText(TALTANO.YJ.LogisticsSystem.ComClass.ComClass.PrinterDll.OutputFile));
+                Assert.Contains("QA,9305-001", Db.Since(TALTANO.YJ.LogisticsSystem.ComClass.ComClass.PrinterDll.OutputFile, at));
 
                 Get<SkinWaterTextBox>(main, "txt_No").Text = "9305";
                 Call(main, "btn_seach_Click", null, EventArgs.Empty);

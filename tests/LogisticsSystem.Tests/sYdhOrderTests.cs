@@ -1,8 +1,6 @@
 using System;
 using System.Configuration;
-using System.IO;
 using System.Linq;
-using System.Text;
 using System.Windows.Forms;
 using LogisticsSystemBll.Helper;
 using SysWarehouse.Common;
@@ -19,7 +17,7 @@ namespace LogisticsSystem.Tests
     {
         static readonly string[] keys = { "UserId", "RoleId", "ThirdPlatformId", "UserName" };
         readonly string[] old = keys.Select(k => ConfigurationManager.AppSettings[k]).ToArray();
-        readonly long at = File.Exists(PrinterDll.OutputFile) ? new FileInfo(PrinterDll.OutputFile).Length : 0;
+        readonly long at = Db.Length(PrinterDll.OutputFile);
 
         protected WindowTest()
         {
@@ -34,11 +32,7 @@ namespace LogisticsSystem.Tests
             for (int i = 0; i < keys.Length; i++) XMLHelper.getInstance.WriteNode(keys[i], old[i]);
         }
 
-        protected string Labels()
-        {
-            byte[] all = File.Exists(PrinterDll.OutputFile) ? File.ReadAllBytes(PrinterDll.OutputFile) : new byte[at];
-            return Encoding.UTF8.GetString(all, (int)at, all.Length - (int)at);
-        }
+        protected string Labels() => Db.Since(PrinterDll.OutputFile, at);
 
         // 扫码枪：文本已打进输入框，按键经窗体的监听进来
         protected static void Scan(Form form, string box, string keys = "1")
