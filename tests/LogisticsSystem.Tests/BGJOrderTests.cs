@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.Data;
-using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Text;
 using System.Windows.Forms;
 using LogisticsSystemBll.Helper;
 using SysWarehouse.Common;
@@ -14,38 +11,22 @@ using TALTANO.YJ.LogisticsSystem.ComClass.ComClass;
 using TALTANO.YJ.LogisticsSystem.SysWarehouse;
 using Xunit;
 using static LogisticsSystem.Tests.Db;
+using static LogisticsSystem.Tests.FormDriver;
 
 namespace LogisticsSystem.Tests
 {
     // 不干胶大版入仓（BGJOrder）：打卡、扫码入仓、拒收、已入仓、入仓按钮、刷新大版、列表的备注与复制单号
-    public class BGJOrderTests : IDisposable
+    public class BGJOrderTests : WindowTest
     {
-        readonly string oldRole = ConfigurationManager.AppSettings["RoleId"], oldUser = ConfigurationManager.AppSettings["UserId"],
-            oldPlatform = ConfigurationManager.AppSettings["ThirdPlatformId"];
-        readonly bool oldNewP = IsNewPrint.IsNewP;
-        readonly BGJOrder form;
-        readonly Dialogs dialogs = new Dialogs();
+        BGJOrder form;
 
-        public BGJOrderTests()
+        // 登录时写入的设置：用户 9、角色 0、平台 3
+        public BGJOrderTests() : base("9", "0", "3") { }
+
+        void Open()
         {
-            // 登录时写入的设置
-            XMLHelper.getInstance.WriteNode("RoleId", "0");
-            XMLHelper.getInstance.WriteNode("UserId", "9");
-            XMLHelper.getInstance.WriteNode("ThirdPlatformId", "3");
-            ShuakaUser.MyName = "员工甲"; ShuakaUser.Id = 7; ShuakaUser.IDNo = "1001";
-            IsNewPrint.IsNewP = false; // 标签打印机
             form = new BGJOrder();
             form.Show();
-        }
-
-        public void Dispose()
-        {
-            form.Close();
-            dialogs.Dispose();
-            XMLHelper.getInstance.WriteNode("RoleId", oldRole);
-            XMLHelper.getInstance.WriteNode("UserId", oldUser);
-            XMLHelper.getInstance.WriteNode("ThirdPlatformId", oldPlatform);
-            IsNewPrint.IsNewP = oldNewP;
         }
 
         // 一块大版（DaBan，状态 11 已啤异型）上的商城订单，返回大版号；订单待发货，下单时间 days 天前
@@ -68,24 +49,10 @@ namespace LogisticsSystem.Tests
 
         static int Booked(long mallId) => Convert.ToInt32(Db.Scalar(DBHelper.yjconnstr, "select count(1) from LogisticsOrder where CytMallId=@p0", mallId));
 
-        T Get<T>(string name) => (T)typeof(BGJOrder).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        T Get<T>(string name) => FormDriver.Get<T>(form, name);
 
-        // 扫码枪：按键经窗体的监听进来，订单号已在输入框里
-        void Scan(string boxText, string keys = null)
-        {
-            Get<TextBox>("txt_selectValue").Text = boxText;
-            Type(keys ?? boxText);
-        }
-
-        void Type(string keys)
-        {
-            ScanerHook hook = Get<ScanerHook>("listener");
-            foreach (char c in keys + "\r")
-            {
-                Message m = Message.Create(IntPtr.Zero, 0x100, (IntPtr)(c == '\r' ? 13 : c == '-' ? 0xBD : c), IntPtr.Zero);
-                hook.PreFilterMessage(ref m);
-            }
-        }
+        // 扫码枪：订单号已在输入框里
+        void Scan(string boxText) => Scan(form, boxText, boxText);
 
         void ClickCell(string grid, int col, int row)
         {
@@ -96,170 +63,187 @@ namespace LogisticsSystem.Tests
         [Fact]
         public void CardClockInShowsTheStaffName()
         {
-            string card = Db.NewId().ToString();
-            Db.Exec(DBHelper.cytconnstr, "insert into Management(IDIMEI,myname,idno,Enabled) values('',@p0,@p1,1)", "员工乙" + card, card);
-            dialogs.Handle = f =>
+            Run(() =>
             {
-                Type("00" + card);
-                f.Controls.Find("tbno", true)[0].Text = "00" + card;
-                f.GetType().GetMethod("tbno_PreviewKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, new PreviewKeyDownEventArgs(Keys.Enter) });
-            };
-            Get<Button>("cardbtn").PerformClick();
-            Assert.Equal(new[] { "员工乙" + card, card }, new[] { Get<Label>("userlb").Text, ShuakaUser.IDNo });
-            Assert.Empty(dialogs.Messages);
+                Open();
+                string card = Db.NewId().ToString();
+                Db.Exec(DBHelper.cytconnstr, "insert into Management(IDIMEI,myname,idno,Enabled) values('',@p0,@p1,1)", "员工乙" + card, card);
+                OnForm = f =>
+                {
+                    if (!(f is Clock)) return false;
+                    Scan(form, null, "00" + card);
+                    f.Controls.Find("tbno", true)[0].Text = "00" + card;
+                    Call(f, "tbno_PreviewKeyDown", f, new PreviewKeyDownEventArgs(Keys.Enter));
+                    return true;
+                };
+                Get<Button>("cardbtn").PerformClick();
+                Assert.Equal(new[] { "员工乙" + card, card }, new[] { Get<Label>("userlb").Text, ShuakaUser.IDNo });
+                Assert.Empty(Messages);
+            });
         }
 
         [Fact]
         public void ScannedOrderIsBookedLabelledAndShownOnItsPlate()
         {
-            long mallId = Db.NewId(), other = Db.NewId();
-            string banNo = Plate(new[] { mallId, other });
-            Db.Exec(DBHelper.kiyconnstr, "update Himall_Orders set Hjg='1.印刷,2.插牙签' where Id=@p0", mallId);
-            long at = Length(PrinterDll.OutputFile);
-            Scan(mallId.ToString());
+            Run(() =>
+            {
+                Open();
+                long mallId = Db.NewId(), other = Db.NewId();
+                string banNo = Plate(new[] { mallId, other });
+                Db.Exec(DBHelper.kiyconnstr, "update Himall_Orders set Hjg='1.印刷,2.插牙签' where Id=@p0", mallId);
+                long at = Length(PrinterDll.OutputFile);
+                Scan(mallId.ToString());
 
-            int id = Convert.ToInt32(Db.Scalar(DBHelper.yjconnstr, "select Id from LogisticsOrder where CytMallId=@p0 and CreateName='员工甲'", mallId));
-            Assert.Contains("QA," + id + "-001", Since(PrinterDll.OutputFile, at));
-            Assert.Equal(new object[] { "大版号：" + banNo, 2 }, new object[] { Get<Label>("bgdaban1").Text, Get<DataGridView>("DBOrderList1").Rows.Count });
-            Assert.Equal("2.插牙签", System.Speech.Synthesis.SpeechSynthesizer.LastSpoken);
-            Assert.Empty(dialogs.Messages);
+                int id = Convert.ToInt32(Db.Scalar(DBHelper.yjconnstr, "select Id from LogisticsOrder where CytMallId=@p0 and CreateName='员工甲'", mallId));
+                Assert.Contains("QA," + id + "-001", Since(PrinterDll.OutputFile, at));
+                Assert.Equal(new object[] { "大版号：" + banNo, 2 }, new object[] { Get<Label>("bgdaban1").Text, Get<DataGridView>("DBOrderList1").Rows.Count });
+                Assert.Equal("2.插牙签", System.Speech.Synthesis.SpeechSynthesizer.LastSpoken);
+                Assert.Empty(Messages);
+            });
         }
 
         [Fact]
         public void ScansWithoutCardTextAgeOrReadinessAreRefused()
         {
-            long mallId = Db.NewId(), old = Db.NewId(), notReady = Db.NewId();
-            Plate(new[] { mallId });
-            Plate(new[] { old }, days: 40);
-            Plate(new[] { notReady }, orderStatus: 3);
+            Run(() =>
+            {
+                Open();
+                long mallId = Db.NewId(), old = Db.NewId(), notReady = Db.NewId();
+                Plate(new[] { mallId });
+                Plate(new[] { old }, days: 40);
+                Plate(new[] { notReady }, orderStatus: 3);
 
-            ShuakaUser.MyName = null;
-            Scan(mallId.ToString());
-            ShuakaUser.MyName = "员工甲";
-            Scan("", "123");
-            Scan(old.ToString());
-            Scan(notReady.ToString());
-            Assert.Equal(new[] { "请打员工卡后入仓！", "请输入订单号！", "订单时间超过30天，不可查询入仓！", "订单未到此工序，无法入仓！" }, dialogs.Messages);
-            Assert.Equal(0, Booked(mallId) + Booked(old) + Booked(notReady));
+                ShuakaUser.MyName = null;
+                Scan(mallId.ToString());
+                ShuakaUser.MyName = "员工甲";
+                Scan(form, "", "123");
+                Scan(old.ToString());
+                Scan(notReady.ToString());
+                Assert.Equal(new[] { "请打员工卡后入仓！", "请输入订单号！", "订单时间超过30天，不可查询入仓！", "订单未到此工序，无法入仓！" }, Messages);
+                Assert.Equal(0, Booked(mallId) + Booked(old) + Booked(notReady));
+            });
         }
 
         [Fact]
         public void UnfinishedFinishingStepFlagsTheOrderAndPrintsItsSlip()
         {
-            long mallId = Db.NewId();
-            Plate(new[] { mallId });
-            Db.Exec(DBHelper.cytconnstr, @"insert into Afterprocess(orderid,Qitems,processlist,allprocessflag,processflag,isrequire,printcount,makedate)
-                select id,'彩色拼版不干胶','1.印刷,2.粘盒',2,1,1,0,getdate() from YinOrder where cytmallid=@p0", mallId);
-            long at = Length(PrinterDll.OutputFile);
-            Scan(mallId.ToString());
+            Run(() =>
+            {
+                Open();
+                long mallId = Db.NewId();
+                Plate(new[] { mallId });
+                Db.Exec(DBHelper.cytconnstr, @"insert into Afterprocess(orderid,Qitems,processlist,allprocessflag,processflag,isrequire,printcount,makedate)
+                    select id,'彩色拼版不干胶','1.印刷,2.粘盒',2,1,1,0,getdate() from YinOrder where cytmallid=@p0", mallId);
+                long at = Length(PrinterDll.OutputFile);
+                Scan(mallId.ToString());
 
-            DataTable y = DBHelper.GetDataTable("select id,UnusualStatus,UnusualRemark from YinOrder where cytmallid=" + mallId, DBHelper.cytconnstr);
-            Assert.Contains("生产单号:" + y.Rows[0][0], Since(PrinterDll.OutputFile, at));
-            Assert.Equal(new object[] { "异常备注", true, 0 }, new object[] { y.Rows[0][1], y.Rows[0][2].ToString().Contains("未完成下一步工序【2.粘盒】暂不能入仓！"), Booked(mallId) });
+                DataTable y = DBHelper.GetDataTable("select id,UnusualStatus,UnusualRemark from YinOrder where cytmallid=" + mallId, DBHelper.cytconnstr);
+                Assert.Contains("生产单号:" + y.Rows[0][0], Since(PrinterDll.OutputFile, at));
+                Assert.Equal(new object[] { "异常备注", true, 0 }, new object[] { y.Rows[0][1], y.Rows[0][2].ToString().Contains("未完成下一步工序【2.粘盒】暂不能入仓！"), Booked(mallId) });
+            });
         }
 
         [Fact]
         public void OrderAlreadyInTheWarehouseOpensTheAddDialogAndShowsItsPlate()
         {
-            long mallId = Db.NewId();
-            string banNo = Plate(new[] { mallId });
-            InWarehouse(mallId);
-            List<string> opened = new List<string>();
-            dialogs.Handle = f => { opened.Add(f.GetType().Name); f.Close(); };
-            Scan(mallId.ToString());
+            Run(() =>
+            {
+                Open();
+                long mallId = Db.NewId();
+                string banNo = Plate(new[] { mallId });
+                InWarehouse(mallId);
+                List<string> opened = new List<string>();
+                OnForm = f => { if (f == form) return false; opened.Add(f.GetType().Name); f.Close(); return true; };
+                Scan(mallId.ToString());
 
-            Assert.Equal(new object[] { "sAddOrder", "大版号：" + banNo, 1 }, new object[] { opened.FirstOrDefault(), Get<Label>("bgdaban1").Text, Booked(mallId) });
+                Assert.Equal(new object[] { "sAddOrder", "大版号：" + banNo, 1 }, new object[] { opened.FirstOrDefault(), Get<Label>("bgdaban1").Text, Booked(mallId) });
+            });
         }
 
         // 已入仓订单的大版上还有未完成的订单：刷新后大版仍在，不被封版
         [Fact]
         public void RefreshAfterAnOrderAlreadyInTheWarehouseKeepsAnUnfinishedPlateOpen()
         {
-            long mallId = Db.NewId();
-            string banNo = Plate(new[] { mallId });
-            InWarehouse(mallId);
-            Scan(mallId.ToString());
-            Get<Button>("sBtuRead").PerformClick();
-            Assert.Equal(new object[] { "大版号：" + banNo, 11 }, new object[] { Get<Label>("bgdaban1").Text, Convert.ToInt32(Db.Scalar(DBHelper.cytconnstr, "select flag from DaBan where BanNo=@p0", banNo)) });
+            Run(() =>
+            {
+                Open();
+                long mallId = Db.NewId();
+                string banNo = Plate(new[] { mallId });
+                InWarehouse(mallId);
+                OnForm = f => { if (!(f is sAddOrder)) return false; f.Close(); return true; };
+                Scan(mallId.ToString());
+                Get<Button>("sBtuRead").PerformClick();
+                Assert.Equal(new object[] { "大版号：" + banNo, 11 }, new object[] { Get<Label>("bgdaban1").Text, Convert.ToInt32(Db.Scalar(DBHelper.cytconnstr, "select flag from DaBan where BanNo=@p0", banNo)) });
+            });
         }
 
         [Fact]
         public void SaveButtonBooksTheLookedUpOrderAndPrintsItsLabel()
         {
-            long mallId = Db.NewId();
-            Plate(new[] { mallId });
-            Scan(mallId.ToString());
-            long at = Length(PrinterDll.OutputFile);
-            Get<Button>("btn_sove").PerformClick();
+            Run(() =>
+            {
+                Open();
+                long mallId = Db.NewId();
+                Plate(new[] { mallId });
+                Scan(mallId.ToString());
+                long at = Length(PrinterDll.OutputFile);
+                Get<Button>("btn_sove").PerformClick();
 
-            Assert.Equal(2, Booked(mallId));
-            Assert.Contains("QA,", Since(PrinterDll.OutputFile, at));
-            Assert.True(Get<Button>("btn_sove").Enabled);
+                Assert.Equal(2, Booked(mallId));
+                Assert.Contains("QA,", Since(PrinterDll.OutputFile, at));
+                Assert.True(Get<Button>("btn_sove").Enabled);
+            });
         }
 
         [Fact]
         public void RefreshDropsAPlateWhoseOrdersAreAllFinished()
         {
-            long mallId = Db.NewId(), other = Db.NewId();
-            Plate(new[] { mallId, other });
-            Scan(mallId.ToString());
-            Get<Button>("sBtuRead").PerformClick();
-            Assert.Equal(2, Get<DataGridView>("DBOrderList1").Rows.Count);
+            Run(() =>
+            {
+                Open();
+                long mallId = Db.NewId(), other = Db.NewId();
+                Plate(new[] { mallId, other });
+                Scan(mallId.ToString());
+                Get<Button>("sBtuRead").PerformClick();
+                Assert.Equal(2, Get<DataGridView>("DBOrderList1").Rows.Count);
 
-            Db.Exec(DBHelper.cytconnstr, "update YinOrder set flag=63 where cytmallid in (@p0,@p1)", mallId, other);
-            Get<Button>("sBtuRead").PerformClick();
-            Assert.Equal(new object[] { "大版号：", null }, new object[] { Get<Label>("bgdaban1").Text, Get<DataGridView>("DBOrderList1").DataSource });
+                Db.Exec(DBHelper.cytconnstr, "update YinOrder set flag=63 where cytmallid in (@p0,@p1)", mallId, other);
+                Get<Button>("sBtuRead").PerformClick();
+                Assert.Equal(new object[] { "大版号：", null }, new object[] { Get<Label>("bgdaban1").Text, Get<DataGridView>("DBOrderList1").DataSource });
+            });
         }
 
         [Fact]
         public void MemoClickMarksTheProductionOrderAndRefreshesThePlate()
         {
-            long mallId = Db.NewId(), other = Db.NewId();
-            Plate(new[] { mallId, other });
-            Scan(mallId.ToString());
-            string yid = Convert.ToString(Get<DataGridView>("DBOrderList1")[2, 1].Value);
-            dialogs.Handle = f => { f.Controls.Find("txt_memo", true)[0].Text = "缺货待补"; ((Button)f.Controls.Find("btn_save", true)[0]).PerformClick(); };
-            ClickCell("DBOrderList1", 7, 1);
+            Run(() =>
+            {
+                Open();
+                long mallId = Db.NewId(), other = Db.NewId();
+                Plate(new[] { mallId, other });
+                Scan(mallId.ToString());
+                string yid = Convert.ToString(Get<DataGridView>("DBOrderList1")[2, 1].Value);
+                OnForm = f => { if (!(f is sAddOrderMemo)) return false; f.Controls.Find("txt_memo", true)[0].Text = "缺货待补"; ((Button)f.Controls.Find("btn_save", true)[0]).PerformClick(); return true; };
+                ClickCell("DBOrderList1", 7, 1);
 
-            DataTable row = DBHelper.GetDataTable("select UnusualStatus,UnusualRemark from YinOrder where id=" + yid, DBHelper.cytconnstr);
-            Assert.Equal(new object[] { "异常备注", "缺货待补", 2 }, new object[] { row.Rows[0][0], row.Rows[0][1], Get<DataGridView>("DBOrderList1").Rows.Count });
+                DataTable row = DBHelper.GetDataTable("select UnusualStatus,UnusualRemark from YinOrder where id=" + yid, DBHelper.cytconnstr);
+                Assert.Equal(new object[] { "异常备注", "缺货待补", 2 }, new object[] { row.Rows[0][0], row.Rows[0][1], Get<DataGridView>("DBOrderList1").Rows.Count });
+            });
         }
 
         [Fact]
         public void OrderNumberClickCopiesItIntoTheScanBox()
         {
-            long mallId = Db.NewId(), other = Db.NewId();
-            Plate(new[] { mallId, other });
-            Scan(mallId.ToString());
-            ClickCell("DBOrderList1", 1, 1);
-            Assert.Equal(Convert.ToString(Get<DataGridView>("DBOrderList1")[1, 1].Value), Get<TextBox>("txt_selectValue").Text);
-            Assert.Contains(Get<TextBox>("txt_selectValue").Text, new[] { mallId.ToString(), other.ToString() });
-        }
-
-        // 模态对话框：记下并关掉消息框，其它对话框交给 Handle
-        sealed class Dialogs : IDisposable
-        {
-            public readonly List<string> Messages = new List<string>();
-            public Action<Form> Handle;
-            readonly HashSet<Form> handled = new HashSet<Form>(Application.OpenForms.Cast<Form>());
-            readonly Timer timer = new Timer { Interval = 50 };
-
-            public Dialogs()
+            Run(() =>
             {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && handled.Add(f)).ToList())
-                    {
-                        FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                        if (text != null) { Messages.Add((string)text.GetValue(f)); f.Close(); }
-                        else if (Handle != null) f.BeginInvoke(Handle, f);
-                        else f.Close();
-                    }
-                };
-                timer.Start();
-            }
-
-            public void Dispose() => timer.Dispose();
+                Open();
+                long mallId = Db.NewId(), other = Db.NewId();
+                Plate(new[] { mallId, other });
+                Scan(mallId.ToString());
+                ClickCell("DBOrderList1", 1, 1);
+                Assert.Equal(Convert.ToString(Get<DataGridView>("DBOrderList1")[1, 1].Value), Get<TextBox>("txt_selectValue").Text);
+                Assert.Contains(Get<TextBox>("txt_selectValue").Text, new[] { mallId.ToString(), other.ToString() });
+            });
         }
     }
 }

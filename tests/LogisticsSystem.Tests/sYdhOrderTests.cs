@@ -19,9 +19,11 @@ namespace LogisticsSystem.Tests
         readonly string[] old = keys.Select(k => ConfigurationManager.AppSettings[k]).ToArray();
         readonly long at = Db.Length(PrinterDll.OutputFile);
 
-        protected WindowTest()
+        protected WindowTest() : this("1", "1", "1") { }
+
+        protected WindowTest(string userId, string roleId, string platformId)
         {
-            string[] values = { "1", "1", "1", "仓管甲" };
+            string[] values = { userId, roleId, platformId, "仓管甲" };
             for (int i = 0; i < keys.Length; i++) XMLHelper.getInstance.WriteNode(keys[i], values[i]);
             ShuakaUser.MyName = "员工甲"; ShuakaUser.Id = 7; ShuakaUser.IDNo = "1001";
             IsNewPrint.IsNewP = false;
