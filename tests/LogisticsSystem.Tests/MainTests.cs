@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
 using CCWin.SkinControl;
@@ -17,16 +16,9 @@ namespace LogisticsSystem.Tests
     {
         const string Yj = "yj";
 
-        static object Scalar(string sql, params SqlParameter[] p)
-        {
-            DataTable dt = DBHelper.GetDataTable(sql, DBHelper.yjconnstr, p);
-            return dt.Rows.Count == 0 ? null : dt.Rows[0][0];
-        }
+        static object Scalar(string sql) => Db.Scalar(DBHelper.yjconnstr, sql);
 
-        static void Exec(string sql, string conn = null)
-        {
-            DBHelper.ExcuteNonQuery(sql, conn ?? DBHelper.yjconnstr);
-        }
+        static void Exec(string sql, string conn = null) => Db.Exec(conn ?? DBHelper.yjconnstr, sql);
 
         /// <summary>An order of the platform 92 from a supplier in 广州市, with its boxes.</summary>
         static void Order(long id, int boxes, decimal price)

@@ -15,15 +15,9 @@ namespace LogisticsSystem.Tests
 {
     public class sLogisticsOrderGroupTests
     {
-        static void Exec(string sql, string conn = null)
-        {
-            DBHelper.ExcuteNonQuery(sql, conn ?? DBHelper.yjconnstr);
-        }
+        static void Exec(string sql, string conn = null) => Db.Exec(conn ?? DBHelper.yjconnstr, sql);
 
-        static long Scalar(string sql)
-        {
-            return Convert.ToInt64(DBHelper.GetDataTable(sql, DBHelper.yjconnstr).Rows[0][0]);
-        }
+        static long Scalar(string sql) => Convert.ToInt64(Db.Scalar(DBHelper.yjconnstr, sql));
 
         static sLogisticsOrderGroupTests()
         {

@@ -19,14 +19,10 @@ namespace LogisticsSystem.Tests
     /// </summary>
     public class sMainTests
     {
-        static void Cyt(string sql) { DBHelper.ExcuteNonQuery(sql, DBHelper.cytconnstr); }
-        static void Yj(string sql) { DBHelper.ExcuteNonQuery(sql, DBHelper.yjconnstr); }
-        static void Mall(string sql) { DBHelper.ExcuteNonQuery(sql, DBHelper.kiyconnstr); }
-        static object Value(string sql, string conn = null)
-        {
-            DataTable dt = DBHelper.GetDataTable(sql, conn ?? DBHelper.yjconnstr);
-            return dt.Rows.Count == 0 ? null : dt.Rows[0][0];
-        }
+        static void Cyt(string sql) => Db.Exec(DBHelper.cytconnstr, sql);
+        static void Yj(string sql) => Db.Exec(DBHelper.yjconnstr, sql);
+        static void Mall(string sql) => Db.Exec(DBHelper.kiyconnstr, sql);
+        static object Value(string sql, string conn = null) => Db.Scalar(conn ?? DBHelper.yjconnstr, sql);
 
         /// <summary>商城订单（含生产单 id+900000）；status 2 为可入仓</summary>
         static void MallOrder(long id, string qitem, int status = 2, int userId = 97, string hexuan = "null")
