@@ -144,7 +144,7 @@ namespace LogisticsSystem.Tests
         }
 
         [Fact]
-        public void OrderAlreadyInTheWarehouseOpensTheAddDialogAndShowsItsPlate()
+        public void OrderAlreadyInTheWarehouseOpensTheAddDialogAndItsUnfinishedPlateStaysOnRefresh()
         {
             Run(() =>
             {
@@ -157,21 +157,8 @@ namespace LogisticsSystem.Tests
                 Scan(mallId.ToString());
 
                 Assert.Equal(new object[] { "sAddOrder", "大版号：" + banNo, 1 }, new object[] { opened.FirstOrDefault(), Get<Label>("bgdaban1").Text, Booked(mallId) });
-            });
-        }
 
-        // 已入仓订单的大版上还有未完成的订单：刷新后大版仍在，不被封版
-        [Fact]
-        public void RefreshAfterAnOrderAlreadyInTheWarehouseKeepsAnUnfinishedPlateOpen()
-        {
-            Run(() =>
-            {
-                Open();
-                long mallId = Db.NewId();
-                string banNo = Plate(new[] { mallId });
-                InWarehouse(mallId);
-                OnForm = f => { if (!(f is sAddOrder)) return false; f.Close(); return true; };
-                Scan(mallId.ToString());
+                // 大版上还有未完成的订单：刷新后大版仍在，不被封版
                 Get<Button>("sBtuRead").PerformClick();
                 Assert.Equal(new object[] { "大版号：" + banNo, 11 }, new object[] { Get<Label>("bgdaban1").Text, Convert.ToInt32(Db.Scalar(DBHelper.cytconnstr, "select flag from DaBan where BanNo=@p0", banNo)) });
             });
