@@ -54,8 +54,6 @@ namespace LogisticsSystem.Tests
             Yj("insert into Admin(Id,RealName,Mobile,RoleId) values(9797,'业务员97','13600000097',3)");
             Yj("delete from DeliveryArea where AreaName='测试97市'");
             Yj("insert into DeliveryArea(AreaName,WayID,AddressCode,AdminID,WID) values('测试97市',97,'9700',9797,2)");
-            Shipment(97301, 97005, express: 1);
-            Shipment(97302, 97006);
         }
 
         static sMain Open(string account = "smain01")
@@ -84,6 +82,7 @@ namespace LogisticsSystem.Tests
         [Fact]
         public void LoadFillsThePlatformsTheOrderGridAndTheWaybillGrid()
         {
+            Shipment(97301, 97005, express: 1);
             Run(() =>
             {
                 sMain main = Open();
@@ -97,6 +96,7 @@ namespace LogisticsSystem.Tests
         [Fact]
         public void SearchesTheOrderGrid()
         {
+            Shipment(97302, 97006);
             Run(() =>
             {
                 sMain main = Open();
