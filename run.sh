@@ -18,8 +18,9 @@ build() {
 printer() {
   # CUPS with the PDF printer as the default printer; jobs land in $HOME/PDF
   if command -v cupsd >/dev/null; then
-    lpstat -r >/dev/null 2>&1 || cupsd
-    for i in $(seq 20); do lpstat -r >/dev/null 2>&1 && break; sleep 0.5; done
+    up() { LC_ALL=C lpstat -r 2>/dev/null | grep -q "scheduler is running"; }  # lpstat -r exits 0 either way
+    up || cupsd
+    for i in $(seq 20); do up && break; sleep 0.5; done
     lpstat -p PDF >/dev/null 2>&1 || lpadmin -p PDF -E -v cups-pdf:/ -m lsb/usr/cups-pdf/CUPS-PDF_opt.ppd 2>/dev/null || lpadmin -p PDF -E -v cups-pdf:/
     lpadmin -d PDF
   fi
