@@ -38,6 +38,7 @@ case "$1" in
   build) build ;;
   test)
     [ -n "$NOBUILD" ] || build; printer; export DATA=$(mktemp -d); hosts
+    export HOME=$(getent passwd "$(id -u)" | cut -d: -f6)  # cups-pdf writes to the PDF folder of this home
     T=tests/LogisticsSystem.Tests/bin/Debug
     cp src/App.config "$T/LogisticsSystem.Tests.dll.config"  # the tests write settings; start from the shipped ones
     set +e
