@@ -313,12 +313,22 @@ namespace SysWarehouse.Socket.Common
             public static DataTable GetOrderInfoByUserId(string orderId, string memberId, int adminId, string qitem, string startDate, string endDate, int status, int roleId, int groupId)
             {
                 List<SqlParameter> ps = new List<SqlParameter> { new SqlParameter("@uid", memberId ?? "") };
-                string sql = "select Id,CytMallId,ThirdPlatformOrderNo,Qitems,Goods_Qty,ReceiveName,CreateDate from LogisticsOrder where UserId=@uid and isnull(GroupId,0)=0";
+                string sql = "select Id,CytMallId,ThirdPlatformOrderNo,Qitems,Goods_Qty,ReceiveName,CreateDate from LogisticsOrder where UserId=@uid and isnull(GroupId,0)=0"
+                    + OrderFilter(qitem, startDate, endDate, status, ps);
+                return DBHelper.GetDataTable(sql + " order by Id", DBHelper.yjconnstr, ps.ToArray());
+            }
+
+            /// <summary>
+            /// 未分组订单的筛选条件：产品、起止时间、状态（大于 0 时），会员列表与会员订单共用
+            /// </summary>
+            internal static string OrderFilter(string qitem, string startDate, string endDate, int status, List<SqlParameter> ps)
+            {
+                string sql = "";
                 if (!string.IsNullOrWhiteSpace(qitem)) { sql += " and Qitems like '%'+@qitem+'%'"; ps.Add(new SqlParameter("@qitem", qitem)); }
                 if (!string.IsNullOrWhiteSpace(startDate)) { sql += " and CreateDate>=@start"; ps.Add(new SqlParameter("@start", Convert.ToDateTime(startDate))); }
                 if (!string.IsNullOrWhiteSpace(endDate)) { sql += " and CreateDate<=@end"; ps.Add(new SqlParameter("@end", Convert.ToDateTime(endDate))); }
                 if (status > 0) { sql += " and Status=@status"; ps.Add(new SqlParameter("@status", status)); }
-                return DBHelper.GetDataTable(sql + " order by Id", DBHelper.yjconnstr, ps.ToArray());
+                return sql;
             }
 
             /// <summary>

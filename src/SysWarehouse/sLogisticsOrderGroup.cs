@@ -87,10 +87,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             List<SqlParameter> ps = new List<SqlParameter> { new SqlParameter("@sid", sid) };
             string sql = "select UserId,max(GradeName) as GradeName from LogisticsOrder where DistributorId=@sid and isnull(GroupId,0)=0";
             if (txt_MemberId.Text.Trim() != "") { sql += " and UserId=@uid"; ps.Add(new SqlParameter("@uid", txt_MemberId.Text.Trim())); }
-            if (qitem != "") { sql += " and Qitems like '%'+@qitem+'%'"; ps.Add(new SqlParameter("@qitem", qitem)); }
-            if (startDate != "") { sql += " and CreateDate>=@start"; ps.Add(new SqlParameter("@start", Convert.ToDateTime(startDate))); }
-            if (endDate != "") { sql += " and CreateDate<=@end"; ps.Add(new SqlParameter("@end", Convert.ToDateTime(endDate))); }
-            if (status > 0) { sql += " and Status=@status"; ps.Add(new SqlParameter("@status", status)); }
+            sql += Order.OrderFilter(qitem, startDate, endDate, status, ps);
             dg_MemberList.DataSource = DBHelper.GetDataTable(sql + " group by UserId order by UserId", DBHelper.yjconnstr, ps.ToArray());
         }
 
