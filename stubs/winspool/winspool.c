@@ -2,7 +2,6 @@
  * run.sh 用 gcc 编成程序目录下的 libwinspool.Drv.so（Mono 按 DllImport 名 "winspool.Drv" 找到它）。
  * 这里的打印队列（CUPS）总能接收作业，所以 GetPrinterA 第 2 级给出的 PRINTER_INFO_2 的 Status 为 0（准备就绪）。 */
 #include <stdint.h>
-#include <stdlib.h>
 #include <string.h>
 
 /* 与 PrintOrderBll.PRINTER_INFO_2 相同的顺序与布局（字符串为 ANSI 指针） */
@@ -30,31 +29,22 @@ typedef struct {
     uint32_t AveragePPM;
 } PRINTER_INFO_2;
 
-/* 打印机句柄：记住打开时的名称（Mono 把 LPTStr 按 UTF-8 传来） */
 int OpenPrinter(const char *printerName, void **phPrinter, void *pDefault)
 {
-    const char *name = printerName ? printerName : "";
-    *phPrinter = strdup(name);
+    *phPrinter = (void *)1;
     return 1;
 }
 
 int GetPrinterA(void *hPrinter, int level, unsigned char *pPrinter, int cbBuf, int *pcbNeeded)
 {
-    const char *name = (const char *)hPrinter;
-    int needed = (int)(sizeof(PRINTER_INFO_2) + strlen(name) + 1);
-    *pcbNeeded = needed;
-    if (hPrinter == NULL || level != 2 || pPrinter == NULL || cbBuf < needed)
+    *pcbNeeded = sizeof(PRINTER_INFO_2);
+    if (level != 2 || pPrinter == NULL || cbBuf < (int)sizeof(PRINTER_INFO_2))
         return 0;
-    PRINTER_INFO_2 *info = (PRINTER_INFO_2 *)pPrinter;
-    memset(info, 0, sizeof(PRINTER_INFO_2));
-    info->pPrinterName = (char *)pPrinter + sizeof(PRINTER_INFO_2);
-    strcpy(info->pPrinterName, name);
-    info->Status = 0;
+    memset(pPrinter, 0, sizeof(PRINTER_INFO_2));   /* Status 0：准备就绪 */
     return 1;
 }
 
 int ClosePrinter(void *hPrinter)
 {
-    free(hPrinter);
     return 1;
 }
