@@ -11,8 +11,8 @@ export FONTCONFIG_FILE=$ROOT/stubs/fonts.conf
 build() {
   dotnet build stubs/Hosts/Hosts.csproj -nologo -v q
   dotnet build tests/LogisticsSystem.Tests/LogisticsSystem.Tests.csproj -nologo -v q
-  [ ! -f stubs/winspool/winspool.c ] || gcc -shared -fPIC -o "$OUT/libwinspool.Drv.so" stubs/winspool/winspool.c
-  [ ! -f stubs/winspool/winspool.c ] || cp "$OUT/libwinspool.Drv.so" tests/LogisticsSystem.Tests/bin/Debug/
+  gcc -shared -fPIC -o "$OUT/libwinspool.Drv.so" stubs/winspool/winspool.c
+  cp "$OUT/libwinspool.Drv.so" tests/LogisticsSystem.Tests/bin/Debug/
 }
 
 printer() {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using LogisticsSystemBll.Helper;
 using SysWarehouse.Common;
@@ -54,11 +53,7 @@ namespace LogisticsSystem.Tests
         // 扫码枪：订单号已在输入框里
         void Scan(string boxText) => Scan(form, boxText, boxText);
 
-        void ClickCell(string grid, int col, int row)
-        {
-            DataGridView g = Get<DataGridView>(grid);
-            typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(g, new object[] { new DataGridViewCellEventArgs(col, row) });
-        }
+        void ClickCell(string grid, int col, int row) => Call(Get<DataGridView>(grid), "OnCellContentClick", new DataGridViewCellEventArgs(col, row));
 
         [Fact]
         public void CardClockInShowsTheStaffName()
@@ -91,11 +86,10 @@ namespace LogisticsSystem.Tests
                 long mallId = Db.NewId(), other = Db.NewId();
                 string banNo = Plate(new[] { mallId, other });
                 Db.Exec(DBHelper.kiyconnstr, "update Himall_Orders set Hjg='1.印刷,2.插牙签' where Id=@p0", mallId);
-                long at = Length(PrinterDll.OutputFile);
                 Scan(mallId.ToString());
 
                 int id = Convert.ToInt32(Db.Scalar(DBHelper.yjconnstr, "select Id from LogisticsOrder where CytMallId=@p0 and CreateName='员工甲'", mallId));
-                Assert.Contains("QA," + id + "-001", Since(PrinterDll.OutputFile, at));
+                Assert.Contains("QA," + id + "-001", Labels());
                 Assert.Equal(new object[] { "大版号：" + banNo, 2 }, new object[] { Get<Label>("bgdaban1").Text, Get<DataGridView>("DBOrderList1").Rows.Count });
                 Assert.Equal("2.插牙签", System.Speech.Synthesis.SpeechSynthesizer.LastSpoken);
                 Assert.Empty(Messages);
@@ -134,11 +128,10 @@ namespace LogisticsSystem.Tests
                 Plate(new[] { mallId });
                 Db.Exec(DBHelper.cytconnstr, @"insert into Afterprocess(orderid,Qitems,processlist,allprocessflag,processflag,isrequire,printcount,makedate)
                     select id,'彩色拼版不干胶','1.印刷,2.粘盒',2,1,1,0,getdate() from YinOrder where cytmallid=@p0", mallId);
-                long at = Length(PrinterDll.OutputFile);
                 Scan(mallId.ToString());
 
                 DataTable y = DBHelper.GetDataTable("select id,UnusualStatus,UnusualRemark from YinOrder where cytmallid=" + mallId, DBHelper.cytconnstr);
-                Assert.Contains("生产单号:" + y.Rows[0][0], Since(PrinterDll.OutputFile, at));
+                Assert.Contains("生产单号:" + y.Rows[0][0], Labels());
                 Assert.Equal(new object[] { "异常备注", true, 0 }, new object[] { y.Rows[0][1], y.Rows[0][2].ToString().Contains("未完成下一步工序【2.粘盒】暂不能入仓！"), Booked(mallId) });
             });
         }

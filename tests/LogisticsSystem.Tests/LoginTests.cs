@@ -14,9 +14,9 @@ namespace LogisticsSystem.Tests
     {
         static LoginTests()
         {
-            DBHelper.ExcuteNonQuery("delete from UserInfo where Id=9101", DBHelper.cytconnstr);
-            DBHelper.ExcuteNonQuery("insert into UserInfo(Id,UserName,Password,RoleId,RealName,intShop,SupplierCode) values(9101,'login01',@p,3,'张三',2,'S01')",
-                DBHelper.cytconnstr, new System.Data.SqlClient.SqlParameter("@p", SecureHelper.MD5("pw1")));
+            Db.Exec(DBHelper.cytconnstr, "delete from UserInfo where Id=9101");
+            Db.Exec(DBHelper.cytconnstr, "insert into UserInfo(Id,UserName,Password,RoleId,RealName,intShop,SupplierCode) values(9101,'login01',@p0,3,'张三',2,'S01')",
+                SecureHelper.MD5("pw1"));
         }
 
         static Login Open(string account, string pwd, bool remember)

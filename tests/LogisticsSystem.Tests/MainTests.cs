@@ -14,8 +14,6 @@ namespace LogisticsSystem.Tests
 {
     public class MainTests
     {
-        const string Yj = "yj";
-
         static object Scalar(string sql) => Db.Scalar(DBHelper.yjconnstr, sql);
 
         static void Exec(string sql, string conn = null) => Db.Exec(conn ?? DBHelper.yjconnstr, sql);

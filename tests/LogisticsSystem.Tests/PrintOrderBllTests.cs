@@ -33,16 +33,10 @@ namespace LogisticsSystem.Tests
         }
 
         [Fact]
-        public void SavedOrderGetsOneLabelPerBoxAndARepeatGetsTheNumberGiven()
+        public void ARepeatLabelGetsTheNumberGiven()
         {
             int id = Db.Saved(Db.NewId(), qty: 2);
             long at = Length(PrinterDll.OutputFile);
-            Util.PrintOrder.Print(id.ToString(), "3", 0L, 1);
-            string labels = Since(PrinterDll.OutputFile, at);
-            Assert.Equal(new[] { true, true, false, true }, new[] { labels.Contains("QA," + id + "-001"), labels.Contains("QA," + id + "-002"),
-                labels.Contains(id + "-003"), labels.Contains("张三(某公司)") });
-
-            at = Length(PrinterDll.OutputFile);
             Util.PrintOrder.Print_Addtion(id + "-001", 0L, 2);
             Assert.Contains("QA," + id + "-001", Since(PrinterDll.OutputFile, at));
         }

@@ -251,24 +251,5 @@ namespace LogisticsSystem.Tests
                 "rowIndex", "1", "pageRecord", "50"));
             Assert.Equal(new[] { 1, 1 }, new[] { page.intCount, page.dgData.Rows.Count });
         }
-
-        [Fact]
-        public void PickupCompletesOnceAndExpressOrdersConvertToDeliveryOnce()
-        {
-            int id = Db.Saved(Db.NewId(), express: true);
-            Assert.True(Util.Order.TheirDeliveryUpdate(1, id));
-            Assert.False(Util.Order.TheirDeliveryUpdate(1, id));
-            Assert.Equal(50, Util.Order.GetOrderInfo(Db.Map("LogisticsNo_PKey", id)).Single().Status);
-
-            int total = 0;
-            DataRow express = Util.Order.GetOrderExpressRecords(ref total, id, -1, "", "", 1, 50).Rows[0];
-            Assert.Equal(new object[] { id, 20m }, new object[] { Convert.ToInt32(express["OrderId"]), Convert.ToDecimal(express["intMustPay"]) });
-            Assert.True(Util.Order.ExpressChangeDistribution(id, 1, "甲"));
-            Assert.False(Util.Order.ExpressChangeDistribution(id, 1, "甲"));
-            Assert.Equal(0, Util.Order.GetOrderExpressRecords(ref total, id, -1, "", "", 1, 50).Rows.Count);
-
-            Util.Order.DelLogisticsOrder(id, 1);
-            Assert.Empty(Util.Order.GetOrderInfo(Db.Map("LogisticsNo_PKey", id)));
-        }
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Configuration;
-using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
 using CCWin.SkinControl;
@@ -14,22 +13,17 @@ namespace LogisticsSystem.Tests
 {
     public class sLoginTests
     {
-        static void Exec(string sql, string conn)
-        {
-            DBHelper.ExcuteNonQuery(sql, conn, new SqlParameter("@p", SecureHelper.MD5("pw7")));
-        }
-
         /// <summary>入仓员 9701（仓管员，平台 97）与标签员 9702（物流标签），密码 pw7</summary>
         internal static void Users()
         {
-            Exec("delete from UserInfo where Id in (9701,9702)", DBHelper.cytconnstr);
-            Exec("insert into UserInfo(Id,UserName,Password,RealName,RoleId,intShop,SupplierCode) values(9701,'smain01',@p,'入仓员',11,97,'S97')", DBHelper.cytconnstr);
-            Exec("insert into UserInfo(Id,UserName,Password,RealName,RoleId,intShop,SupplierCode) values(9702,'smain02',@p,'标签员',8,97,'S97')", DBHelper.cytconnstr);
-            Exec("delete from ThirdPlatform where Id=97", DBHelper.yjconnstr);
-            Exec("insert into ThirdPlatform(Id,Name) values(97,'测试平台')", DBHelper.yjconnstr);
-            Exec("delete from UserThirdPlatform where UserId in (9701,9702)", DBHelper.yjconnstr);
-            Exec("insert into UserThirdPlatform(UserId,ThirdPlatformId) values(9701,97)", DBHelper.yjconnstr);
-            Exec("insert into UserThirdPlatform(UserId,ThirdPlatformId) values(9702,97)", DBHelper.yjconnstr);
+            Db.Exec(DBHelper.cytconnstr, "delete from UserInfo where Id in (9701,9702)");
+            Db.Exec(DBHelper.cytconnstr, "insert into UserInfo(Id,UserName,Password,RealName,RoleId,intShop,SupplierCode) values(9701,'smain01',@p0,'入仓员',11,97,'S97')", SecureHelper.MD5("pw7"));
+            Db.Exec(DBHelper.cytconnstr, "insert into UserInfo(Id,UserName,Password,RealName,RoleId,intShop,SupplierCode) values(9702,'smain02',@p0,'标签员',8,97,'S97')", SecureHelper.MD5("pw7"));
+            Db.Exec(DBHelper.yjconnstr, "delete from ThirdPlatform where Id=97");
+            Db.Exec(DBHelper.yjconnstr, "insert into ThirdPlatform(Id,Name) values(97,'测试平台')");
+            Db.Exec(DBHelper.yjconnstr, "delete from UserThirdPlatform where UserId in (9701,9702)");
+            Db.Exec(DBHelper.yjconnstr, "insert into UserThirdPlatform(UserId,ThirdPlatformId) values(9701,97)");
+            Db.Exec(DBHelper.yjconnstr, "insert into UserThirdPlatform(UserId,ThirdPlatformId) values(9702,97)");
         }
 
         static sLoginTests() { Users(); }

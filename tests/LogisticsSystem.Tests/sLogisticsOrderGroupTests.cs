@@ -3,7 +3,6 @@ using System.Data;
 using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using CCWin.SkinControl;
 using LogisticsSystemBll.Helper;
@@ -56,12 +55,6 @@ namespace LogisticsSystem.Tests
             return Directory.Exists(dir) ? Directory.GetFiles(dir, "*.pdf").Length : 0;
         }
 
-        static void Raise(object control, string method, EventArgs e)
-        {
-            control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public, null, new[] { e.GetType() }, null)
-                .Invoke(control, new object[] { e });
-        }
-
         static sLogisticsOrderGroup Open(string mobile)
         {
             var f = new sLogisticsOrderGroup(9901, "王业务", 3);
@@ -79,15 +72,15 @@ namespace LogisticsSystem.Tests
             DataGridViewRow row = null;
             foreach (DataGridViewRow r in members.Rows)
                 if (uids.Contains(Convert.ToInt32(r.Cells[0].Value))) { r.Selected = true; row = r; }
-            Raise(members, "OnCellClick", new DataGridViewCellEventArgs(0, row.Index));
-            Raise(members, "OnCellDoubleClick", new DataGridViewCellEventArgs(0, row.Index));
+            Call(members, "OnCellClick", new DataGridViewCellEventArgs(0, row.Index));
+            Call(members, "OnCellDoubleClick", new DataGridViewCellEventArgs(0, row.Index));
             return Get<SkinDataGridView>(f, "dg_OrderGroup");
         }
 
         static void Tick(DataGridView dg, int row)
         {
             dg.Rows[row].Selected = true;
-            Raise(dg, "OnCellClick", new DataGridViewCellEventArgs(1, row));
+            Call(dg, "OnCellClick", new DataGridViewCellEventArgs(1, row));
         }
 
         /// <summary>Picks a day in a history calendar and searches the package records by keyword.</summary>
@@ -97,11 +90,11 @@ namespace LogisticsSystem.Tests
             {
                 MonthCalendar mc = Get<MonthCalendar>(f, d.Item1);
                 mc.SetDate(DateTime.Parse(d.Item2));
-                Raise(mc, "OnDateSelected", new DateRangeEventArgs(mc.SelectionStart, mc.SelectionEnd));
+                Call(mc, "OnDateSelected", new DateRangeEventArgs(mc.SelectionStart, mc.SelectionEnd));
             }
             TextBox txt = Get<TextBox>(f, "txt_KeyRecord");
             txt.Text = key;
-            Raise(txt, "OnKeyPress", new KeyPressEventArgs('\r'));
+            Call(txt, "OnKeyPress", new KeyPressEventArgs('\r'));
             return Get<SkinDataGridView>(f, "dg_GroupRecords");
         }
 
@@ -248,7 +241,7 @@ namespace LogisticsSystem.Tests
                     d.Close();
                     return true;
                 };
-                Raise(dg, "OnCellDoubleClick", new DataGridViewCellEventArgs(1, 0));
+                Call(dg, "OnCellDoubleClick", new DataGridViewCellEventArgs(1, 0));
             });
             Assert.Equal(1, head);
             Assert.Equal(2, body);

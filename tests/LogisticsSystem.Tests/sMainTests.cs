@@ -1,12 +1,11 @@
 using System;
 using System.Configuration;
 using System.Data;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using CCWin.SkinControl;
 using LogisticsSystemBll.Helper;
-using SysWarehouse.Common;
+using Microsoft.Reporting.WinForms;
 using TALTANO.YJ.LogisticsSystem.SysWarehouse;
 using Xunit;
 using static LogisticsSystem.Tests.FormDriver;
@@ -163,8 +162,7 @@ namespace LogisticsSystem.Tests
         {
             MallOrder(97004, "单张");
             Yj("delete from LogisticsOrder where CytMallId=97004");
-            string reports = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "reports.txt");
-            long printed = Db.Length(reports);
+            long printed = Db.Length(LocalReport.OutputFile);
             Run(() =>
             {
                 sMain main = Open();
@@ -177,7 +175,7 @@ namespace LogisticsSystem.Tests
             object id = Value("select Id from LogisticsOrder where CytMallId=97004 and Goods_Qty=2");
             Assert.NotNull(id);
             Assert.Equal(2, Convert.ToInt32(Value("select count(1) from LogisticsOrder_List where LogisticsNO_PKey=" + id)));
-            Assert.Contains("97004", Db.Since(reports, printed));
+            Assert.Contains("97004", Db.Since(LocalReport.OutputFile, printed));
         }
 
         [Fact]
@@ -199,17 +197,6 @@ namespace LogisticsSystem.Tests
             Assert.Equal(2, Convert.ToInt32(Value("select count(1) from LogisticsOrder_List where LogisticsNO_PKey=97305")));
         }
 
-        /// <summary>扫码枪按键（经窗口的 ScanerHook）</summary>
-        static void Scan(sMain main, string code)
-        {
-            ScanerHook hook = C<ScanerHook>(main, "listener");
-            foreach (char c in code + "\r")
-            {
-                Message m = Message.Create(IntPtr.Zero, 0x100, (IntPtr)(c == '-' ? 0xBD : c), IntPtr.Zero);
-                hook.PreFilterMessage(ref m);
-            }
-        }
-
         [Fact]
         public void ScannerIntakeRunsBetweenStartAndStop()
         {
@@ -219,10 +206,10 @@ namespace LogisticsSystem.Tests
             {
                 sMain main = Open();
                 Call(main, "btn_scannStart_Click", null, EventArgs.Empty);
-                Scan(main, "97306-001");
+                WindowTest.Scan(main, null, "97306-001");
                 Assert.Equal("97306-001 入仓 扫描次数1", C<SkinLabel>(main, "skinLabel5").Text);
                 Call(main, "btn_scannStop_Click", null, EventArgs.Empty);
-                Scan(main, "97306-001");
+                WindowTest.Scan(main, null, "97306-001");
                 Assert.True(C<SkinButton>(main, "btn_scannStart").Enabled);
                 Assert.Equal("", C<SkinLabel>(main, "skinLabel5").Text);
             });
@@ -272,12 +259,14 @@ namespace LogisticsSystem.Tests
         public void ExpressOrderTurnsIntoOwnDelivery()
         {
             Shipment(97301, 97005, express: 1);
+            Yj("update LogisticsOrder set CollectionMoney=30,PayCollectionMoney=10 where Id=97301");
             Run(() =>
             {
                 sMain main = Open();
                 C<SkinTextBox>(main, "txtOrderId").Text = "97301";
                 Call(main, "btnSearch_Click", null, EventArgs.Empty);
                 Assert.Equal(new[] { "97301" }, Column(C<SkinDataGridView>(main, "dgRecords"), "OrderId"));
+                Assert.Equal(20m, decimal.Parse(Column(C<SkinDataGridView>(main, "dgRecords"), "intMustPay").Single()));
                 Call(main, "btnChange_Click", null, EventArgs.Empty);
                 Assert.Equal("转换成功!", Messages.Last());
                 Assert.Empty(Column(C<SkinDataGridView>(main, "dgRecords"), "OrderId"));

@@ -32,7 +32,8 @@ namespace LogisticsSystem.Tests
                 Get<ToolStripButton>(form, "btn_Del").PerformClick();
                 Assert.Equal("", Get<SkinTextBox>(form, "txt_LogId").Text);
             });
-            Assert.Equal(new[] { true, true }, new[] { Labels().Contains("QA," + id + "-001"), Labels().Contains("QA," + id + "-002") });
+            Assert.Equal(new[] { true, true, false, true }, new[] { Labels().Contains("QA," + id + "-001"), Labels().Contains("QA," + id + "-002"),
+                Labels().Contains(id + "-003"), Labels().Contains("张三(某公司)") });
             Assert.Equal(0, Convert.ToInt32(Yj("select count(1) from LogisticsOrder where Id=@p0", id)));
         }
 

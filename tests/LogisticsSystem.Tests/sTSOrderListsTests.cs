@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using LogisticsSystemBll.Helper;
 using TALTANO.YJ.LogisticsSystem.SysWarehouse;
@@ -37,11 +36,7 @@ namespace LogisticsSystem.Tests
             return form;
         }
 
-        static void Next(sTSOrderLists form)
-        {
-            DataGridView g = Get<DataGridView>(form, "pageDg");
-            typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(g, new object[] { new DataGridViewCellEventArgs(13, 0) });
-        }
+        static void Next(sTSOrderLists form) => Call(Get<DataGridView>(form, "pageDg"), "OnCellContentClick", new DataGridViewCellEventArgs(13, 0));
 
         [Fact]
         public void ListIsSearchedFilteredByScanAndPaged()

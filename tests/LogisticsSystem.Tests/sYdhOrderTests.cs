@@ -37,7 +37,7 @@ namespace LogisticsSystem.Tests
         protected string Labels() => Db.Since(PrinterDll.OutputFile, at);
 
         // 扫码枪：文本已打进输入框，按键经窗体的监听进来
-        protected static void Scan(Form form, string box, string keys = "1")
+        internal static void Scan(Form form, string box, string keys = "1")
         {
             if (box != null) Get<TextBox>(form, "txt_selectValue").Text = box;
             ScanerHook hook = Get<ScanerHook>(form, "listener");
