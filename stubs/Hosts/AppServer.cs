@@ -97,8 +97,7 @@ static class AppServer
         var mallId = Db.Value(p["CytMallId"]);
         if ((long)Db.Cmd(con, "select count(1) from LogisticsOrder where CytMallId = @id", ("@id", mallId)).ExecuteScalar() > 0)
             return new JsonObject { ["errMsg"] = "订单【" + mallId + "】已入仓" };
-        var columns = Db.Rows(con, "select name from pragma_table_info('LogisticsOrder')")
-            .Select(r => (string)r["name"]).ToHashSet(StringComparer.OrdinalIgnoreCase);
+        var columns = Db.Names(con, "select name from pragma_table_info('LogisticsOrder')");
         var keys = p.Select(kv => kv.Key).Where(columns.Contains).ToList();
         Db.Exec(con, "insert into LogisticsOrder (" + string.Join(",", keys) + ") values (" + string.Join(",", keys.Select((k, i) => "@p" + i)) + ")",
             keys.Select((k, i) => ("@p" + i, Db.Value(p[k]))).ToArray());

@@ -40,6 +40,10 @@ static class Db
         return rows;
     }
 
+    /// <summary>The "name" column of the rows as a set, without regard to case.</summary>
+    public static HashSet<string> Names(SqliteConnection con, string sql) =>
+        Rows(con, sql).Select(r => (string)r["name"]).ToHashSet(StringComparer.OrdinalIgnoreCase);
+
     /// <summary>A JSON value as a value to bind: text, whole or decimal number, true/false as 1/0.</summary>
     public static object Value(JsonNode node)
     {

@@ -238,7 +238,7 @@ static class TSqlRewrite
                 {
                     string operandText = sb.ToString(opStart, here - opStart).TrimEnd();
                     sb.Length = opStart;
-                    string days = (tok.Text == "-" ? "-" : "+") + t[j].Text + " days";
+                    string days = tok.Text + t[j].Text + " days";
                     sb.Append($"strftime('{DateFormat}',{operandText},'{days}')");
                     i = j;
                     last = V.Date;

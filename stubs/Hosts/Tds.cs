@@ -38,7 +38,7 @@ static class Tds
         using var con = Hosts.Open(db);
         foreach (var (table, cols) in TSqlRewrite.ParseSchema(schema))
         {
-            var have = Db.Rows(con, $"SELECT name FROM pragma_table_info('{table}')").Select(r => (string)r["name"]).ToHashSet(StringComparer.OrdinalIgnoreCase);
+            var have = Db.Names(con, $"SELECT name FROM pragma_table_info('{table}')");
             if (have.Count == 0)
                 Db.Exec(con, $"CREATE TABLE [{table}] ({string.Join(", ", cols.Select(c => TSqlRewrite.ColumnDef(c.Col, c.Identity, c.Extra)))})");
             else
@@ -47,7 +47,7 @@ static class Tds
             foreach (var c in cols)
             {
                 if (c.Identity) Db.Exec(con, TSqlRewrite.IdentityTrigger(table, c.Col.Name));
-                ColumnTypes.TryAdd(c.Col.Name, c.Col.Type.StartsWith("smalldate", StringComparison.OrdinalIgnoreCase) ? "datetime" : c.Col.Type);
+                ColumnTypes.TryAdd(c.Col.Name, c.Col.Type);
             }
         }
     }
@@ -76,14 +76,14 @@ static class Tds
                         int asked = BitConverter.ToInt32(data, 8);
                         if (asked >= 512 && asked <= 32767) packetSize = asked;
                         db = Utf16(data, BitConverter.ToUInt16(data, 68), BitConverter.ToUInt16(data, 70));
-                        if (!Databases.Contains(db))
+                        if (!Databases.TryGetValue(db, out var name))
                         {
                             w.Error(4060, 11, $"Cannot open database \"{db}\" requested by the login. The login failed.");
                             w.Done(0xFD, 0x02, 0, 0, false);
                             Send(s, 0x04, w.ToArray(), packetSize);
                             return;
                         }
-                        db = Databases.First(d => d.Equals(db, StringComparison.OrdinalIgnoreCase));
+                        db = name;
                         con = Connect(db);
                         w.EnvChange(1, db, "master");
                         w.EnvChangeBytes(7, Collation);
@@ -132,7 +132,7 @@ static class Tds
     public static SqliteConnection Connect(string db)
     {
         var con = Hosts.Open(db);
-        var attached = Db.Rows(con, "SELECT name FROM pragma_database_list").Select(r => (string)r["name"]).ToHashSet(StringComparer.OrdinalIgnoreCase);
+        var attached = Db.Names(con, "SELECT name FROM pragma_database_list");
         foreach (var other in Databases.Where(d => !d.Equals(db, StringComparison.OrdinalIgnoreCase) && !attached.Contains(d)))
             Db.Exec(con, $"ATTACH DATABASE '{Path.Combine(Hosts.DataDir, other + ".db").Replace("'", "''")}' AS [{other}]");
         raw.sqlite3_busy_timeout(con.Handle, 10000);
@@ -209,17 +209,8 @@ static class Tds
 
     static void RunRpc(SqliteConnection con, string db, byte[] data, Tokens w)
     {
-        var r = new Reader(data);
-        r.Pos = BitConverter.ToInt32(data, 0);
-        ushort nameLen = r.UShort();
-        string proc = nameLen == 0xFFFF ? (r.UShort() == 10 ? "sp_executesql" : "?") : r.Text(nameLen * 2, Encoding.Unicode);
-        r.UShort(); // option flags
-        if (!proc.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase))
-        {
-            w.Error(2812, 16, $"Could not find stored procedure '{proc}'.");
-            w.Done(0xFE, 0x02, 0, 0, false);
-            return;
-        }
+        // after the headers: FF FF 0A 00 (sp_executesql by its id) and the option flags
+        var r = new Reader(data) { Pos = BitConverter.ToInt32(data, 0) + 6 };
         var prms = new Dictionary<string, object>();
         var strings = new HashSet<string>();
         string sql = null;
@@ -232,7 +223,7 @@ static class Tds
             if (n == 0) sql = (string)value;
             else if (n > 1)
             {
-                name = (name.StartsWith("@") ? name : "@" + name).ToLowerInvariant();
+                name = name.ToLowerInvariant();
                 prms[name] = value;
                 if (isString) strings.Add(name);
             }
@@ -311,7 +302,6 @@ static class Tds
             case null: raw.sqlite3_bind_null(st, i); break;
             case long l: raw.sqlite3_bind_int64(st, i, l); break;
             case double d: raw.sqlite3_bind_double(st, i, d); break;
-            case byte[] b: raw.sqlite3_bind_blob(st, i, b); break;
             default: raw.sqlite3_bind_text(st, i, v.ToString()); break;
         }
     }
@@ -321,13 +311,12 @@ static class Tds
         raw.SQLITE_INTEGER => raw.sqlite3_column_int64(st, i),
         raw.SQLITE_FLOAT => raw.sqlite3_column_double(st, i),
         raw.SQLITE_TEXT => raw.sqlite3_column_text(st, i).utf8_to_string(),
-        raw.SQLITE_BLOB => raw.sqlite3_column_blob(st, i).ToArray(),
         _ => null,
     };
 
     // ---- result columns ----
 
-    enum T { Int4, Int8, Float, Decimal, Bit, DateTime, NVarChar, VarBinary }
+    enum T { Int4, Int8, Float, Decimal, Bit, DateTime, NVarChar }
 
     class Col
     {
@@ -344,31 +333,28 @@ static class Tds
             var values = rows.Select(r => r[i]).Where(v => v != null).ToList();
             string d = (decl ?? "").ToUpperInvariant();
             if (d.Contains("BIGINT")) c.Type = T.Int8;
-            else if (d.Contains("INT")) c.Type = values.All(v => v is long l && l >= int.MinValue && l <= int.MaxValue || !(v is long)) ? T.Int4 : T.Int8;
+            else if (d.Contains("INT")) c.Type = IntType(values);
             else if (d.StartsWith("BIT")) c.Type = T.Bit;
-            else if (d.StartsWith("DECIMAL") || d.StartsWith("NUMERIC") || d.Contains("MONEY"))
+            else if (d.StartsWith("DECIMAL"))
             {
                 c.Type = T.Decimal;
-                var m = Regex.Match(d, @"\((\d+)\s*(?:,\s*(\d+))?\)");
-                c.Scale = (byte)(d.Contains("MONEY") ? 4 : 0);
-                if (m.Success) { c.Precision = byte.Parse(m.Groups[1].Value); c.Scale = m.Groups[2].Success ? byte.Parse(m.Groups[2].Value) : (byte)0; }
+                var m = Regex.Match(d, @"\((\d+),(\d+)\)");
+                c.Precision = byte.Parse(m.Groups[1].Value); c.Scale = byte.Parse(m.Groups[2].Value);
             }
-            else if (d.Contains("FLOA") || d.Contains("REAL") || d.Contains("DOUB")) c.Type = T.Float;
-            else if (d.StartsWith("DATE") || d.StartsWith("SMALLDATE")) c.Type = T.DateTime;
-            else if (d.Contains("CHAR") || d.Contains("TEXT")) c.Type = T.NVarChar;
-            else if (d.Contains("BINARY") || d.Contains("BLOB") || d.Contains("IMAGE")) c.Type = T.VarBinary;
+            else if (d.StartsWith("DATE")) c.Type = T.DateTime;
+            else if (d.Contains("CHAR")) c.Type = T.NVarChar;
             else if (values.Count == 0) c.Type = T.NVarChar;
-            else if (values.All(v => v is long)) c.Type = values.All(v => (long)v >= int.MinValue && (long)v <= int.MaxValue) ? T.Int4 : T.Int8;
+            else if (values.All(v => v is long)) c.Type = IntType(values);
             else if (values.All(v => v is long || v is double)) c.Type = T.Float;
             else if (values.All(v => v is string s && DateLike.IsMatch(s))) c.Type = T.DateTime;
-            else if (values.All(v => v is byte[])) c.Type = T.VarBinary;
             else c.Type = T.NVarChar;
             // a value that does not fit the declared type makes the column text
-            if (!values.All(v => c.Fits(v))) c.Type = c.Type == T.VarBinary ? T.VarBinary : T.NVarChar;
+            if (!values.All(v => c.Fits(v))) c.Type = T.NVarChar;
             if (c.Type == T.NVarChar) c.Max = values.Any(v => Convert.ToString(v, CultureInfo.InvariantCulture).Length > 4000);
-            if (c.Type == T.VarBinary) c.Max = values.Any(v => v is byte[] b && b.Length > 8000);
             return c;
         }
+
+        static T IntType(List<object> values) => values.All(v => v is not long l || l is >= int.MinValue and <= int.MaxValue) ? T.Int4 : T.Int8;
 
         bool Fits(object v) => Type switch
         {
@@ -376,15 +362,15 @@ static class Tds
             T.Float => v is long || v is double || v is string s && double.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out _),
             T.Decimal => v is long || v is double || v is string s && decimal.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out _),
             T.DateTime => v is string s && ParseDate(s) != null,
-            T.VarBinary => v is byte[],
             _ => true,
         };
     }
 
+    static readonly string[] DateFormats = { DateText, "yyyy-MM-dd HH:mm:ss.ff", "yyyy-MM-dd HH:mm:ss.f", "yyyy-MM-dd HH:mm:ss", "yyyy-MM-dd HH:mm", "yyyy-MM-dd", "yyyy-MM-ddTHH:mm:ss.fff", "yyyy-MM-ddTHH:mm:ss" };
+
     static DateTime? ParseDate(string s)
     {
-        string[] formats = { DateText, "yyyy-MM-dd HH:mm:ss.ff", "yyyy-MM-dd HH:mm:ss.f", "yyyy-MM-dd HH:mm:ss", "yyyy-MM-dd HH:mm", "yyyy-MM-dd", "yyyy-MM-ddTHH:mm:ss.fff", "yyyy-MM-ddTHH:mm:ss" };
-        if (DateTime.TryParseExact(s, formats, CultureInfo.InvariantCulture, DateTimeStyles.None, out var d)) return d;
+        if (DateTime.TryParseExact(s, DateFormats, CultureInfo.InvariantCulture, DateTimeStyles.None, out var d)) return d;
         if (DateTime.TryParse(s, CultureInfo.InvariantCulture, DateTimeStyles.None, out d)) return d;
         return null;
     }
@@ -457,7 +443,6 @@ static class Tds
                     case T.Bit: Byte(0x68); Byte(1); break;
                     case T.Decimal: Byte(0x6A); Byte(17); Byte(c.Precision); Byte(c.Scale); break;
                     case T.DateTime: Byte(0x6F); Byte(8); break;
-                    case T.VarBinary: Byte(0xA5); UShort(c.Max ? 0xFFFF : 8000); break;
                     default: Byte(0xE7); UShort(c.Max ? 0xFFFF : 8000); Bytes(Collation); break;
                 }
                 BVarChar(c.Name ?? "");
@@ -506,9 +491,6 @@ static class Tds
                             Byte(8); Int(days); Bytes(BitConverter.GetBytes((uint)ticks));
                         }
                         break;
-                    case T.VarBinary:
-                        Var(v as byte[], c.Max);
-                        break;
                     default:
                         Var(v == null ? null : Encoding.Unicode.GetBytes(v is double dv ? dv.ToString("R", CultureInfo.InvariantCulture) : Convert.ToString(v, CultureInfo.InvariantCulture)), c.Max);
                         break;
@@ -547,19 +529,12 @@ static class Tds
 
         static string Date(DateTime t) => t.ToString(DateText, CultureInfo.InvariantCulture);
 
-        static long Le(byte[] b) { long v = 0; for (int i = b.Length - 1; i >= 0; i--) v = (v << 8) | b[i]; return v; }
-
-        /// <summary>Reads TYPE_INFO and the value of one parameter; the value as long, double, string, byte[] or null.</summary>
+        /// <summary>Reads TYPE_INFO and the value of one parameter; the value as long, double, string or null.</summary>
         public (object, bool) Value()
         {
             byte type = Byte();
             switch (type)
             {
-                case 0x30: return (Le(Take(1)), false);
-                case 0x34: return ((long)BitConverter.ToInt16(Take(2)), false);
-                case 0x38: return ((long)Int(), false);
-                case 0x7F: return (BitConverter.ToInt64(Take(8)), false);
-                case 0x32: return ((long)Byte(), false);
                 case 0x26: // INTN
                 case 0x68: // BITN
                     {
@@ -575,7 +550,7 @@ static class Tds
                         var b = Take(n);
                         return (n == 4 ? (double)BitConverter.ToSingle(b) : BitConverter.ToDouble(b), false);
                     }
-                case 0x6A: case 0x6C: // DECIMALN, NUMERICN
+                case 0x6C: // NUMERICN (decimal)
                     {
                         Byte(); Byte(); int scale = Byte(); int n = Byte();
                         if (n == 0) return (null, false);
@@ -584,60 +559,24 @@ static class Tds
                         decimal v = (decimal)mag / (decimal)Math.Pow(10, scale);
                         return ((double)(sign == 1 ? v : -v), false);
                     }
-                case 0x6E: // MONEYN
-                    {
-                        Byte(); int n = Byte();
-                        if (n == 0) return (null, false);
-                        var b = Take(n);
-                        long raw = n == 4 ? BitConverter.ToInt32(b) : ((long)BitConverter.ToInt32(b, 0) << 32) | BitConverter.ToUInt32(b, 4);
-                        return (raw / 10000.0, false);
-                    }
                 case 0x6F: // DATETIMN
                     {
                         Byte(); int n = Byte();
                         if (n == 0) return (null, false);
                         var b = Take(n);
-                        if (n == 4) return (Date(Base.AddDays(BitConverter.ToUInt16(b, 0)).AddMinutes(BitConverter.ToUInt16(b, 2))), false);
                         return (Date(Base.AddDays(BitConverter.ToInt32(b, 0)).AddTicks((long)Math.Round(BitConverter.ToUInt32(b, 4) * (TimeSpan.TicksPerSecond / 300.0)))), false);
                     }
-                case 0x28: case 0x29: case 0x2A: case 0x2B: // DATE, TIME, DATETIME2, DATETIMEOFFSET
-                    {
-                        int scale = type == 0x28 ? 0 : Byte();
-                        int n = Byte();
-                        if (n == 0) return (null, false);
-                        var b = Take(n);
-                        int tl = type == 0x28 ? 0 : scale <= 2 ? 3 : scale <= 4 ? 4 : 5;
-                        long time = Le(b.Take(tl).ToArray());
-                        for (int i = scale; i < 7; i++) time *= 10;
-                        if (type == 0x29) return (new TimeSpan(time).ToString(), false);
-                        int days = (int)Le(b.Skip(tl).Take(3).ToArray());
-                        return (Date(new DateTime(1, 1, 1).AddDays(days).AddTicks(time)), false);
-                    }
-                case 0x24: // GUID
-                    {
-                        Byte(); int n = Byte();
-                        return (n == 0 ? null : new Guid(Take(16)).ToString(), false);
-                    }
-                case 0xE7: case 0xEF: case 0xA7: case 0xAF: // NVARCHAR, NCHAR, VARCHAR, CHAR
+                case 0xE7: // NVARCHAR
                     {
                         int max = UShort(); Take(5);
                         var b = max == 0xFFFF ? Plp() : Short();
-                        var enc = type == 0xE7 || type == 0xEF ? Encoding.Unicode : Encoding.Latin1;
-                        return (b == null ? null : enc.GetString(b), true);
+                        return (b == null ? null : Encoding.Unicode.GetString(b), true);
                     }
-                case 0xA5: case 0xAD: // VARBINARY, BINARY
+                case 0x63: // NTEXT: the statement past 4000 characters
                     {
-                        int max = UShort();
-                        return (max == 0xFFFF ? Plp() : Short(), false);
-                    }
-                case 0x63: case 0x23: case 0x22: // NTEXT, TEXT, IMAGE
-                    {
-                        Int();
-                        if (type != 0x22) Take(5);
+                        Int(); Take(5);
                         int n = Int();
-                        if (n < 0) return (null, type != 0x22);
-                        var b = Take(n);
-                        return (type == 0x22 ? b : (type == 0x63 ? Encoding.Unicode : Encoding.Latin1).GetString(b), type != 0x22);
+                        return (n < 0 ? null : Encoding.Unicode.GetString(Take(n)), true);
                     }
                 default:
                     throw new NotSupportedException($"parameter type 0x{type:X2} is not supported by the stand-in");
