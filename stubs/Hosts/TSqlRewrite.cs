@@ -1,15 +1,14 @@
 // Stand-in for SQL Server, part 2: turns the T-SQL that the program sends into SQLite SQL.
 // Covers what the program's SQL uses (DESIGN.md "Databases"):
-//   TOP n / TOP (n)          -> LIMIT n at the end of that SELECT (also in subqueries)
+//   TOP n                    -> LIMIT n at the end of that SELECT (also in subqueries)
 //   getdate()                -> local now as text 'yyyy-MM-dd HH:mm:ss.fff'
 //   <date> - n, <date> + n   -> n days earlier / later (<date> = getdate() or a datetime column)
 //   isnull(a, b)             -> ifnull(a, b); on a datetime column with '' -> 1900-01-01 as in T-SQL
-//   datediff(minute, a, b)   -> minute boundaries between a and b (also second, hour, day)
-//   convert(nvarchar(n), x)  -> CAST(x AS TEXT) (other types likewise); a decimal(p,s) column keeps s decimals
+//   datediff(minute, a, b)   -> minute boundaries between a and b
+//   convert(nvarchar(n), x)  -> CAST(x AS TEXT); a decimal(p,s) column keeps s decimals
 //   +                        -> || next to a string literal, string parameter or string function
 //   [db].[dbo].[t], [dbo].[t], server.db.dbo.t -> t in this database, db.t in an attached one
 //   @Param                   -> @param (parameter names without regard to case)
-//   N'..'                    -> '..'
 // It also turns the CREATE TABLE statements of db/*.sql into SQLite tables.
 using System.Text;
 using System.Text.RegularExpressions;
@@ -65,17 +64,15 @@ static class TSqlRewrite
             if (char.IsWhiteSpace(ch)) { while (i < s.Length && char.IsWhiteSpace(s[i])) i++; kind = K.Ws; }
             else if (ch == '-' && i + 1 < s.Length && s[i + 1] == '-') { while (i < s.Length && s[i] != '\n') i++; kind = K.Ws; }
             else if (ch == '/' && i + 1 < s.Length && s[i + 1] == '*') { int e = s.IndexOf("*/", i + 2); i = e < 0 ? s.Length : e + 2; kind = K.Ws; }
-            else if (ch == '\'' || ((ch == 'N' || ch == 'n') && i + 1 < s.Length && s[i + 1] == '\''))
+            else if (ch == '\'')
             {
-                if (ch != '\'') { i++; st = i; }
                 i++;
                 while (i < s.Length && !(s[i] == '\'' && (i + 1 >= s.Length || s[i + 1] != '\''))) i += s[i] == '\'' ? 2 : 1;
                 i++;
                 kind = K.Str;
             }
             else if (ch == '[') { int e = s.IndexOf(']', i); i = e < 0 ? s.Length : e + 1; kind = K.Word; }
-            else if (ch == '"') { int e = s.IndexOf('"', i + 1); i = e < 0 ? s.Length : e + 1; kind = K.Word; }
-            else if (ch == '@') { i++; while (i < s.Length && (char.IsLetterOrDigit(s[i]) || s[i] == '_' || s[i] == '@')) i++; kind = K.Param; }
+            else if (ch == '@') { i++; while (i < s.Length && (char.IsLetterOrDigit(s[i]) || s[i] == '_')) i++; kind = K.Param; }
             else if (char.IsDigit(ch) || (ch == '.' && i + 1 < s.Length && char.IsDigit(s[i + 1])))
             {
                 while (i < s.Length && (char.IsDigit(s[i]) || s[i] == '.')) i++;
@@ -92,7 +89,7 @@ static class TSqlRewrite
         return list;
     }
 
-    static string Bare(string w) => w.Length > 1 && (w[0] == '[' || w[0] == '"') ? w.Substring(1, w.Length - 2) : w;
+    static string Bare(string w) => w.Length > 1 && w[0] == '[' ? w.Substring(1, w.Length - 2) : w;
 
     // Joins dotted names into one token and maps the database part.
     static List<Tok> Names(List<Tok> t, string db, ISet<string> dbs)
@@ -102,26 +99,21 @@ static class TSqlRewrite
         {
             if (t[i].Kind == K.Param)
             {
-                r.Add(new Tok { Kind = K.Param, Text = t[i].Text.StartsWith("@@") ? t[i].Text : t[i].Text.ToLowerInvariant() });
+                r.Add(new Tok { Kind = K.Param, Text = t[i].Text.ToLowerInvariant() });
                 continue;
             }
             if (t[i].Kind != K.Word) { r.Add(t[i]); continue; }
             var parts = new List<string> { t[i].Text };
             int j = i + 1;
-            while (j < t.Count && t[j].Text == ".")
-            {
-                if (j + 1 < t.Count && t[j + 1].Kind == K.Word) { parts.Add(t[j + 1].Text); j += 2; }
-                else if (j + 1 < t.Count && t[j + 1].Text == ".") { parts.Add(""); j += 1; }
-                else break;
-            }
+            while (j + 1 < t.Count && t[j].Text == "." && t[j + 1].Kind == K.Word) { parts.Add(t[j + 1].Text); j += 2; }
             i = j - 1;
             var bare = parts.Select(p => Bare(p)).ToList();
             if (parts.Count == 4) { parts.RemoveAt(0); bare.RemoveAt(0); }   // linked server: server.db.dbo.t
             string outText;
-            if (parts.Count == 3 && (bare[1] == "" || bare[1].Equals("dbo", StringComparison.OrdinalIgnoreCase)))
+            if (parts.Count == 3 && bare[1].Equals("dbo", StringComparison.OrdinalIgnoreCase))
             {
                 string d = bare[0];
-                outText = d == "" || d.Equals(db, StringComparison.OrdinalIgnoreCase) || !dbs.Contains(d) ? parts[2] : d + "." + parts[2];
+                outText = d.Equals(db, StringComparison.OrdinalIgnoreCase) || !dbs.Contains(d) ? parts[2] : d + "." + parts[2];
             }
             else if (parts.Count == 2 && bare[0].Equals("dbo", StringComparison.OrdinalIgnoreCase)) outText = parts[1];
             else outText = string.Join(".", parts);
@@ -158,15 +150,10 @@ static class TSqlRewrite
             {
                 sb.Append(tok.Text);
                 int j = Next(c, i + 1, end);
-                if (j < end && (IsWord(t[j], "distinct") || IsWord(t[j], "all"))) j = Next(c, j + 1, end);
                 if (j < end && IsWord(t[j], "top"))
                 {
                     int k = Next(c, j + 1, end);
-                    string n;
-                    if (k < end && t[k].Kind == K.LParen) { n = Emit(c, k + 1, c.Match[k], out _).Trim(); k = c.Match[k]; }
-                    else n = t[k].Text;
-                    int scope = ScopeEnd(c, k + 1, end);
-                    limits[scope] = "LIMIT " + n;
+                    limits[ScopeEnd(c, k + 1, end)] = "LIMIT " + t[k].Text;
                     for (int x = i + 1; x < j; x++) sb.Append(t[x].Text);
                     i = k;
                 }
@@ -193,21 +180,19 @@ static class TSqlRewrite
                     case "datediff":
                         {
                             string unit = Bare(t[Next(c, args[0].Item1, args[0].Item2)].Text).ToLowerInvariant();
-                            int secs = unit switch { "second" or "ss" or "s" => 1, "minute" or "mi" or "n" => 60, "hour" or "hh" => 3600, "day" or "dd" or "d" => 86400, _ => throw new NotSupportedException("datediff " + unit) };
+                            if (unit != "minute") throw new NotSupportedException("datediff " + unit);
                             string a = Emit(c, args[1].Item1, args[1].Item2, out _), b = Emit(c, args[2].Item1, args[2].Item2, out _);
-                            sb.Append($"(CAST(strftime('%s',{b}) AS INTEGER)/{secs} - CAST(strftime('%s',{a}) AS INTEGER)/{secs})");
+                            sb.Append($"(CAST(strftime('%s',{b}) AS INTEGER)/60 - CAST(strftime('%s',{a}) AS INTEGER)/60)");
                             break;
                         }
                     case "convert":
                         {
-                            string type = t[Next(c, args[0].Item1, args[0].Item2)].Text.ToLowerInvariant();
                             string x = Emit(c, args[1].Item1, args[1].Item2, out _);
-                            string st = SqliteCast(type);
                             var xt = c.T[Next(c, args[1].Item1, args[1].Item2)];
-                            var dec = st == "TEXT" && xt.Kind == K.Word && c.Types.TryGetValue(xt.Last, out var ty) ? Regex.Match(ty, @"^decimal\(\d+,(\d+)\)", RegexOptions.IgnoreCase) : Match.Empty;
+                            var dec = xt.Kind == K.Word && c.Types.TryGetValue(xt.Last, out var ty) ? Regex.Match(ty, @"^decimal\(\d+,(\d+)\)", RegexOptions.IgnoreCase) : Match.Empty;
                             if (dec.Success) sb.Append($"printf('%.{dec.Groups[1].Value}f',{x})");
-                            else sb.Append("CAST(").Append(x).Append(" AS ").Append(st).Append(')');
-                            v = st == "TEXT" ? V.Str : V.Other;
+                            else sb.Append("CAST(").Append(x).Append(" AS TEXT)");
+                            v = V.Str;
                             break;
                         }
                     default:
@@ -269,7 +254,7 @@ static class TSqlRewrite
         return sb.ToString();
     }
 
-    // Whether the operand at j is a string: a literal, a string parameter or convert(nvarchar..) / a string function.
+    // Whether the operand at j is a string: a literal, a string parameter or a string function (convert too).
     static bool StringOperand(Ctx c, int j, int end)
     {
         var t = c.T[j];
@@ -280,20 +265,12 @@ static class TSqlRewrite
             string w = t.Text.ToLowerInvariant();
             int lp = Next(c, j + 1, end);
             if (lp >= end || c.T[lp].Kind != K.LParen) return false;
-            if (w == "convert") return SqliteCast(c.T[Next(c, lp + 1, end)].Text.ToLowerInvariant()) == "TEXT";
             return StringFunctions.Contains(w);
         }
         return false;
     }
 
-    static readonly HashSet<string> StringFunctions = new() { "replace", "ltrim", "rtrim", "upper", "lower", "substring" };
-
-    static string SqliteCast(string type) => type switch
-    {
-        "int" or "bigint" or "smallint" or "tinyint" or "bit" => "INTEGER",
-        "decimal" or "numeric" or "float" or "real" or "money" => "REAL",
-        _ => "TEXT",
-    };
+    static readonly HashSet<string> StringFunctions = new() { "convert", "replace", "ltrim", "rtrim", "upper", "lower", "substring" };
 
     static readonly HashSet<string> Keywords = new(StringComparer.OrdinalIgnoreCase)
     {
@@ -302,14 +279,14 @@ static class TSqlRewrite
         "between", "case", "when", "then", "else", "end", "distinct", "union", "all", "exists", "over", "top",
     };
 
-    // Where the SELECT that starts before i ends: its closing parenthesis, ';', UNION.. or the end.
+    // Where the SELECT that starts before i ends: its closing parenthesis, ';' or the end.
     static int ScopeEnd(Ctx c, int i, int end)
     {
         for (; i < end; i++)
         {
             var t = c.T[i];
             if (t.Kind == K.LParen) { i = c.Match[i]; continue; }
-            if (t.Text == ";" || IsWord(t, "union") || IsWord(t, "except") || IsWord(t, "intersect")) return i;
+            if (t.Text == ";") return i;
         }
         return end;
     }
