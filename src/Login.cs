@@ -122,6 +122,7 @@ namespace TALTANO.YJ.LogisticsSystem
                         XMLHelper.getInstance.WriteNode("UserName", Account);
 
                         Main main = new Main();
+                        main.FormClosed += (s, a) => this.Close();
                         main.Show();
                         this.Hide();
                     }

@@ -242,6 +242,7 @@ namespace TALTANO.YJ.LogisticsSystem
         {
             // Unlike the paging buttons, search does not check IsBusy before starting the worker.
             scannPic.Show();
+            lab_page.Text = "1";
             SannList_Worker.RunWorkerAsync();
             
         }

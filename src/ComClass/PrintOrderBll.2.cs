@@ -124,12 +124,12 @@ namespace TALTANO.YJ.LogisticsSystem.ComClass
         }
 
         /// <summary>
-        /// 大版订单（分页）：关键字为大版号、生产单号或商城单号，时间为大版日期
+        /// 未入仓的大版订单（分页）：关键字为大版号、生产单号或商城单号，时间为大版日期
         /// </summary>
         public IList<sPage> GetDaBanOdeerList(string keyWord, string startDate, string endDate, string page, string pageSize)
         {
             List<SqlParameter> ps = new List<SqlParameter>();
-            string where = "from yinorder y inner join DaBan db on y.dabanid=db.id where 1=1";
+            string where = "from yinorder y inner join DaBan db on y.dabanid=db.id where not exists (select 1 from [NORVIVIA_YJ].[dbo].[LogisticsOrder] lo where lo.CytMallId=y.cytmallid)";
             if (!string.IsNullOrWhiteSpace(keyWord)) { where += " and (db.BanNo like '%'+@key+'%' or convert(nvarchar(50),y.id)=@key or convert(nvarchar(50),y.cytmallid)=@key)"; ps.Add(new SqlParameter("@key", keyWord.Trim())); }
             DateTime date;
             if (DateTime.TryParse(startDate, out date)) { where += " and db.mydate>=@start"; ps.Add(new SqlParameter("@start", date)); }

@@ -125,10 +125,8 @@ namespace SysWarehouse.Socket.Common
                     List<SqlParameter> ps = new List<SqlParameter>();
                     foreach (string c in SaveColumns)
                         ps.Add(new SqlParameter("@" + c, typeof(sLogisticsOrder).GetProperty(c).GetValue(order, null) ?? DBNull.Value));
-                    DBHelper.ExcuteNonQuery("insert into LogisticsOrder(" + string.Join(",", SaveColumns) + ",CreateDate) values(@" + string.Join(",@", SaveColumns) + ",getdate())",
-                        DBHelper.yjconnstr, ps.ToArray());
-                    newId = Convert.ToInt32(DBHelper.ExecuteScalar2("select top 1 Id from LogisticsOrder where CytMallId=@id order by Id desc", DBHelper.yjconnstr,
-                        new SqlParameter("@id", (object)order.CytMallId ?? DBNull.Value)));
+                    newId = Convert.ToInt32(DBHelper.ExecuteScalar2("insert into LogisticsOrder(" + string.Join(",", SaveColumns) + ",CreateDate) values(@" + string.Join(",@", SaveColumns) + ",getdate());select SCOPE_IDENTITY()",
+                        DBHelper.yjconnstr, ps.ToArray()));
                     DBHelper.ExcuteNonQuery("update LogisticsOrder set LogisticsNo=convert(nvarchar(50),Id) where Id=@id", DBHelper.yjconnstr, new SqlParameter("@id", newId));
                     for (int i = 1; i <= order.Goods_Qty; i++)
                         AddBox(newId, i, order.Status);
@@ -228,7 +226,7 @@ namespace SysWarehouse.Socket.Common
             /// </summary>
             public static sPage GetOrderThirdPlatform(Map p)
             {
-                DataSet ds = new LogisticsOrderBll().GetOrderThirdPlatform(Convert.ToString(p.get("keyWord")), Convert.ToString(p.get("thirdPlatformId")),
+                DataSet ds = new LogisticsOrderBll().GetOrderThirdPlatform(p.get("keyWord") ?? "", Convert.ToString(p.get("thirdPlatformId")),
                     Convert.ToString(p.get("startDate")), Convert.ToString(p.get("stopDate")), Convert.ToString(p.get("rowIndex")), Convert.ToString(p.get("pageRecord")));
                 return new sPage { intCount = Convert.ToInt32(ds.Tables[1].Rows[0][0]), dgData = ds.Tables[0] };
             }
@@ -308,12 +306,12 @@ namespace SysWarehouse.Socket.Common
             }
 
             /// <summary>
-            /// 会员未分组的物流订单：qitem、起止时间、状态（大于 0 时）
+            /// 业务员名下会员未分组的物流订单：qitem、起止时间、状态（大于 0 时）
             /// </summary>
             public static DataTable GetOrderInfoByUserId(string orderId, string memberId, int adminId, string qitem, string startDate, string endDate, int status, int roleId, int groupId)
             {
-                List<SqlParameter> ps = new List<SqlParameter> { new SqlParameter("@uid", memberId ?? "") };
-                string sql = "select Id,CytMallId,ThirdPlatformOrderNo,Qitems,Goods_Qty,ReceiveName,CreateDate from LogisticsOrder where UserId=@uid and isnull(GroupId,0)=0"
+                List<SqlParameter> ps = new List<SqlParameter> { new SqlParameter("@uid", memberId ?? ""), new SqlParameter("@sid", adminId) };
+                string sql = "select Id,CytMallId,ThirdPlatformOrderNo,Qitems,Goods_Qty,ReceiveName,CreateDate from LogisticsOrder where UserId=@uid and DistributorId=@sid and isnull(GroupId,0)=0"
                     + OrderFilter(qitem, startDate, endDate, status, ps);
                 return DBHelper.GetDataTable(sql + " order by Id", DBHelper.yjconnstr, ps.ToArray());
             }

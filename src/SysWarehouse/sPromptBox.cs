@@ -11,6 +11,10 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
     /// </summary>
     public partial class sPromptBox : CCSkinMain
     {
+        /// <summary>
+        /// 打开本窗口的窗口已打印标签时为 true，确定不再打印
+        /// </summary>
+        public bool LabelPrinted;
         string RecordId;
         string ThirdPlatformId;
         int DateType = 1;
@@ -38,11 +42,14 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
 
         private void btn_ok_Click(object sender, EventArgs e)
         {
-            //打印入仓标签
-            if (IsNewPrint.IsNewP)
-                Util.PrintOrder.PrintNew(RecordId, ThirdPlatformId, YinorderSorder.Id, DateType);
-            else
-                Util.PrintOrder.Print(RecordId, ThirdPlatformId, YinorderSorder.Id, DateType);
+            //打印入仓标签（打开本窗口的窗口未打印时）
+            if (!LabelPrinted)
+            {
+                if (IsNewPrint.IsNewP)
+                    Util.PrintOrder.PrintNew(RecordId, ThirdPlatformId, YinorderSorder.Id, DateType);
+                else
+                    Util.PrintOrder.Print(RecordId, ThirdPlatformId, YinorderSorder.Id, DateType);
+            }
             this.Close();
         }
     }

@@ -916,6 +916,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                 if (by == null || by.Count == 0) return;
                                 sPromptBox frm = new sPromptBox(by[0].ids, by[0].ShipTo, by[0].CellPhone, by[0].RegionFullName + by[0].Address, orderid.ToString(), ThirdPlatformId, Convert.ToString(orderBean.CytMallId), txt_selectValue.Text.Trim(),UserName);
                                 frm.StartPosition = FormStartPosition.CenterParent;
+                                frm.LabelPrinted = ThirdPlatformId != "2";
                                 frm.ShowDialog();
                             }
                         }
@@ -923,6 +924,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                         {
                             sPromptBox frm = new sPromptBox(by[0].ids, by[0].ShipTo, by[0].CellPhone, by[0].RegionFullName + by[0].Address, orderid.ToString(), ThirdPlatformId, Convert.ToString(orderBean.CytMallId), txt_selectValue.Text.Trim(),UserName);
                             frm.StartPosition = FormStartPosition.CenterParent;
+                            frm.LabelPrinted = ThirdPlatformId != "2";
                             frm.ShowDialog();
                         }
                     }

@@ -9,6 +9,7 @@
 //   +                        -> || next to a string literal, string parameter or string function
 //   [db].[dbo].[t], [dbo].[t], server.db.dbo.t -> t in this database, db.t in an attached one
 //   @Param                   -> @param (parameter names without regard to case)
+//   SCOPE_IDENTITY()         -> the identity of the row that the batch's last INSERT before it made
 // It also turns the CREATE TABLE statements of db/*.sql into SQLite tables.
 using System.Text;
 using System.Text.RegularExpressions;
@@ -17,6 +18,9 @@ static class TSqlRewrite
 {
     const string DateFormat = "%Y-%m-%d %H:%M:%f";
     const string Now = "strftime('" + DateFormat + "','now','localtime')";
+
+    /// <summary>Identity column of each table of db/*.sql.</summary>
+    public static readonly Dictionary<string, string> Identities = new(StringComparer.OrdinalIgnoreCase);
 
     enum K { Ws, Word, Str, Num, Param, Op, LParen, RParen, Comma, Other }
 
@@ -168,6 +172,14 @@ static class TSqlRewrite
                 {
                     case "getdate":
                         sb.Append(Now); v = V.Date; break;
+                    case "scope_identity":
+                        {
+                            int k = i;
+                            while (!IsWord(t[k], "insert")) k--;
+                            var table = t[Next(c, Next(c, k + 1, t.Count) + 1, t.Count)];
+                            sb.Append($"(SELECT [{Identities[table.Last]}] FROM {table.Out} WHERE rowid=last_insert_rowid())");
+                            break;
+                        }
                     case "isnull":
                         {
                             string a = Emit(c, args[0].Item1, args[0].Item2, out var ka);

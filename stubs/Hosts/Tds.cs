@@ -46,7 +46,11 @@ static class Tds
                     Db.Exec(con, $"ALTER TABLE [{table}] ADD COLUMN {TSqlRewrite.ColumnDef(c.Col, false, "")}");
             foreach (var c in cols)
             {
-                if (c.Identity) Db.Exec(con, TSqlRewrite.IdentityTrigger(table, c.Col.Name));
+                if (c.Identity)
+                {
+                    Db.Exec(con, TSqlRewrite.IdentityTrigger(table, c.Col.Name));
+                    TSqlRewrite.Identities[table] = c.Col.Name;
+                }
                 ColumnTypes.TryAdd(c.Col.Name, c.Col.Type);
             }
         }

@@ -44,6 +44,8 @@ namespace LogisticsSystem.Tests
                 Login again = new Login();
                 again.Show();
                 Assert.Equal("pw1", Get<SkinTextBox>(again, "txt_Pwd").Text);
+                Application.OpenForms.OfType<Main>().Single().Close();
+                Assert.True(login.IsDisposed);
             });
         }
 

@@ -55,10 +55,15 @@ namespace LogisticsSystem.Tests
             return main;
         }
 
-        static void Scan(Main main, string code)
+        // 扫码枪：按键经 Main 的监听进来，落在 to 窗口（默认 Main）
+        static void Scan(Main main, string code, Control to = null)
         {
+            KeyboardHookLib hook = Get<KeyboardHookLib>(main, "hook");
             foreach (char c in code + "\r")
-                Call(main, "KPress", new HookStruct { vkCode = c == '-' ? 189 : c });
+            {
+                Message m = Message.Create((to ?? main).Handle, 0x100, (IntPtr)(c == '-' ? 189 : c), IntPtr.Zero);
+                hook.PreFilterMessage(ref m);
+            }
         }
 
         [Fact]
@@ -71,6 +76,10 @@ namespace LogisticsSystem.Tests
                 Scan(main, "9301-001");
                 Assert.Equal("订单9301-001入仓成功", Get<SkinLabel>(main, "skinLabel5").Text);
                 Scan(main, "9301-001");
+                Assert.Contains("订单扫描过", Get<SkinLabel>(main, "skinLabel5").Text);
+                var other = new TALTANO.YJ.LogisticsSystem.印捷入仓.BackWarhours();
+                other.Show();
+                Scan(main, "9301-002", other.Controls.OfType<TextBox>().First());
                 Assert.Contains("订单扫描过", Get<SkinLabel>(main, "skinLabel5").Text);
                 Assert.Equal(1L, Convert.ToInt64(Scalar("select count(1) from WarhoursRecord where OrderId=9301")));
                 Assert.Equal(9201L, Convert.ToInt64(Scalar("select UserId from WarhoursRecord where DetailId='9301-001'")));
@@ -107,6 +116,10 @@ namespace LogisticsSystem.Tests
                 Until(() => dg.DataSource == null);
                 Assert.Equal(new[] { "无记录" }, Messages);
                 Assert.Equal("0", Get<ToolStripLabel>(main, "lab_page").Text);
+                Get<ToolStripTextBox>(main, "keyWord").Text = "9302-";
+                Call(main, "btn_scannSearch_Click", null, EventArgs.Empty);
+                Until(() => !Get<System.ComponentModel.BackgroundWorker>(main, "SannList_Worker").IsBusy && dg.DataSource != null);
+                Assert.Equal(new object[] { "1", 50 }, new object[] { Get<ToolStripLabel>(main, "lab_page").Text, dg.Rows.Count });
             });
         }
 

@@ -206,7 +206,8 @@ namespace LogisticsSystem.Tests
             DataTable head = valueControler.objectToDataTable(info.get("Head")), body = valueControler.objectToDataTable(info.get("Body"));
             Assert.Equal(new object[] { "某公司", 2, 40m }, new object[] { head.Rows[0]["Company"], body.Rows.Count, body.Rows.Cast<DataRow>().Sum(r => Convert.ToDecimal(r["intMustPay"])) });
             Assert.True(head.Columns.Contains("qrCode") && head.Columns.Contains("dSumPrice"));
-            Assert.Equal(new[] { (long)loose }, Util.Order.GetOrderInfoByUserId("", member.ToString(), 0, "", "", "", 0, 1, 0).Rows.Cast<DataRow>().Select(r => Convert.ToInt64(r["Id"])));
+            Db.Exec(DBHelper.yjconnstr, "update LogisticsOrder set DistributorId=7 where Id=@p0", loose);
+            Assert.Equal(new[] { (long)loose }, Util.Order.GetOrderInfoByUserId("", member.ToString(), 7, "", "", "", 0, 1, 0).Rows.Cast<DataRow>().Select(r => Convert.ToInt64(r["Id"])));
 
             int pages = 0;
             Assert.Equal(1, Util.Order.GetOrderGroupRecords(ref pages, 7, member.ToString(), "", "", -1, -1, "未打印", "", 1, 50, 0).Rows.Count);

@@ -34,7 +34,10 @@ namespace LogisticsSystem.Tests
         [Fact]
         public void FirstListUsesTheDatePickersAndSearchFiltersByDateAndKeyword()
         {
-            string recent = Plate(1, 1), old = Plate(10, 1);
+            string recent = Plate(1, 2), old = Plate(10, 1);
+            // 已入仓的订单不列出
+            Db.Exec(DBHelper.yjconnstr, "insert into LogisticsOrder(CytMallId,CreateDate) values(@p0,getdate())",
+                Db.Scalar(DBHelper.cytconnstr, "select max(cytmallid) from YinOrder where DabanID=(select max(id) from DaBan where BanNo=@p0)", recent));
             Run(() =>
             {
                 sDaBanOrderLists form = new sDaBanOrderLists();

@@ -120,6 +120,7 @@ namespace LogisticsSystem.Tests
         public void ListsAMembersOrdersAndTicksAllInvertedOrOne()
         {
             Member(99021, 3);
+            Exec("insert into LogisticsOrder(Id,UserId,DistributorId,Status,CreateDate) values(9902104,99021,9902,5,getdate())");
             Run(() =>
             {
                 var f = Open("13900009901");

@@ -231,6 +231,7 @@ namespace LogisticsSystem.Tests
                 Assert.Equal(new[] { "60", "2" }, new[] { C<ToolStripLabel>(main, "lab_sumCount").Text, C<ToolStripLabel>(main, "lab_sumPage").Text });
                 Call(main, "lab_next_Click_1", null, EventArgs.Empty);
                 Assert.Equal(10, C<SkinDataGridView>(main, "SacnnListDg").Rows.Count);
+                C<ToolStripTextBox>(main, "keyWord").Text = "";
                 C<ToolStripTextBox>(main, "txt_startDate").Text = DateTime.Now.AddDays(1).ToString("yyyy-MM-dd");
                 Call(main, "btn_scannSearch_Click_1", null, EventArgs.Empty);
                 Assert.Equal(new[] { "无记录" }, Messages);

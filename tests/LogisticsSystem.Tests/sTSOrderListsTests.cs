@@ -66,6 +66,7 @@ namespace LogisticsSystem.Tests
             long mallId = Db.NewId();
             string ban = "TS" + mallId, card = mallId.ToString();
             long y = Order(mallId, ban, 2, 1);
+            Db.Exec(DBHelper.kiyconnstr, "update Himall_Orders set ShopId=3 where Id=@p0", mallId);
             Db.Exec(DBHelper.cytconnstr, "insert into Management(IDIMEI,myname,idno,Enabled) values('',@p0,@p1,1)", "员工乙", card);
             ShuakaUser.MyName = "";
             Run(() =>
@@ -86,7 +87,7 @@ namespace LogisticsSystem.Tests
             });
             Assert.Equal(new[] { "请先打卡！", "订单【" + y + "】是否完成当前工序？要执行下一步工序吗？", "无记录" }, Messages);
             Assert.Equal(new object[] { 2, 1, card }, new[] { Cyt("select processflag from Afterprocess where orderid=@p0", y), Cyt("select isallok from receive_haogong where OrderId=@p0", y), Cyt("select UserCardID from receive_haogong where OrderId=@p0", y) });
-            object id = Yj("select Id from LogisticsOrder where CytMallId=@p0 and CreateName='员工乙'", mallId);
+            object id = Yj("select max(Id) from LogisticsOrder where CreateName='员工乙'");
             Assert.Contains("QA," + id + "-001", Labels());
         }
 

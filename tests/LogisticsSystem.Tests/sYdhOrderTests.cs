@@ -119,18 +119,23 @@ namespace LogisticsSystem.Tests
                 new[] { Db.Scalar(DBHelper.cytconnstr, "select UnusualRemark from YinOrder where id=@p0", ya), Convert.ToInt32(Yj("select count(1) from LogisticsOrder where CytMallId=@p0", a)) });
         }
 
-        // 与前日的自动合并单合并：商城备注换成新的合并单号，本单不在合并组时不弹提示
+        // 与前日的自动合并单合并：商城备注换成新的合并单号，合并提示确定后不再打一张标签
         [Fact]
         public void OlderMergeIsReplacedInTheMallMemo()
         {
             long a = Db.NewId(), old = Db.NewId();
-            Db.MallOrder(a, 501);
+            Db.MallOrder(a, 501, merge: old + "," + a);
             Db.MallOrder(old, 501, merge: old + "," + a);
             string memo = "印捷合并订单【" + old + "," + a + "】一起发货；";
             Db.Exec(DBHelper.kiyconnstr, "update Himall_Orders set DeliveryMemo=@p1 where Id=@p0", old, memo);
             Db.Exec(DBHelper.yjconnstr, "insert into LogisticsOrder(CytMallId,MergeOrderIds,isauto,CreateDate) values(@p0,@p1,1,@p2)", old, old + "," + a, DateTime.Now.AddDays(-2));
-            Run(() => Scan(Open(), "A" + a + "A"));
+            Run(() =>
+            {
+                OnForm = f => f is sPromptBox && Call(Get<Button>(f, "btn_ok"), "OnClick", EventArgs.Empty) == null;
+                Scan(Open(), "A" + a + "A");
+            });
             Assert.Empty(Messages);
+            Assert.Single(Labels().Split('\n'), l => l.Contains("QA," + Yj("select Id from LogisticsOrder where CytMallId=@p0", a) + "-001"));
             Assert.DoesNotContain(memo, Convert.ToString(Db.Scalar(DBHelper.kiyconnstr, "select DeliveryMemo from Himall_Orders where Id=@p0", old)));
         }
     }

@@ -11,7 +11,8 @@ namespace LogisticsSystemBll.ComClass.KeyboardHookLib
     }
 
     /// <summary>
-    /// 键盘监听：通过 Application.AddMessageFilter 把本程序窗口的每个 WM_KEYDOWN 交给处理方法
+    /// 键盘监听：通过 Application.AddMessageFilter 把处理方法所在窗体里按下的每个 WM_KEYDOWN 交给处理方法
+    /// （即只在该窗体为活动窗口时；Mono 下窗体打开对话框时收不到 Deactivate）
     /// </summary>
     public class KeyboardHookLib : IMessageFilter
     {
@@ -29,7 +30,8 @@ namespace LogisticsSystemBll.ComClass.KeyboardHookLib
 
         public bool PreFilterMessage(ref Message m)
         {
-            if (m.Msg == WM_KEYDOWN)
+            Control target = Control.FromHandle(m.HWnd);
+            if (m.Msg == WM_KEYDOWN && target != null && target.FindForm() == clientMethod.Target)
                 clientMethod(new HookStruct { vkCode = (int)m.WParam & 0xFFFF });
             return false;
         }
