@@ -100,5 +100,15 @@ namespace LogisticsSystem.Tests
         }
 
         public static T Get<T>(object o, string name) { return (T)Field(o, name); }
+
+        /// <summary>Hands each key of the text, then Enter, to a key listener as WM_KEYDOWN sent to the window.</summary>
+        public static void Press(IMessageFilter listener, IntPtr window, string keys)
+        {
+            foreach (char c in keys + "\r")
+            {
+                Message m = Message.Create(window, 0x100, (IntPtr)(c == '-' ? 0xBD : c), IntPtr.Zero);
+                listener.PreFilterMessage(ref m);
+            }
+        }
     }
 }

@@ -56,15 +56,7 @@ namespace LogisticsSystem.Tests
         }
 
         // 扫码枪：按键经 Main 的监听进来，落在 to 窗口（默认 Main）
-        static void Scan(Main main, string code, Control to = null)
-        {
-            KeyboardHookLib hook = Get<KeyboardHookLib>(main, "hook");
-            foreach (char c in code + "\r")
-            {
-                Message m = Message.Create((to ?? main).Handle, 0x100, (IntPtr)(c == '-' ? 189 : c), IntPtr.Zero);
-                hook.PreFilterMessage(ref m);
-            }
-        }
+        static void Scan(Main main, string code, Control to = null) => Press(Get<KeyboardHookLib>(main, "hook"), (to ?? main).Handle, code);
 
         [Fact]
         public void ScannerIntakeBooksEachBoxOnceAndSoundsAFailure()
@@ -104,12 +96,13 @@ namespace LogisticsSystem.Tests
                 }
                 Call(main, "btn_scannSearch_Click", null, EventArgs.Empty);
                 DataGridView dg = Get<SkinDataGridView>(main, "SacnnListDg");
-                Until(() => !Get<System.ComponentModel.BackgroundWorker>(main, "SannList_Worker").IsBusy && dg.DataSource != null);
+                var worker = Get<System.ComponentModel.BackgroundWorker>(main, "SannList_Worker");
+                Until(() => !worker.IsBusy && dg.DataSource != null);
                 Assert.Equal("55", Get<ToolStripLabel>(main, "lab_sumCount").Text);
                 Assert.Equal("2", Get<ToolStripLabel>(main, "lab_sumPage").Text);
                 Assert.Equal(50, dg.Rows.Count);
                 Call(main, "lab_next_Click", null, EventArgs.Empty);
-                Until(() => !Get<System.ComponentModel.BackgroundWorker>(main, "SannList_Worker").IsBusy && dg.Rows.Count == 5);
+                Until(() => !worker.IsBusy && dg.Rows.Count == 5);
                 Assert.Equal("2", Get<ToolStripLabel>(main, "lab_page").Text);
                 Get<ToolStripTextBox>(main, "keyWord").Text = "9302-999";
                 Call(main, "btn_scannSearch_Click", null, EventArgs.Empty);
@@ -118,7 +111,7 @@ namespace LogisticsSystem.Tests
                 Assert.Equal("0", Get<ToolStripLabel>(main, "lab_page").Text);
                 Get<ToolStripTextBox>(main, "keyWord").Text = "9302-";
                 Call(main, "btn_scannSearch_Click", null, EventArgs.Empty);
-                Until(() => !Get<System.ComponentModel.BackgroundWorker>(main, "SannList_Worker").IsBusy && dg.DataSource != null);
+                Until(() => !worker.IsBusy && dg.DataSource != null);
                 Assert.Equal(new object[] { "1", 50 }, new object[] { Get<ToolStripLabel>(main, "lab_page").Text, dg.Rows.Count });
             });
         }

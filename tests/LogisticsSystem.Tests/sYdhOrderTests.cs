@@ -40,12 +40,7 @@ namespace LogisticsSystem.Tests
         internal static void Scan(Form form, string box, string keys = "1")
         {
             if (box != null) Get<TextBox>(form, "txt_selectValue").Text = box;
-            ScanerHook hook = Get<ScanerHook>(form, "listener");
-            foreach (char c in keys.ToUpper() + "\r")
-            {
-                Message m = Message.Create(IntPtr.Zero, 0x100, (IntPtr)(c == '-' ? 0xBD : c), IntPtr.Zero);
-                hook.PreFilterMessage(ref m);
-            }
+            Press(Get<ScanerHook>(form, "listener"), IntPtr.Zero, keys.ToUpper());
         }
 
         protected static object Yj(string sql, params object[] v) => Db.Scalar(DBHelper.yjconnstr, sql, v);
@@ -131,7 +126,12 @@ namespace LogisticsSystem.Tests
             Db.Exec(DBHelper.yjconnstr, "insert into LogisticsOrder(CytMallId,MergeOrderIds,isauto,CreateDate) values(@p0,@p1,1,@p2)", old, old + "," + a, DateTime.Now.AddDays(-2));
             Run(() =>
             {
-                OnForm = f => f is sPromptBox && Call(Get<Button>(f, "btn_ok"), "OnClick", EventArgs.Empty) == null;
+                OnForm = f =>
+                {
+                    if (!(f is sPromptBox)) return false;
+                    Get<Button>(f, "btn_ok").PerformClick();
+                    return true;
+                };
                 Scan(Open(), "A" + a + "A");
             });
             Assert.Empty(Messages);
