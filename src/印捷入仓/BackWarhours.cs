@@ -24,10 +24,10 @@ namespace TALTANO.YJ.LogisticsSystem.印捷入仓
         {
             try
             {
-                string errMsg = "";
-                orderBll.WarhoursOrder(txt_No.Text.Trim(), Convert.ToInt32(UserId), ref errMsg);
-                lab_msg.Text = errMsg;
+                string errMsg = "", orderId = txt_No.Text.Trim();
                 txt_No.Text = "";
+                orderBll.WarhoursOrder(orderId, Convert.ToInt32(UserId), ref errMsg);
+                lab_msg.Text = errMsg;
             }
             catch (Exception ex)
             {

@@ -74,6 +74,15 @@ namespace LogisticsSystem.Tests
                 Scan(main, "9301-002", other.Controls.OfType<TextBox>().First());
                 Assert.Contains("订单扫描过", Get<SkinLabel>(main, "skinLabel5").Text);
                 Assert.Equal(1L, Convert.ToInt64(Scalar("select count(1) from WarhoursRecord where OrderId=9301")));
+                // 退货窗口：扫描过的箱被拒后，下一箱照样从空框扫入
+                TextBox box = Get<TextBox>(other, "txt_No");
+                foreach (string code in new[] { "9301-001", "9301-002" })
+                {
+                    box.AppendText(code);
+                    Get<SkinButton>(other, "btn_ok").PerformClick();
+                }
+                Assert.Equal("订单9301-002入仓成功", Get<SkinLabel>(other, "lab_msg").Text);
+                Assert.Equal(2L, Convert.ToInt64(Scalar("select count(1) from WarhoursRecord where OrderId=9301")));
                 Assert.Equal(9201L, Convert.ToInt64(Scalar("select UserId from WarhoursRecord where DetailId='9301-001'")));
             });
         }
