@@ -71,11 +71,11 @@ namespace LogisticsSystem.Tests
                 Assert.Contains("订单扫描过", Get<SkinLabel>(main, "skinLabel5").Text);
                 var other = new TALTANO.YJ.LogisticsSystem.印捷入仓.BackWarhours();
                 other.Show();
-                Scan(main, "9301-002", other.Controls.OfType<TextBox>().First());
+                TextBox box = Get<TextBox>(other, "txt_No");
+                Scan(main, "9301-002", box);
                 Assert.Contains("订单扫描过", Get<SkinLabel>(main, "skinLabel5").Text);
                 Assert.Equal(1L, Convert.ToInt64(Scalar("select count(1) from WarhoursRecord where OrderId=9301")));
                 // 退货窗口：扫描过的箱被拒后，下一箱照样从空框扫入
-                TextBox box = Get<TextBox>(other, "txt_No");
                 foreach (string code in new[] { "9301-001", "9301-002" })
                 {
                     box.AppendText(code);
