@@ -82,8 +82,8 @@ namespace TALTANO.YJ.LogisticsSystem
                 bool isRemberPwd = Convert.ToBoolean(loginfos[0]);
                 if (isRemberPwd)
                 {
-                    txt_Account.Text = loginfos[1];
-                    txt_Pwd.Text = UnprotectPassword(loginfos[2]);
+                    txt_Account.Text = string.Join(":", loginfos, 1, loginfos.Length - 2);
+                    txt_Pwd.Text = UnprotectPassword(loginfos[loginfos.Length - 1]);
                 }
                 Che_remPwd.Checked = isRemberPwd;
             }
@@ -138,7 +138,7 @@ namespace TALTANO.YJ.LogisticsSystem
         public void DoWork(object sender, DoWorkEventArgs e)
         {
 
-            e.Result = LoginMethod();
+            e.Result = Invoke(new Func<string>(LoginMethod));
         }
 
         /// <summary>
@@ -157,13 +157,13 @@ namespace TALTANO.YJ.LogisticsSystem
 
         }
 
-        private static string ProtectPassword(string pwd)
+        internal static string ProtectPassword(string pwd)
         {
             byte[] data = ProtectedData.Protect(Encoding.UTF8.GetBytes(pwd), null, DataProtectionScope.CurrentUser);
             return Convert.ToBase64String(data);
         }
 
-        private static string UnprotectPassword(string stored)
+        internal static string UnprotectPassword(string stored)
         {
             try
             {

@@ -150,9 +150,8 @@ namespace TALTANO.YJ.LogisticsSystem
         //切换扫描记录
         private void TabPrint_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Reloading when the list tab opens does not check IsBusy, so opening it while a load
-            // is running makes RunWorkerAsync throw.
-            if (TabPrint.SelectedTab.Name == "tabPageList")
+            // Reloading when the list tab opens is skipped while a load is running; that load fills the list.
+            if (TabPrint.SelectedTab.Name == "tabPageList" && !SannList_Worker.IsBusy)
             {
                 scannPic.Show();
                 SannList_Worker.RunWorkerAsync();
@@ -240,7 +239,11 @@ namespace TALTANO.YJ.LogisticsSystem
         /// </summary>
         private void btn_scannSearch_Click(object sender, EventArgs e)
         {
-            // Unlike the paging buttons, search does not check IsBusy before starting the worker.
+            if (SannList_Worker.IsBusy)
+            {
+                MessageBox.Show("系统繁忙中。。。。。。");
+                return;
+            }
             scannPic.Show();
             lab_page.Text = "1";
             SannList_Worker.RunWorkerAsync();
@@ -252,13 +255,17 @@ namespace TALTANO.YJ.LogisticsSystem
         //获取扫描记录
         public void Sann_DoWork(object sender, DoWorkEventArgs e)
         {
-            // All control values are read at the start of the worker thread, and the query uses
-            // these strings as they are.
-            string start = txt_startDate.Text;
-            string stop = txt_stopDate.Text;
-            string pagesize = comItem.SelectedItem.ToString();
-            string page = lab_page.Text;
-            string orderId = keyWord.Text;
+            // All control values are read on the UI thread at the start of the worker, and the query
+            // uses these strings as they are.
+            string start = "", stop = "", pagesize = "", page = "", orderId = "";
+            Invoke(new Action(() =>
+            {
+                start = txt_startDate.Text;
+                stop = txt_stopDate.Text;
+                pagesize = comItem.SelectedItem.ToString();
+                page = lab_page.Text;
+                orderId = keyWord.Text;
+            }));
             try
             {
                 e.Result = orderBll.GetOrderThirdPlatform(orderId, ThirdPlatformId, start, stop, page,pagesize);
@@ -372,11 +379,9 @@ namespace TALTANO.YJ.LogisticsSystem
             else
             {
                 string num = txt_jumpNum.Text;
-                if (num != "")
+                int i;
+                if (int.TryParse(num, out i))
                 {
-                    // int.Parse throws on text that is not a number, because only an empty string
-                    // is checked for.
-                    int i = int.Parse(num);
                     if (i > 0)
                     {
                         int max = Convert.ToInt32(lab_sumPage.Text);

@@ -31,8 +31,8 @@ namespace TALTANO.YJ.LogisticsSystem
                 bool isRemberPwd = Convert.ToBoolean(arr[0]);
                 if (isRemberPwd)
                 {
-                    txt_Account.Text = arr[1];
-                    txt_Pwd.Text = arr[2];
+                    txt_Account.Text = string.Join(":", arr, 1, arr.Length - 2);
+                    txt_Pwd.Text = Login.UnprotectPassword(arr[arr.Length - 1]);
                 }
                 Che_remPwd.Checked = isRemberPwd;
             }
@@ -55,13 +55,12 @@ namespace TALTANO.YJ.LogisticsSystem
                 string userName = txt_Account.Text.Trim();
                 string pwd = txt_Pwd.Text.Trim();
                 bool isRemberPwd = Che_remPwd.Checked;
-                string md5Pwd = SecurityEncrypt.Md5Encode(pwd);
                 Map map = new Map();
                 map.put("strUserName", userName);
                 map.put("strPwd", pwd);
 
                 sUserInfo userInfo = global::SysWarehouse.Socket.Common.Util.User.Login(map);
-                if (userInfo.Password != md5Pwd)
+                if (userInfo == null)
                 {
                     pic.Hide();
                     MessageBox.Show("密码不正确，请重新输入！");
@@ -101,7 +100,7 @@ namespace TALTANO.YJ.LogisticsSystem
         {
             try
             {
-                XMLHelper.getInstance.WriteNode("loginfo", isRemberPwd.ToString() + ":" + (isRemberPwd ? userName : " ") + ":" + (isRemberPwd ? pwd : " "));
+                XMLHelper.getInstance.WriteNode("loginfo", isRemberPwd.ToString() + ":" + (isRemberPwd ? userName : " ") + ":" + (isRemberPwd ? Login.ProtectPassword(pwd) : " "));
             }
             catch (Exception ex)
             {

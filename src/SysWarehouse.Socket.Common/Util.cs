@@ -98,15 +98,16 @@ namespace SysWarehouse.Socket.Common
         public static class User
         {
             /// <summary>
-            /// 按用户名取用户（密码由调用方比对）
+            /// 按用户名与密码取用户（不带回密码）；密码不符返回 null
             /// </summary>
             public static sUserInfo Login(Map map)
             {
-                IList<sUserInfo> list = ToList<sUserInfo>(DBHelper.GetDataTable("select * from UserInfo where UserName=@name", DBHelper.cytconnstr,
-                    new SqlParameter("@name", Convert.ToString(map.get("strUserName")))));
-                if (list.Count == 0)
+                string name = Convert.ToString(map.get("strUserName"));
+                if (Convert.ToInt32(DBHelper.ExecuteScalar2("select count(1) from UserInfo where UserName=@name", DBHelper.cytconnstr, new SqlParameter("@name", name))) == 0)
                     throw new Exception("用户名不存在，请重新输入！");
-                return list[0];
+                IList<sUserInfo> list = ToList<sUserInfo>(DBHelper.GetDataTable("select Id,RoleId,intShop,SupplierCode,RealName from UserInfo where UserName=@name and Password=@pwd", DBHelper.cytconnstr,
+                    new SqlParameter("@name", name), new SqlParameter("@pwd", SysWarehouse.BLL.SecurityEncrypt.Md5Encode(Convert.ToString(map.get("strPwd"))))));
+                return list.Count == 0 ? null : list[0];
             }
 
             /// <summary>

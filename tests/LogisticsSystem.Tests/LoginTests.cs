@@ -26,8 +26,10 @@ namespace LogisticsSystem.Tests
             Get<SkinTextBox>(login, "txt_Account").Text = account;
             Get<SkinTextBox>(login, "txt_Pwd").Text = pwd;
             Get<SkinCheckBox>(login, "Che_remPwd").Checked = remember;
+            Control.CheckForIllegalCrossThreadCalls = true;  // 控件与提示框只在界面线程上用
             Call(login, "btn_Login_Click", null, EventArgs.Empty);
-            Until(() => !Get<System.ComponentModel.BackgroundWorker>(login, "m_BackgroundWorker").IsBusy && !Get<PictureBox>(login, "pic").Visible);
+            try { Until(() => !Get<System.ComponentModel.BackgroundWorker>(login, "m_BackgroundWorker").IsBusy && !Get<PictureBox>(login, "pic").Visible); }
+            finally { Control.CheckForIllegalCrossThreadCalls = false; }
             return login;
         }
 
@@ -50,13 +52,17 @@ namespace LogisticsSystem.Tests
         }
 
         [Fact]
-        public void RefusesAWrongPasswordAndAnEmptyName()
+        public void RefusesAWrongPasswordAnEmptyNameAndAnUnreachableServer()
         {
             Run(() =>
             {
                 Login login = Open("login01", "wrong", false);
                 Open("", "pw1", false);
-                Assert.Equal(new[] { "用户名或密码错误", "请输入用户名" }, Messages);
+                string conn = DBHelper.cytconnstr;
+                DBHelper.cytconnstr = "Data Source=127.0.0.1,1;User ID=sa;Password=sa;Connect Timeout=2";
+                try { Open("login01", "pw1", false); } finally { DBHelper.cytconnstr = conn; }
+                Assert.Equal(new[] { "用户名或密码错误", "请输入用户名" }, Messages.Take(2));
+                Assert.Equal(3, Messages.Count);
                 Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is Main);
                 Assert.True(login.Visible);
             });

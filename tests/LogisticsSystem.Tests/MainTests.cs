@@ -104,6 +104,8 @@ namespace LogisticsSystem.Tests
                     Call(main, "monthCalendar_DateSelected", mc, new DateRangeEventArgs(mc.SelectionStart, mc.SelectionEnd));
                 }
                 Call(main, "btn_scannSearch_Click", null, EventArgs.Empty);
+                Get<SkinTabControl>(main, "TabPrint").SelectedTab = Get<SkinTabPage>(main, "tabPageList");
+                Call(main, "btn_scannSearch_Click", null, EventArgs.Empty);
                 DataGridView dg = Get<SkinDataGridView>(main, "SacnnListDg");
                 var worker = Get<System.ComponentModel.BackgroundWorker>(main, "SannList_Worker");
                 Until(() => !worker.IsBusy && dg.DataSource != null);
@@ -116,7 +118,7 @@ namespace LogisticsSystem.Tests
                 Get<ToolStripTextBox>(main, "keyWord").Text = "9302-999";
                 Call(main, "btn_scannSearch_Click", null, EventArgs.Empty);
                 Until(() => dg.DataSource == null);
-                Assert.Equal(new[] { "无记录" }, Messages);
+                Assert.Equal(new[] { "系统繁忙中。。。。。。", "无记录" }, Messages);
                 Assert.Equal("0", Get<ToolStripLabel>(main, "lab_page").Text);
                 Get<ToolStripTextBox>(main, "keyWord").Text = "9302-";
                 Call(main, "btn_scannSearch_Click", null, EventArgs.Empty);

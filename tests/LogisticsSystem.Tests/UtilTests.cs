@@ -149,7 +149,7 @@ namespace LogisticsSystem.Tests
             Db.Exec(DBHelper.yjconnstr, "insert into UserThirdPlatform(UserId,ThirdPlatformId) values(@p0,@p0)", uid);
 
             sUserInfo u = Util.User.Login(Db.Map("strUserName", "u" + uid, "strPwd", "123456"));
-            Assert.Equal(new object[] { "E10ADC3949BA59ABBE56E057F20F883E", 4, 2, "甲" }, new object[] { u.Password, u.RoleId, u.intShop, u.RealName });
+            Assert.Equal(new object[] { null, 4, 2, "甲" }, new object[] { u.Password, u.RoleId, u.intShop, u.RealName });
             Assert.Throws<Exception>(() => Util.User.Login(Db.Map("strUserName", "nobody" + uid)));
             Assert.Equal("平台甲", Util.User.GetSupplier(Db.Map("UserId", uid, "RoleId", 4)).Single().Name);
             Assert.Equal("平台乙", Util.User.GetSupplier(Db.Map("RoleId", 4, "Id", uid + 1)).Single().Name);

@@ -48,8 +48,10 @@ namespace LogisticsSystem.Tests
                 sLogin login = LogIn("smain01", "pw7", true);
                 Assert.False(login.Visible);
                 Assert.Contains(Application.OpenForms.Cast<Form>(), f => f is sMain && f.Visible);
-                Assert.Equal(new[] { "9701", "11", "97", "97", "S97", "入仓员", "True:smain01:pw7" },
-                    new[] { "UserId", "RoleId", "ThirdPlatformId", "intShop", "SupplierCode", "UserName", "loginfo" }.Select(k => ConfigurationManager.AppSettings[k]));
+                Assert.Equal(new[] { "9701", "11", "97", "97", "S97", "入仓员" },
+                    new[] { "UserId", "RoleId", "ThirdPlatformId", "intShop", "SupplierCode", "UserName" }.Select(k => ConfigurationManager.AppSettings[k]));
+                string info = ConfigurationManager.AppSettings["loginfo"];
+                Assert.True(info.StartsWith("True:smain01:") && !info.Contains("pw7"), info);
                 sLogin again = new sLogin();
                 again.Show();
                 Assert.Equal("pw7", Get<SkinTextBox>(again, "txt_Pwd").Text);
