@@ -589,11 +589,15 @@ namespace TALTANO.YJ.LogisticsSystem.ComClass
                         model.DistributorName = "";
                     }
                 }
-                // ReceiveAddress must split on spaces into at least 3 parts. With fewer than 4
-                // parts, parts 1 and 2 are used. Otherwise parts 2 and 3 are used, and part 0 (and
-                // part 1 when there are 4 or more) is skipped.
+                // ReceiveAddress is split on spaces. An address of one or two parts is used whole.
+                // With 3 parts, parts 1 and 2 are used. Otherwise parts 2 and 3 are used, and part 0
+                // (and part 1 when there are 4 or more) is skipped.
                 string[] jgAddress = model.ReceiveAddress.Split(' ');
-                if (jgAddress.Length < 4)
+                if (jgAddress.Length < 3)
+                {
+                    model.UserIdAndFahuotype = string.Format("{0} {1}  ({2})", model.UserId, model.ReceiveAddress, model.DistributorName);//新增代发物流
+                }
+                else if (jgAddress.Length < 4)
                 {
                     model.UserIdAndFahuotype = string.Format("{0} {1} {2}  ({3})", model.UserId, jgAddress[1], jgAddress[2], model.DistributorName);//新增代发物流
                 }

@@ -74,6 +74,12 @@ namespace LogisticsSystem.Tests
             Assert.Equal(new object[] { "(" + member + ",金牌) 某公司", 190m, 20m, 40m, 3, o1.ToString() },
                 new object[] { head["Company"], decimal.Parse(head["dSumPrice"]), decimal.Parse(head["dPayPrice"]), decimal.Parse(head["dUnPayPrice"]),
                     Rows(slip, "DataSet1").Count, Rows(slip, "DataSet3")[0]["Id"] });
+
+            // 收货地址无空格分段时整段作原路线
+            Db.Exec(DBHelper.yjconnstr, "update LogisticsOrder set ReceiveAddress='广东省广州市天河区体育西路1号' where Id=@p0", o2);
+            at = Length(LocalReport.OutputFile);
+            Util.PrintOrder.Print_AddtionNew(o2 + "-001", 0L, 1);
+            Assert.StartsWith(member + " 广东省广州市天河区体育西路1号", Rows(Since(LocalReport.OutputFile, at), "DataSet3")[0]["UserIdAndFahuotype"]);
         }
 
         [Fact]
