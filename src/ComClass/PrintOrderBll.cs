@@ -940,10 +940,11 @@ namespace TALTANO.YJ.LogisticsSystem.ComClass
 
                     //判断打印机是否正常  
                     string errorMeg = PrintOrderBll.GetPrinterStatus(defaultPrinter);
-                    // This compares against the exact text GetPrinterStatus returns for status 0,
-                    // so the two strings must stay identical. Any other status, including a
-                    // combined flag value, blocks the print with a message box and no exception.
-                    if (errorMeg != "准备就绪（Ready）")
+                    // A printer at work (printing, processing, I/O, busy, waiting, warming up) still
+                    // queues the job, so only the other status bits, alone or combined, block the
+                    // print with a message box and no exception.
+                    if ((GetPrinterStatusInt(defaultPrinter) & ~(int)(PrinterStatus.PRINTER_STATUS_PRINTING | PrinterStatus.PRINTER_STATUS_PROCESSING | PrinterStatus.PRINTER_STATUS_IO_ACTIVE
+                        | PrinterStatus.PRINTER_STATUS_BUSY | PrinterStatus.PRINTER_STATUS_WAITING | PrinterStatus.PRINTER_STATUS_WARMING_UP)) != 0)
                     {
                         flag = false;
                         MessageBox.Show("打印异常，请检查打印机，" + errorMeg);

@@ -276,9 +276,11 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     string defaultPrinter = orderPrinter.PrinterSettings.PrinterName;
                     //判断打印机是否正常
                     string dppr = GetPrinterStatus(defaultPrinter);
-                    // Any status other than 0 counts as not ready, including busy or printing, so
-                    // a printer mid-job blocks the next sheet.
-                    if (dppr != "准备就绪（Ready）")
+                    // A printer at work (printing, processing, I/O, busy, waiting, warming up) still
+                    // queues the next sheet; any other status bit, alone or combined, counts as not
+                    // ready.
+                    if ((GetPrinterStatusInt(defaultPrinter) & ~(int)(PrinterStatus.PRINTER_STATUS_PRINTING | PrinterStatus.PRINTER_STATUS_PROCESSING | PrinterStatus.PRINTER_STATUS_IO_ACTIVE
+                        | PrinterStatus.PRINTER_STATUS_BUSY | PrinterStatus.PRINTER_STATUS_WAITING | PrinterStatus.PRINTER_STATUS_WARMING_UP)) != 0)
                     {
                         flag = false;
                         pic.Hide();
