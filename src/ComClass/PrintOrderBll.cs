@@ -513,17 +513,16 @@ namespace TALTANO.YJ.LogisticsSystem.ComClass
             {
                 for (int i = 0; i <= dt.Rows.Count - 1; i++)
                 {
-                    // The offsets are set only before the last row, not the first. With a single
-                    // row, that row gets them.
-                    if (i == dt.Rows.Count - 1)
+                    // The offsets are set only before the first row; the later labels rely on the
+                    // printer's continuous-mode offset from BPLA_SetEnd.
+                    if (i == 0)
                     {
                         PrinterDll.BPLA_Set(0, 0, 1);
                         PrinterDll.BPLA_SetEnd(300);//后续小票起始位置偏移量（只在连续模式使用）,正数右扩/负数左缩进(默认120);
                     }
                     DataRow dr = dt.Rows[i];
                     id = dr["PackId"].ToString();
-                    // The "hh" format is a 12-hour clock with no AM/PM marker.
-                    createDate= Convert.ToDateTime(dr["CreateDate"]).ToString("yyyy-MM-dd hh:mm:ss");
+                    createDate= Convert.ToDateTime(dr["CreateDate"]).ToString("yyyy-MM-dd HH:mm:ss");
                     warhousename = dr["WarhoursName"].ToString();
                     int xOffest = 45;
                     int yOffest = 35;
@@ -547,9 +546,6 @@ namespace TALTANO.YJ.LogisticsSystem.ComClass
                     n1 = PrinterDll.BPLA_Print(1, 0, 1);
                     Thread.Sleep(300);
                 }
-                // The USB connection is closed only after every row has printed. If a row throws,
-                // the catch skips the close.
-                PrinterDll.BPLA_CloseUsb();
             }
             catch (Exception ex)
             {
@@ -557,6 +553,11 @@ namespace TALTANO.YJ.LogisticsSystem.ComClass
                 // stack are lost.
                 txtInfo = "打印过程出现异常:" + ex.Message;
                 throw new Exception(txtInfo);
+            }
+            finally
+            {
+                // The USB connection is closed after the last row, and also when a row throws.
+                PrinterDll.BPLA_CloseUsb();
             }
         }
 
@@ -836,6 +837,7 @@ namespace TALTANO.YJ.LogisticsSystem.ComClass
                 strme = new MemoryStream();
                 System.Drawing.Bitmap QR_imge = Create_QRCode(Id, 2);
                 QR_imge.Save(strme, ImageFormat.Jpeg);
+                QR_imge.Dispose();
                 byte[] streambt = new byte[strme.Length];
                 streambt = strme.ToArray();
                 return streambt;
@@ -982,6 +984,7 @@ namespace TALTANO.YJ.LogisticsSystem.ComClass
 
             // Draw the report content      
             ev.Graphics.DrawImage(pageImage, adjustedRect);
+            pageImage.Dispose();
 
             // Prepare for the next page. Make sure we haven't hit the end.
             m_currentPageIndex++;
