@@ -183,6 +183,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 ms = new MemoryStream();
                 Bitmap bitmap = Create_QRCode(Id, 2);
                 bitmap.Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg);
+                bitmap.Dispose();
                 byte[] bytes = new byte[ms.Length];
                 bytes = ms.ToArray();
                 return bytes;
@@ -306,6 +307,9 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             ev.Graphics.DrawImage(pageImage, adjustedRect);
             Font printFont = new Font("宋体", 12);
             Brush carFeontBrush = new SolidBrush(Color.Black);
+            pageImage.Dispose();
+            printFont.Dispose();
+            carFeontBrush.Dispose();
             m_currentPageIndex++;
             // Printing stops after the last rendered page.
             ev.HasMorePages = (m_currentPageIndex < supplierOrder_streams.Count);
@@ -517,7 +521,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
         private void txt_MemberId_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Enter (character 13) runs the search with the filters disabled so they cannot change
-            // mid-search; any exception is ignored and the controls are always re-enabled.
+            // mid-search; the search shows its own errors and the controls are always re-enabled.
             if (e.KeyChar == 13)
             {
                 cmbDis.Enabled = false;

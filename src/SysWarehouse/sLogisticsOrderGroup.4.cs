@@ -140,9 +140,10 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             {
                 throw ex;
             }
-            // The indicator is hidden only on a normal exit, because the catch rethrows and skips
-            // this line.
-            pic.Hide();
+            finally
+            {
+                pic.Hide();
+            }
         }
 
         private void dg_GroupRecords_CellClick(object sender, DataGridViewCellEventArgs e)
@@ -222,12 +223,14 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 pageStartDate.Text = (sender as MonthCalendar).SelectionStart.ToString("yyyy-MM-dd 00:00:00");
                 startDate = pageStartDate.Text;
                 mc_startTime.Visible = false;
+                sf = false;
             }
             if ((sender as MonthCalendar).Name == "mc_stopTime")
             {
                 pageStopDate.Text = (sender as MonthCalendar).SelectionStart.ToString("yyyy-MM-dd 23:59:59");
                 endDate = pageStopDate.Text;
                 mc_stopTime.Visible = false;
+                df = false;
             }
         }
 
@@ -282,8 +285,8 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
 
         private void cob_OrderStatu_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Disables the combo for the same reason as com_Qitems. Any exception from the cast or
-            // the search is swallowed, so the combo is always re-enabled.
+            // Disables the combo for the same reason as com_Qitems. The search shows its own
+            // errors; any other exception is swallowed, so the combo is always re-enabled.
             cob_OrderStatu.Enabled = false;
             try
             {
@@ -314,9 +317,10 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
 
         private void btn_RecordSeach_Click(object sender, EventArgs e)
         {
-            // A new search always restarts at page 1 with 50 rows per page, whatever is selected
-            // in comItem.
-            initRecord(1, 50);
+            // A new search always restarts at page 1, with the rows per page chosen in comItem
+            // (50 when none is chosen).
+            lab_page.Text = "1";
+            initRecord(1, string.IsNullOrEmpty(comItem.Text) ? 50 : Convert.ToInt32(comItem.Text));
         }
 
         private void txt_StartFDate_Click(object sender, EventArgs e)

@@ -164,8 +164,9 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 mc_stopTime.Hide();
                 df = false;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
             finally
             {
