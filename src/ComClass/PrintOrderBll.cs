@@ -513,17 +513,16 @@ namespace TALTANO.YJ.LogisticsSystem.ComClass
             {
                 for (int i = 0; i <= dt.Rows.Count - 1; i++)
                 {
-                    // The offsets are set only before the last row, not the first. With a single
-                    // row, that row gets them.
-                    if (i == dt.Rows.Count - 1)
+                    // The offsets are set only before the first row; the later labels rely on the
+                    // printer's continuous-mode offset from BPLA_SetEnd.
+                    if (i == 0)
                     {
                         PrinterDll.BPLA_Set(0, 0, 1);
                         PrinterDll.BPLA_SetEnd(300);//后续小票起始位置偏移量（只在连续模式使用）,正数右扩/负数左缩进(默认120);
                     }
                     DataRow dr = dt.Rows[i];
                     id = dr["PackId"].ToString();
-                    // The "hh" format is a 12-hour clock with no AM/PM marker.
-                    createDate= Convert.ToDateTime(dr["CreateDate"]).ToString("yyyy-MM-dd hh:mm:ss");
+                    createDate= Convert.ToDateTime(dr["CreateDate"]).ToString("yyyy-MM-dd HH:mm:ss");
                     warhousename = dr["WarhoursName"].ToString();
                     int xOffest = 45;
                     int yOffest = 35;
@@ -547,9 +546,6 @@ namespace TALTANO.YJ.LogisticsSystem.ComClass
                     n1 = PrinterDll.BPLA_Print(1, 0, 1);
                     Thread.Sleep(300);
                 }
-                // The USB connection is closed only after every row has printed. If a row throws,
-                // the catch skips the close.
-                PrinterDll.BPLA_CloseUsb();
             }
             catch (Exception ex)
             {
@@ -557,6 +553,11 @@ namespace TALTANO.YJ.LogisticsSystem.ComClass
                 // stack are lost.
                 txtInfo = "打印过程出现异常:" + ex.Message;
                 throw new Exception(txtInfo);
+            }
+            finally
+            {
+                // The USB connection is closed after the last row, and also when a row throws.
+                PrinterDll.BPLA_CloseUsb();
             }
         }
 
@@ -589,11 +590,15 @@ namespace TALTANO.YJ.LogisticsSystem.ComClass
                         model.DistributorName = "";
                     }
                 }
-                // ReceiveAddress must split on spaces into at least 3 parts. With fewer than 4
-                // parts, parts 1 and 2 are used. Otherwise parts 2 and 3 are used, and part 0 (and
-                // part 1 when there are 4 or more) is skipped.
+                // ReceiveAddress is split on spaces. An address of one or two parts is used whole.
+                // With 3 parts, parts 1 and 2 are used. Otherwise parts 2 and 3 are used, and part 0
+                // (and part 1 when there are 4 or more) is skipped.
                 string[] jgAddress = model.ReceiveAddress.Split(' ');
-                if (jgAddress.Length < 4)
+                if (jgAddress.Length < 3)
+                {
+                    model.UserIdAndFahuotype = string.Format("{0} {1}  ({2})", model.UserId, model.ReceiveAddress, model.DistributorName);//新增代发物流
+                }
+                else if (jgAddress.Length < 4)
                 {
                     model.UserIdAndFahuotype = string.Format("{0} {1} {2}  ({3})", model.UserId, jgAddress[1], jgAddress[2], model.DistributorName);//新增代发物流
                 }
@@ -832,6 +837,7 @@ namespace TALTANO.YJ.LogisticsSystem.ComClass
                 strme = new MemoryStream();
                 System.Drawing.Bitmap QR_imge = Create_QRCode(Id, 2);
                 QR_imge.Save(strme, ImageFormat.Jpeg);
+                QR_imge.Dispose();
                 byte[] streambt = new byte[strme.Length];
                 streambt = strme.ToArray();
                 return streambt;
@@ -936,10 +942,11 @@ namespace TALTANO.YJ.LogisticsSystem.ComClass
 
                     //判断打印机是否正常  
                     string errorMeg = PrintOrderBll.GetPrinterStatus(defaultPrinter);
-                    // This compares against the exact text GetPrinterStatus returns for status 0,
-                    // so the two strings must stay identical. Any other status, including a
-                    // combined flag value, blocks the print with a message box and no exception.
-                    if (errorMeg != "准备就绪（Ready）")
+                    // A printer at work (printing, processing, I/O, busy, waiting, warming up) still
+                    // queues the job, so only the other status bits, alone or combined, block the
+                    // print with a message box and no exception.
+                    if ((GetPrinterStatusInt(defaultPrinter) & ~(int)(PrinterStatus.PRINTER_STATUS_PRINTING | PrinterStatus.PRINTER_STATUS_PROCESSING | PrinterStatus.PRINTER_STATUS_IO_ACTIVE
+                        | PrinterStatus.PRINTER_STATUS_BUSY | PrinterStatus.PRINTER_STATUS_WAITING | PrinterStatus.PRINTER_STATUS_WARMING_UP)) != 0)
                     {
                         flag = false;
                         MessageBox.Show("打印异常，请检查打印机，" + errorMeg);
@@ -977,6 +984,7 @@ namespace TALTANO.YJ.LogisticsSystem.ComClass
 
             // Draw the report content      
             ev.Graphics.DrawImage(pageImage, adjustedRect);
+            pageImage.Dispose();
 
             // Prepare for the next page. Make sure we haven't hit the end.
             m_currentPageIndex++;
