@@ -242,7 +242,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                             new SqlParameter("@OrderNo", (object)orderMassage.ThirdPlatformOrderNo ?? DBNull.Value),
                                             new SqlParameter("@processflag", (object)i));
                                         object resultname = namedt.Rows.Count > 0 ? namedt.Rows[0][0] : null;
-                                        John = resultname.ToString();
+                                        John = Convert.ToString(resultname);
                                         getnamesql = @"INSERT INTO [dbo].[AfterprocessTime]([AfterprocessId],[UserCardID],[UserName],[CreateDate],ProcessName) 
                                             Values(@AfterprocessId,@UserCardID,@UserName,getdate(),@ProcessName)";
                                         DBHelper.ExcuteNonQuery(getnamesql, DBHelper.cytconnstr,
@@ -334,7 +334,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                     new SqlParameter("@OrderNo", (object)orderMassage.ThirdPlatformOrderNo ?? DBNull.Value),
                                     new SqlParameter("@processflag", (object)i));
                                 object resultname = namedt.Rows.Count > 0 ? namedt.Rows[0][0] : null;
-                                var John = resultname.ToString();
+                                var John = Convert.ToString(resultname);
                                 getnamesql = @"INSERT INTO [dbo].[AfterprocessTime]([AfterprocessId],[UserCardID],[UserName],[CreateDate],ProcessName) 
                         Values(@AfterprocessId,@UserCardID,@UserName,getdate(),@ProcessName)";
                                 DBHelper.ExcuteNonQuery(getnamesql, DBHelper.cytconnstr,
@@ -533,6 +533,8 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                             }
                             return;
                         }
+                        MessageBox.Show(redis_msg);
+                        pic.Hide();
                     }
                     else
                     {
@@ -582,8 +584,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             orderBean.ReceiveAddress = orderMassage.Address + (orderMassage.RemindType == 2 ? "    (客户自提)" : "");
                 orderBean.ShopId = orderMassage.shopId;
                 orderBean.ReceiveTelePhone = orderMassage.UserTel;
-                  // shopId 0 falls back to the selected platform. This value is then overwritten
-                  // just below, where only null falls back.
+                  // shopId 0 falls back to the selected platform, as null does just below.
                   orderBean.ThirdPlatformId = orderMassage.shopId == 0 ? ThirdPlatformID : orderMassage.shopId;
             orderBean.StartDate = orderMassage.StartDate.ToString("yyyy-MM-dd HH:mm:ss.fff");
             orderBean.GradeName = orderMassage.GradeName;
@@ -610,7 +611,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             orderBean.NeedingAttention = orderMassage.NeedingAttention;
             orderBean.Status = status;
             orderBean.OrderForm = 4;//默认        
-            if ((orderMassage.shopId) != null)
+            if ((orderMassage.shopId) != null && orderMassage.shopId != 0)
             {
                 orderBean.ThirdPlatformId = orderMassage.shopId;
             }

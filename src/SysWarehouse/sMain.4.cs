@@ -43,10 +43,8 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     return;
                 } 
             }
-            // A non-numeric count makes Convert.ToInt32 throw, and nothing here catches it. Only
-            // an empty field gets the prompt; a blank or whitespace-only entry reaches
-            // Convert.ToInt32 and throws as well.
-            if (txtGoodsQty.Text == "" || Convert.ToInt32(txtGoodsQty.Text.Trim()) <= 0)
+            // An empty, non-numeric or out-of-range count gets the prompt like a count of zero.
+            if (!int.TryParse(txtGoodsQty.Text.Trim(), out int goodsQty) || goodsQty <= 0)
             {
                 MessageBox.Show("请输入箱数!");
                 return;
@@ -186,9 +184,9 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                     string worktempsql = "select processname from AfterprocessSeq where OrderId=@orderId and createdate>'2025-02-01'  and processflag=@processflag";
                                     DataTable processDt = DBHelper.GetDataTable(worktempsql, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@orderId", (object)orderBean.ThirdPlatformOrderNo), new SqlParameter("@processflag", (object)i) });
                                     // If no sequence row exists for a step, processname is null
-                                    // and the ToString call on the next line throws.
+                                    // and the step is recorded with an empty name.
                                     var processname = processDt.Rows.Count > 0 ? processDt.Rows[0][0] : null;
-                                    var processname_str = processname.ToString();
+                                    var processname_str = Convert.ToString(processname);
                                     var processnamesingsql =
                                @"INSERT INTO [dbo].[AfterprocessTime]([AfterprocessId],[UserCardID],[UserName],[CreateDate],ProcessName) 
                                                         Values(@afterId,@cardId,@userName,getdate(),@processName)";
@@ -252,8 +250,8 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     {
                         //后工工序
                         string processflagArr = "";
-                        // As above, the step loop needs an AfterprocessSeq row for every step
-                        // number, or processname.ToString throws.
+                        // As above, a step number without an AfterprocessSeq row is
+                        // recorded with an empty name.
                         int allprocessflag = int.Parse(drRe["allprocessflag"].ToString());
                         for (int i = 1; i <= allprocessflag; i++)
                         {
@@ -261,7 +259,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                             string worktempsql = "select processname from AfterprocessSeq where OrderId=@orderId and createdate>'2025-02-01'  and processflag=@processflag";
                             DataTable processDt = DBHelper.GetDataTable(worktempsql, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@orderId", (object)orderBean.ThirdPlatformOrderNo), new SqlParameter("@processflag", (object)i) });
                             var processname = processDt.Rows.Count > 0 ? processDt.Rows[0][0] : null;
-                            var processname_str = processname.ToString();
+                            var processname_str = Convert.ToString(processname);
                             var processnamesingsql = @"INSERT INTO [dbo].[AfterprocessTime]([AfterprocessId],[UserCardID],[UserName],[CreateDate],ProcessName) 
                             Values(@afterId,@cardId,@userName,getdate(),@processName)";
                             DBHelper.ExcuteNonQuery(processnamesingsql, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@afterId", drRe["AfterprocessId"]), new SqlParameter("@cardId", (object)ShuakaUser.IDNo ?? ""), new SqlParameter("@userName", (object)ShuakaUser.MyName ?? ""), new SqlParameter("@processName", (object)processname_str ?? "") });

@@ -325,11 +325,17 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             {
                 return;
             }
-            // Numbers containing "O-" go to UpdateWarehouse before any parsing, so they never
-            // reach long.Parse.
+            // Numbers containing "O-" go to UpdateWarehouse before any parsing below.
             if (tempOrderNo.Contains("O-"))
             {
-                UpdateWarehouse(tempOrderNo);//更新差异
+                try
+                {
+                    UpdateWarehouse(tempOrderNo);//更新差异
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message);
+                }
                 pic.Hide();
                 benSeach_.Enabled = true;
                 return;
@@ -343,23 +349,23 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     string[] strs = tempOrderNo.Split('#')[0].Split('-');
                     tempOrderNo = strs[0];
                     YinorderSorder.Id = 0;
-                    YinorderSorder.OrderId = long.Parse(tempOrderNo);
+                    YinorderSorder.OrderId = long.TryParse(tempOrderNo, out long sOrderId) ? sOrderId : 0;
                 }
                 else
                 {
-                    // "123-45" gives OrderId 123 and Id 45. Each part must be a whole
-                    // number within long range, or long.Parse throws.
+                    // "123-45" gives OrderId 123 and Id 45. A part that is not a whole number
+                    // within long range, as in a 物流单号 with letters, gives 0.
                     if (tempOrderNo.Contains("-"))
                     {
                         string[] strs = tempOrderNo.Split('-');
-                        YinorderSorder.Id = long.Parse(strs[1]);
-                        YinorderSorder.OrderId = long.Parse(strs[0]);
+                        YinorderSorder.Id = long.TryParse(strs[1], out long sId) ? sId : 0;
+                        YinorderSorder.OrderId = long.TryParse(strs[0], out long sOrderId) ? sOrderId : 0;
                         tempOrderNo = strs[0];
                     }
                     else
                     {
                         YinorderSorder.Id = 0;
-                        YinorderSorder.OrderId = long.Parse(tempOrderNo);
+                        YinorderSorder.OrderId = long.TryParse(tempOrderNo, out long sOrderId) ? sOrderId : 0;
                     }
                 }
 
@@ -446,6 +452,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
 
         private void leftDg_DoubleClick(object sender, EventArgs e)
         {
+            if (leftDg.CurrentRow == null) return;
             leftDg.Enabled = false;
             //双击编辑订单
             sOrderDeatilHimall formOrderDeatil = new sOrderDeatilHimall(leftDg.CurrentRow.Cells["Id"].Value.ToString());
@@ -492,6 +499,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
         /// </summary>
         private void rightDg_DoubleClick(object sender, EventArgs e)
         {
+            if (rightDg.CurrentRow == null) return;
             rightDg.Enabled = false;
             String orderno = rightDg.CurrentRow.Cells["colorderNo"].Value.ToString();
             txt_selectValue.Text = orderno;

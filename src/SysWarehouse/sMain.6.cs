@@ -266,7 +266,14 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 // platform filter.
                 if (orderNo.Contains("O-"))
                 {
-                    UpdateWarehouse(orderNo);
+                    try
+                    {
+                        UpdateWarehouse(orderNo);
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message);
+                    }
                     this.pic.Hide();
                     return;
                 }

@@ -251,8 +251,8 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             com_supper.SelectedIndexChanged += com_supper_SelectedIndexChanged;
             com_supper.DisplayMember = "Name";
             com_supper.ValueMember = "Id";
-            // This assumes the supplier list has at least one entry. An empty list leaves no index
-            // 0 to select.
+            // A user with no supplier bound gets an empty list, which leaves nothing to select.
+            if (list.Count == 0) return;
             com_supper.SelectedIndex = 0;
             // Setting SelectedIndex to 0 does not raise SelectedIndexChanged when the index is
             // already 0, which it can be right after DataSource is bound. The direct call makes

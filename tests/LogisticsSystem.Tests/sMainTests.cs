@@ -44,6 +44,13 @@ namespace LogisticsSystem.Tests
                 Yj(string.Format("insert into LogisticsOrder_List(LogisticsNo,LogisticsNO_PKey,Status,CreateDate) values('{0}-{1:000}',{0},3,getdate())", id, i));
         }
 
+        /// <summary>生产单 id+900000 的两道后工（压痕、粘盒），做完第 1 道；AfterprocessSeq 无工序名</summary>
+        static void Finishing(long id, int printcount)
+        {
+            Cyt("delete from Afterprocess where orderid=" + (id + 900000));
+            Cyt(string.Format("insert into Afterprocess(orderid,processlist,allprocessflag,processflag,nowprocess,isrequire,printcount,Qitems,makedate) values({0},'1.压痕,2.粘盒',2,1,'压痕',1,{1},'彩色不干胶',getdate())", id + 900000, printcount));
+        }
+
         static sMainTests()
         {
             sLoginTests.Users();
@@ -89,6 +96,13 @@ namespace LogisticsSystem.Tests
                 Assert.Contains("97301", Column(C<SkinDataGridView>(main, "leftDg"), "Id"));
                 Assert.NotEmpty(Column(C<SkinDataGridView>(main, "rightDg"), "colorderNo"));
                 Assert.True(int.Parse(C<ToolStripLabel>(main, "lab_sumCountMain").Text) > 0);
+                // 未绑定平台的入仓员也能打开主窗口
+                Cyt("delete from UserInfo where Id=9703");
+                Db.Exec(DBHelper.cytconnstr, "insert into UserInfo(Id,UserName,Password,RealName,RoleId,intShop,SupplierCode) values(9703,'smain03',@p0,'入仓员丙',11,97,'S97')", SecureHelper.MD5("pw7"));
+                main = Open("smain03");
+                Assert.Empty(Messages);
+                Assert.Equal(0, C<SkinComboBox>(main, "com_supper").Items.Count);
+                Assert.True(int.Parse(C<ToolStripLabel>(main, "lab_sumCountMain").Text) > 0);
             });
         }
 
@@ -102,6 +116,10 @@ namespace LogisticsSystem.Tests
                 C<ToolStripTextBox>(main, "tolTxtValue").Text = "97302";
                 Call(main, "btn_leftSelect_Click", null, EventArgs.Empty);
                 Assert.Equal(new[] { "97302" }, Column(C<SkinDataGridView>(main, "leftDg"), "Id"));
+                C<ToolStripTextBox>(main, "tolTxtValue").Text = "97999";
+                Call(main, "btn_leftSelect_Click", null, EventArgs.Empty);
+                Call(main, "leftDg_DoubleClick", null, EventArgs.Empty);
+                Assert.True(C<SkinDataGridView>(main, "leftDg").Enabled);
             });
         }
 
@@ -135,7 +153,16 @@ namespace LogisticsSystem.Tests
                 sMain main = Open();
                 Lookup(main, "97003");
                 Lookup(main, "97999");
-                Assert.Equal(new[] { "订单未到此工序，无法入仓！", "未查询到订单信息：97999" }, Messages);
+                // 物流单号可含字母
+                C<SkinComboBox>(main, "cmb_OrderNoType").SelectedIndex = 2;
+                Lookup(main, "SF97A");
+                Lookup(main, "O-97A");
+                C<SkinWaterTextBox>(main, "txt_selectValue").Text = "O-97A";
+                Call(main, "txt_selectValue_KeyPress", null, new KeyPressEventArgs('\r'));
+                Assert.Equal(new[] { "订单未到此工序，无法入仓！", "未查询到订单信息：97999", "未查询到订单信息：" }, Messages.Take(3));
+                Assert.Equal(5, Messages.Count);
+                Assert.False(C<SkinPictureBox>(main, "pic").Visible);
+                Assert.True(C<SkinButton>(main, "benSeach_").Enabled);
                 Assert.Equal("", C<SkinWaterTextBox>(main, "txtGoodsQty").Text);
             });
         }
@@ -155,12 +182,46 @@ namespace LogisticsSystem.Tests
                 Assert.Equal("贴特殊后工标签", Value("select t.ProcessName from AfterprocessTime t inner join Afterprocess a on a.id=t.AfterprocessId where a.orderid=997002", DBHelper.cytconnstr));
                 Assert.Equal("", C<SkinWaterTextBox>(main, "txtGoodsQty").Text);
             });
+            // 工序无名称时也一步完成：已领取未完成的（97011）、打过标签一小时以上的（97012 在查询时、97013 在保存时）
+            Func<Form, bool> answer(string button) => f =>
+            {
+                if (f.Text != "确认是否一键领取及完成所有工序提示") return false;
+                f.Controls.OfType<Button>().First(b => b.Text == button).PerformClick();
+                return true;
+            };
+            foreach (long id in new long[] { 97011, 97012, 97013 })
+            {
+                MallOrder(id, "彩色不干胶");
+                Yj("delete from LogisticsOrder where CytMallId=" + id);
+                Finishing(id, id == 97011 ? 0 : 1);
+                Yj(string.Format("insert into LogInfo(Date,description) values('{0:yyyy-MM-dd HH:mm:ss.fff}','生产订单号：{1} 总工序')", DateTime.Now.AddHours(-2), id + 900000));
+            }
+            Cyt("insert into receive_haogong(OrderId,AfterprocessId,CreateDate) select orderid,id,getdate() from Afterprocess where orderid=997011");
+            Mall("update Himall_Orders set PrintFileName='97013不用粘盒.pdf' where Id=97013");
+            Run(() =>
+            {
+                sMain main = Open();
+                Lookup(main, "97011");
+                Assert.Equal("1", C<SkinWaterTextBox>(main, "txtGoodsQty").Text);
+                OnForm = answer("是");
+                Lookup(main, "97012");
+                Assert.Empty(Messages);
+                OnForm = answer("否");
+                Lookup(main, "97013");
+                OnForm = answer("是");
+                Call(main, "skinButton2_Click", null, EventArgs.Empty);
+                Assert.Empty(Messages);
+            });
+            Assert.Equal(new[] { 1, 1 }, new[] { 997011, 997012 }.Select(id => Convert.ToInt32(Value("select isallok from receive_haogong where OrderId=" + id, DBHelper.cytconnstr))));
+            Assert.Equal(2, Convert.ToInt32(Value("select processflag from Afterprocess where orderid=997013", DBHelper.cytconnstr)));
+            Assert.NotNull(Value("select Id from LogisticsOrder where CytMallId=97013"));
         }
 
         [Fact]
         public void IntakeSavesTheOrderAndPrintsItsLabel()
         {
             MallOrder(97004, "单张");
+            Mall("update Himall_Orders set ShopId=0 where Id=97004");//无店铺时记在所选平台
             Yj("delete from LogisticsOrder where CytMallId=97004");
             long printed = Db.Length(LocalReport.OutputFile);
             Run(() =>
@@ -168,12 +229,16 @@ namespace LogisticsSystem.Tests
                 sMain main = Open();
                 Lookup(main, "97004");
                 Assert.Equal("广东省 测试97市 南海区 9号", C<SkinTextBox>(main, "txtReceAddress").Text);
+                C<SkinWaterTextBox>(main, "txtGoodsQty").Text = "99999999999";
+                Call(main, "skinButton2_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { "请输入箱数!" }, Messages);
                 C<SkinWaterTextBox>(main, "txtGoodsQty").Text = "2";
                 Call(main, "skinButton2_Click", null, EventArgs.Empty);
-                Assert.Empty(Messages);
+                Assert.Single(Messages);
             });
             object id = Value("select Id from LogisticsOrder where CytMallId=97004 and Goods_Qty=2");
             Assert.NotNull(id);
+            Assert.Equal(97, Convert.ToInt32(Value("select ThirdPlatformId from LogisticsOrder where Id=" + id)));
             Assert.Equal(2, Convert.ToInt32(Value("select count(1) from LogisticsOrder_List where LogisticsNO_PKey=" + id)));
             Assert.Contains("97004", Db.Since(LocalReport.OutputFile, printed));
         }
