@@ -122,6 +122,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 if ((string.IsNullOrEmpty(BeanOrderNo) || BeanOrderNo.Equals("0")) && (orderMassage.CytMallId == null || orderMassage.CytMallId.Equals("0")))
                 {
                     MessageBox.Show("订单信息有误");
+                    pic.Hide();
                     return;
                 }
                 string logmsg = "登录人：" + UserName + (string.IsNullOrWhiteSpace(ShuakaUser.MyName) ? "" : "打卡人=" + ShuakaUser.MyName);
@@ -390,7 +391,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     string des = "";
                     if (isrequire == 1 && !(allprocessflag == processflag))
                     {
-                        orderstr = "总工序【" + processlist + "】;";
+                        orderstr += "总工序【" + processlist + "】;";
                         string[] processlistArr = processlist.Split(',');
                         foreach (string s in processlistArr)
                         {

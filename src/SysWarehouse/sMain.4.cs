@@ -304,9 +304,8 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 if (isrequire == 1 && allprocessflag != processflag)
                 {
 
-                    // proErrMsg is overwritten, not appended, for each row, so only the last
-                    // unfinished row's message survives.
-                    proErrMsg = "总工序【" + processlist + "】;";
+                    // proErrMsg is appended for each row, so every unfinished row's message is kept.
+                    proErrMsg += "总工序【" + processlist + "】;";
                     // This list is split on commas, while the completion code above splits on
                     // dots.
                     var processArry = processlist.Split(',');

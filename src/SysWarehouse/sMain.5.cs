@@ -384,6 +384,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     bGJOrder.ShowInTaskbar = true;
 
                     MessageBox.Show("扫码入仓窗口已打开，请在扫码入仓处进行入仓！");
+                    pic.Hide();
 
                     return;
                 }
@@ -627,9 +628,9 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 websocketClient.Error += new EventHandler<SuperSocket.ClientEngine.ErrorEventArgs>((s, args) =>
                     MessageBox.Show("入仓打快递服务出错了: " + args.Exception.Message)
                 );
-                //连接关闭（发送后本端关闭的不提示）
+                //连接关闭（发送后本端关闭的不提示）；连不上时 Opened 不会触发，在此释放
                 websocketClient.Closed += new EventHandler(
-                    (s, args) => { if (!sent) MessageBox.Show("入仓打快递服务已关闭，请启动服务"); }
+                    (s, args) => { websocketClient.Dispose(); if (!sent) MessageBox.Show("入仓打快递服务已关闭，请启动服务"); }
                 );
                 // Open returns before the connection is made, so connection failures reach the
                 // Error handler, not the catch below.

@@ -133,12 +133,11 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
         private void btn_Jump_Click_1(object sender, EventArgs e)
         {
             string pageNumText = this.txt_jumpNum.Text;
-            if (pageNumText != "")
+            if (int.TryParse(pageNumText, out int pageNum))
             {
-                // int.Parse throws on non-numeric input. A page above the total is clamped to the
-                // total, and zero or less becomes 1. The clamped text box value becomes the
-                // current page.
-                int pageNum = int.Parse(pageNumText);
+                // Empty or non-numeric input gets the prompt below. A page above the total is
+                // clamped to the total, and zero or less becomes 1. The clamped text box value
+                // becomes the current page.
                 if (pageNum > 0)
                 {
                     int topPage = Convert.ToInt32(this.lab_sumPage.Text);
@@ -189,13 +188,13 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 {
                     return;
                 }
+                int counted = scanCount;
                 WarhoursOrder(codes.Result);
                 // Every tenth counted scan, the keyboard hook is stopped and started again, up to
                 // three attempts. The message box only appears if all three stops fail. scanCount
-                // also advances when a scan is skipped because no warehouse is chosen? No: it only
-                // advances after a successful entry, so failed scans do not bring the restart
-                // closer.
-                if (scanCount % 10 == 0)
+                // only advances after a successful entry, so a failed or skipped scan neither
+                // brings the restart closer nor restarts the hook.
+                if (scanCount != counted && scanCount % 10 == 0)
                 {
                     if (listener.Stop()) //先stop
                         listener.Start();//再重启
@@ -312,11 +311,11 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
 
         private void UpdateWarehouse(string orderNo)
         {
-            // Logistics-supplier accounts may not use internal "O-" ids.
+            // Logistics-supplier accounts may not use internal "O-" ids. The refusal is thrown like
+            // any other failure, so a scan is not counted and the search box shows the message.
             if (RoleId == (int)RoleInfo.LogisticsSupplier)
             {
-                MessageBox.Show("输入有误");
-                return;
+                throw new Exception("输入有误");
             }
             // Every "O-" is removed and the rest must parse as an int. For example, "O-123" gives
             // 123. Anything else throws, and a scan caller reports that as an entry failure.
@@ -397,15 +396,14 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
         {
             if (e.KeyChar == '\r')
             {
-                if (string.IsNullOrEmpty(this.txtGoodsQty.Text.Trim()))
+                if (!int.TryParse(this.txtGoodsQty.Text.Trim(), out int goodsQty))
                 {
                     MessageBox.Show("请输入件数!");
                     return;
                 }
-                // The count must parse as an int. A count of 100 is accepted, 101 is refused.
-                // InitCtrl runs even when saving throws, so the inputs are reset after a failure
-                // too.
-                if (Convert.ToInt32(this.txtGoodsQty.Text.Trim()) > 100)
+                // A count of 100 is accepted, 101 is refused. InitCtrl runs even when saving
+                // throws, so the inputs are reset after a failure too.
+                if (goodsQty > 100)
                 {
                     MessageBox.Show("件数不能超过100!");
                     return;
@@ -506,11 +504,10 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
         private void txt_Jump_Click(object sender, EventArgs e)
         {
             string pageNumText = this.txt_jumpNumMain.Text;
-            if (pageNumText != "")
+            if (int.TryParse(pageNumText, out int pageNum))
             {
                 // Same clamping as the scanned-list jump. For example, 9 with 4 pages loads page
                 // 4.
-                int pageNum = int.Parse(pageNumText);
                 if (pageNum > 0)
                 {
                     int topPage = Convert.ToInt32(this.lab_sumPageMain.Text);

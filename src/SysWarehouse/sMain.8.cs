@@ -190,11 +190,14 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
         /// <param name="e"></param>
         private void toolStripButton1_Click(object sender, EventArgs e)
         {
-            // The typed page number is copied to the label before parsing, so non-numeric input
-            // throws and the label keeps the bad text; no range check is made against the page
-            // count.
-            this.lblPage.Text = this.txtPageNum.Text;
-            int pageIndex = Convert.ToInt32(lblPage.Text);
+            // Non-numeric input gets a prompt and leaves the label as it was; no range check is
+            // made against the page count.
+            if (!int.TryParse(this.txtPageNum.Text, out int pageIndex))
+            {
+                MessageBox.Show("请输入跳转页数");
+                return;
+            }
+            this.lblPage.Text = pageIndex.ToString();
             int pageRecord = string.IsNullOrEmpty(cbbPageSize.Text) ? 50 : Convert.ToInt32(cbbPageSize.Text);
             this.initRecord(pageIndex, pageRecord);
         }
