@@ -101,7 +101,7 @@ namespace LogisticsSystem.Tests
                 Db.Exec(DBHelper.cytconnstr, "insert into UserInfo(Id,UserName,Password,RealName,RoleId,intShop,SupplierCode) values(9703,'smain03',@p0,'入仓员丙',11,97,'S97')", SecureHelper.MD5("pw7"));
                 main = Open("smain03");
                 Assert.Empty(Messages);
-                Assert.Equal(0, C<SkinComboBox>(main, "com_supper").Items.Count);
+                Assert.Empty(C<SkinComboBox>(main, "com_supper").Items);
                 Assert.True(int.Parse(C<ToolStripLabel>(main, "lab_sumCountMain").Text) > 0);
             });
         }
