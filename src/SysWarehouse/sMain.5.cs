@@ -325,11 +325,17 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             {
                 return;
             }
-            // Numbers containing "O-" go to UpdateWarehouse before any parsing, so they never
-            // reach long.Parse.
+            // Numbers containing "O-" go to UpdateWarehouse before any parsing below.
             if (tempOrderNo.Contains("O-"))
             {
-                UpdateWarehouse(tempOrderNo);//更新差异
+                try
+                {
+                    UpdateWarehouse(tempOrderNo);//更新差异
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message);
+                }
                 pic.Hide();
                 benSeach_.Enabled = true;
                 return;
@@ -343,23 +349,23 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     string[] strs = tempOrderNo.Split('#')[0].Split('-');
                     tempOrderNo = strs[0];
                     YinorderSorder.Id = 0;
-                    YinorderSorder.OrderId = long.Parse(tempOrderNo);
+                    YinorderSorder.OrderId = long.TryParse(tempOrderNo, out long sOrderId) ? sOrderId : 0;
                 }
                 else
                 {
-                    // "123-45" gives OrderId 123 and Id 45. Each part must be a whole
-                    // number within long range, or long.Parse throws.
+                    // "123-45" gives OrderId 123 and Id 45. A part that is not a whole number
+                    // within long range, as in a 物流单号 with letters, gives 0.
                     if (tempOrderNo.Contains("-"))
                     {
                         string[] strs = tempOrderNo.Split('-');
-                        YinorderSorder.Id = long.Parse(strs[1]);
-                        YinorderSorder.OrderId = long.Parse(strs[0]);
+                        YinorderSorder.Id = long.TryParse(strs[1], out long sId) ? sId : 0;
+                        YinorderSorder.OrderId = long.TryParse(strs[0], out long sOrderId) ? sOrderId : 0;
                         tempOrderNo = strs[0];
                     }
                     else
                     {
                         YinorderSorder.Id = 0;
-                        YinorderSorder.OrderId = long.Parse(tempOrderNo);
+                        YinorderSorder.OrderId = long.TryParse(tempOrderNo, out long sOrderId) ? sOrderId : 0;
                     }
                 }
 
@@ -378,6 +384,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     bGJOrder.ShowInTaskbar = true;
 
                     MessageBox.Show("扫码入仓窗口已打开，请在扫码入仓处进行入仓！");
+                    pic.Hide();
 
                     return;
                 }
@@ -446,6 +453,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
 
         private void leftDg_DoubleClick(object sender, EventArgs e)
         {
+            if (leftDg.CurrentRow == null) return;
             leftDg.Enabled = false;
             //双击编辑订单
             sOrderDeatilHimall formOrderDeatil = new sOrderDeatilHimall(leftDg.CurrentRow.Cells["Id"].Value.ToString());
@@ -492,6 +500,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
         /// </summary>
         private void rightDg_DoubleClick(object sender, EventArgs e)
         {
+            if (rightDg.CurrentRow == null) return;
             rightDg.Enabled = false;
             String orderno = rightDg.CurrentRow.Cells["colorderNo"].Value.ToString();
             txt_selectValue.Text = orderno;
@@ -619,9 +628,9 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 websocketClient.Error += new EventHandler<SuperSocket.ClientEngine.ErrorEventArgs>((s, args) =>
                     MessageBox.Show("入仓打快递服务出错了: " + args.Exception.Message)
                 );
-                //连接关闭（发送后本端关闭的不提示）
+                //连接关闭（发送后本端关闭的不提示）；连不上时 Opened 不会触发，在此释放
                 websocketClient.Closed += new EventHandler(
-                    (s, args) => { if (!sent) MessageBox.Show("入仓打快递服务已关闭，请启动服务"); }
+                    (s, args) => { websocketClient.Dispose(); if (!sent) MessageBox.Show("入仓打快递服务已关闭，请启动服务"); }
                 );
                 // Open returns before the connection is made, so connection failures reach the
                 // Error handler, not the catch below.
