@@ -21,15 +21,17 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             // The button stays disabled for the whole save, so a second click cannot start a
             // duplicate entry. It is re-enabled only after the catch.
             btn_sove.Enabled = false;
+            bool saved = false;
 
             try
             {
                 // Each new entry goes in front of the existing text, so the log reads newest
                 // first.
                 msgtxtb.Text = DateTime.Now + "开始入仓!\r\n" + msgtxtb.Text;
-                // Only exceptions from SaveRecord are caught here. The completion entry, button
-                // re-enable and form reset below run whether the save succeeded or failed.
+                // Only exceptions from SaveRecord are caught here. The completion entry and button
+                // re-enable below run whether the save succeeded or failed.
                 this.SaveRecord(isshowhjg);
+                saved = true;
             }
             catch (Exception exp)
             {
@@ -39,8 +41,9 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             msgtxtb.Text = DateTime.Now + "执行完成！" + "\r\n" + msgtxtb.Text;
             btn_sove.Enabled = true;
 
-            // The form is reset even after a failed save, which clears whatever was entered.
-            this.InitCtrl();
+            // After a failed save the order number stays in the box, selected, so 入仓 can retry
+            // it and the next scan replaces it.
+            if (saved) this.InitCtrl(); else txt_selectValue.SelectAll();
         }
         #endregion
     }

@@ -19,7 +19,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
         /// </summary>
         public void SaveRecord(int isshowhjg)
         {
-            if (orderBean == null)
+            if (orderBean == null || orderBean.CytMallId == null)
             {
                 MessageBox.Show("请先查询订单信息!");
                 return;
@@ -67,7 +67,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
 
                         //查找包含该订单的自动合并记录
                         string sql = @"SELECT CytMallId,MergeOrderIds,CreateDate FROM [NORVIVIA_YJ].[dbo].[LogisticsOrder] 
-                    where MergeOrderIds is not null and MergeOrderIds!='' and isauto=1 and MergeOrderIds like '%'+@LanrarelMallId+'%' order by CreateDate desc";
+                    where MergeOrderIds is not null and MergeOrderIds!='' and isauto=1 and ','+MergeOrderIds+',' like '%,'+@LanrarelMallId+',%' order by CreateDate desc";
                         DataTable dt = DBHelper.GetDataTable(sql, DBHelper.yjconnstr, new SqlParameter[] { new SqlParameter("@LanrarelMallId", Convert.ToString(orderBean.CytMallId)) });
                         if (dt != null && dt.Rows != null && dt.Rows.Count > 0)
                         {

@@ -206,6 +206,11 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                             {
                                 exsceibansql = string.Format(@"select y.id,cytmallid,uid,oof.title,y.kuans,y.shuliang,db.banno from yinorder y inner join OrderFlag oof on y.flag=oof.flagid 
                             inner join dzDaBan db on y.dabanid=db.banid where db.CDate >=y.createdate-5 and db.banid=(select dabanid from yinorder where CytMallId={0})", orderBean.CytMallId);
+                                if (YinorderSorder.Id != 0)
+                                {
+                                    exsceibansql = string.Format(@"select y.id,cytmallid,uid,oof.title,y.kuans,y.shuliang,db.banno from yinorder y inner join OrderFlag oof on y.flag=oof.flagid 
+                            inner join dzDaBan db on y.dabanid=db.banid where db.CDate >=y.createdate-5 and db.banid=(select banid from Yinorder_Sorder where id={0})", YinorderSorder.Id);
+                                }
                                 DataTable ddt = LogisticsSystemBll.Helper.DBHelper.GetDataTable(exsceibansql, LogisticsSystemBll.Helper.DBHelper.cytconnstr);
                                 if (ddt != null && ddt.Rows != null && ddt.Rows.Count > 0)
                                 {

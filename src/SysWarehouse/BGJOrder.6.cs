@@ -420,6 +420,8 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
 
         private void DBOrderList1_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
+            // A header click (row -1) has no order to act on.
+            if (e.RowIndex < 0) return;
 
             int index = e.ColumnIndex;
 
@@ -427,11 +429,11 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             // reloaded after the dialog closes so the new note is shown.
             if (index == 7)
             {
-                // Value.ToString() needs a non-null cell, so header clicks (row -1) or empty cells
-                // would fail here.
                 string orderno = DBOrderList1[2, e.RowIndex].Value.ToString();
-                sAddOrderMemo form = new sAddOrderMemo(orderno);
-                form.ShowDialog();
+                using (sAddOrderMemo form = new sAddOrderMemo(orderno))
+                {
+                    form.ShowDialog();
+                }
                 UpdDaBan();
             }
 
@@ -451,6 +453,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
 
         private void DBOrderList2_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0) return;
             int index = e.ColumnIndex;
 
             // This mirrors the first grid's handler: column 7 adds a note for the order in column
@@ -458,8 +461,10 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             if (index == 7)
             {
                 string orderno = DBOrderList2[2, e.RowIndex].Value.ToString();
-                sAddOrderMemo form = new sAddOrderMemo(orderno);
-                form.ShowDialog();
+                using (sAddOrderMemo form = new sAddOrderMemo(orderno))
+                {
+                    form.ShowDialog();
+                }
                 UpdDaBan();
             }
 
@@ -486,13 +491,12 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
         {
             // The scan hook is stopped while the window is minimized so scans are not handled by a
             // hidden screen. It is restarted and the window is activated when the window returns
-            // to Normal. Maximized is not handled, so restoring straight to Maximized leaves the
-            // hook state as it was.
+            // to Normal or Maximized.
             if (this.WindowState == System.Windows.Forms.FormWindowState.Minimized)
             {
                 listener.Stop();
             }
-            if (this.WindowState == System.Windows.Forms.FormWindowState.Normal)
+            if (this.WindowState == System.Windows.Forms.FormWindowState.Normal || this.WindowState == System.Windows.Forms.FormWindowState.Maximized)
             {
                 listener.Start();
                 this.Activate();

@@ -300,10 +300,9 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                             and processflag=@processflag";
                                         object processdt = QueryFirstValue(sql, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@orderid", sData.ThirdPlatformOrderNo), new SqlParameter("@processflag", i) });
                                         // processdt is null when AfterprocessSeq has no row for
-                                        // this step, and ToString then throws. Rows already
-                                        // inserted for earlier steps stay written, because there
-                                        // is no surrounding transaction.
-                                        string processstr = processdt.ToString();
+                                        // this step; the step is then written with an empty name,
+                                        // so the record is still completed.
+                                        string processstr = Convert.ToString(processdt);
                                         sql = @"INSERT INTO [dbo].[AfterprocessTime]([AfterprocessId],[UserCardID],[UserName],[CreateDate],ProcessName) 
                                                             Values(@id,@cardid,@username,getdate(),@processname)";
                                         DBHelper.ExcuteNonQuery(sql, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@id", dr["id"]), new SqlParameter("@cardid", ShuakaUser.IDNo ?? ""), new SqlParameter("@username", ShuakaUser.MyName), new SqlParameter("@processname", processstr) });
@@ -377,7 +376,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                 strDate = strDate + i.ToString() + ",";
                                 string sql = @"select processname from AfterprocessSeq where OrderId=@orderid and createdate>'2025-02-01'  and processflag=@processflag";
                                 object processdt = QueryFirstValue(sql, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@orderid", sData.ThirdPlatformOrderNo), new SqlParameter("@processflag", i) });
-                                string processstr = processdt.ToString();
+                                string processstr = Convert.ToString(processdt);
                                 sql = @"INSERT INTO [dbo].[AfterprocessTime]([AfterprocessId],[UserCardID],[UserName],[CreateDate],ProcessName) 
                                     Values(@id,@cardid,@username,getdate(),@processname)";
                                 DBHelper.ExcuteNonQuery(sql, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@id", dr["AfterprocessId"]), new SqlParameter("@cardid", ShuakaUser.IDNo ?? ""), new SqlParameter("@username", ShuakaUser.MyName), new SqlParameter("@processname", processstr) });
@@ -955,8 +954,8 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     }
 
                     // Only business cards from platform 4 are added as extra quantity. If
-                    // AdditionGoodsQtyByYC fails, nothing is printed and the method falls through
-                    // to line 779 without any message.
+                    // AdditionGoodsQtyByYC fails, its message is shown and logged and nothing is
+                    // printed.
                     if (item.ThirdPlatformId == 4 && item.Qitems.Contains("名片"))
                     {
                         string dates = "手工入仓：" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff");
@@ -1021,6 +1020,8 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                             InitCtrl();
                             return;
                         }
+                        MessageBox.Show(errmsg, "错误");
+                        msgtxtb.Text = System.DateTime.Now + "名片追加入仓失败：" + errmsg + "\r\n" + msgtxtb.Text;
                     }
                     else
                     {
@@ -1471,8 +1472,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
 
         /// <summary>
         /// Returns the first column of the first row, or null when the query yields no table or no
-        /// rows. Callers that call ToString on the result directly will throw on null, and the
-        /// outer catch in GetOrderInfo reports that as an intake error.
+        /// rows.
         /// </summary>
         private static object QueryFirstValue(string sql, string connstr, SqlParameter[] parameters)
         {

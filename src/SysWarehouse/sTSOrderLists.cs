@@ -332,11 +332,10 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                             okstr += f.ToString() + ",";
                                             sql = string.Format("select processname from AfterprocessSeq where OrderId={0} and createdate>'2025-02-01'  and processflag=", SqlNumber(cytOrderId)) + f.ToString();
                                             object obj = Helper.DBHelper.ExecuteScalar2(sql, Helper.DBHelper.cytconnstr);
-                                            // obj.ToString() needs an AfterprocessSeq row for
-                                            // every step number. A missing step raises an
-                                            // exception, and the records already inserted stay in
-                                            // place.
-                                            string pnames = obj.ToString();
+                                            // A step number without an AfterprocessSeq row is
+                                            // written with an empty name, so the record is still
+                                            // completed.
+                                            string pnames = Convert.ToString(obj);
                                             sql = "INSERT INTO [dbo].[AfterprocessTime]([AfterprocessId],[UserCardID],[UserName],[CreateDate],ProcessName) \r\n                            Values(" + dr["id"] + ",'" + SqlText(ShuakaUser.IDNo) + "','" + SqlText(ShuakaUser.MyName) + "',getdate(),'" + SqlText(pnames) + "')";
                                             Helper.DBHelper.ExcuteNonQuery(sql, Helper.DBHelper.cytconnstr);
                                         }
@@ -384,7 +383,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                             okstr += f.ToString() + ",";
                                             sql = string.Format("select processname from AfterprocessSeq where OrderId={0} and createdate>'2025-02-01'  and processflag=", SqlNumber(cytOrderId)) + f.ToString();
                                             object obj = Helper.DBHelper.ExecuteScalar2(sql, Helper.DBHelper.cytconnstr);
-                                            string pnames = obj.ToString();
+                                            string pnames = Convert.ToString(obj);
                                             sql = "INSERT INTO [dbo].[AfterprocessTime]([AfterprocessId],[UserCardID],[UserName],[CreateDate],ProcessName) \r\n                                    Values(" + dr["AfterprocessId"] + ",'" + SqlText(ShuakaUser.IDNo) + "','" + SqlText(ShuakaUser.MyName) + "',getdate(),'" + SqlText(pnames) + "')";
                                             Helper.DBHelper.ExcuteNonQuery(sql, Helper.DBHelper.cytconnstr);
                                         }
@@ -690,6 +689,10 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                             }
                             orderBll.SaveLoginfo(ShuakaUser.MyName, ShuakaUser.MyName + "-扫码入仓-追加入仓-特殊后工列表操作，订单号：" + sdata.CytMallId + ",生产订单号：" + sdata.ThirdPlatformOrderNo);
                         }
+                        else
+                        {
+                            MessageBox.Show(xfmresult, "错误");
+                        }
                     }
                     else
                     {
@@ -874,10 +877,10 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     {
                         orderBll.SaveLoginfo(ShuakaUser.MyName, ShuakaUser.MyName + "-扫码入仓-保存入仓-特殊后工列表操作，订单号：" + orderBean.CytMallId + ",生产订单号：" + orderBean.ThirdPlatformOrderNo + ",入仓ID：" + resultFlag);
 
-                        // The newest automatic merge containing this mall id comes first. The LIKE
-                        // is a substring match, so one id can match inside a longer one.
+                        // The newest automatic merge that lists this mall id as one of its
+                        // comma-separated ids comes first.
                         string sql = string.Format(@"SELECT CytMallId,MergeOrderIds,CreateDate FROM [NORVIVIA_YJ].[dbo].[LogisticsOrder] where MergeOrderIds is not null 
-                        and MergeOrderIds!='' and MergeOrderIds like '%{0}%'  and isauto=1 order by CreateDate desc", SqlText(orderBean.CytMallId));
+                        and MergeOrderIds!='' and ','+MergeOrderIds+',' like '%,{0},%'  and isauto=1 order by CreateDate desc", SqlText(orderBean.CytMallId));
                         DataTable dtfh = Helper.DBHelper.GetDataTable(sql, Helper.DBHelper.yjconnstr);
                         if (dtfh != null && dtfh.Rows != null && dtfh.Rows.Count > 0)
                         {

@@ -307,8 +307,8 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                     // One time log row is written per step, numbered 1 through
                                     // allprocessflag, and dataIds collects them. For example,
                                     // allprocessflag 3 gives "1,2,3,". The step name comes from
-                                    // AfterprocessSeq; if no row matches, dt3 is null and ToString
-                                    // throws.
+                                    // AfterprocessSeq; if no row matches, dt3 is null and the step
+                                    // is written with an empty name.
                                     for (int k3 = 1; k3 <= flagupd3; k3++)
                                     {
                                         dataIds += k3.ToString() + ",";
@@ -317,7 +317,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                             new SqlParameter("@OrderId", (object)BeanMainData.ThirdPlatformOrderNo ?? DBNull.Value),
                                             new SqlParameter("@processflag", k3) });
                                         object dt3 = (dtSeq != null && dtSeq.Rows.Count > 0) ? dtSeq.Rows[0][0] : null;
-                                        string processname = dt3.ToString();
+                                        string processname = Convert.ToString(dt3);
 
                                         InsertAfterprocessTime(dr["id"], processname);
                                     }
@@ -385,7 +385,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                     new SqlParameter("@OrderId", (object)BeanMainData.ThirdPlatformOrderNo ?? DBNull.Value),
                                     new SqlParameter("@processflag", k3) });
                                 object dt3 = (dtSeq != null && dtSeq.Rows.Count > 0) ? dtSeq.Rows[0][0] : null;
-                                string processname = dt3.ToString();
+                                string processname = Convert.ToString(dt3);
 
                                 InsertAfterprocessTime(dr["AfterprocessId"], processname);
                             }
@@ -552,7 +552,8 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                             return;
 
                         }
-
+                        MessageBox.Show(msg1, "错误");
+                        msgtxtb.Text = msgtxtb.Text + "\r\n" + DateTime.Now + "名片追加入仓失败：" + msg1;
                     }
                     else
                     {
@@ -716,14 +717,17 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
         // 提交入仓按钮按钮
         private void SaveOrderAndPrint(int isshowhjg)
         {
-            // The save button is re-enabled whether or not saving failed. InitCtrl then clears the
-            // scan box for the next order.
+            // The save button is re-enabled whether or not saving failed. After a save InitCtrl
+            // clears the scan box for the next order; after a failed one the number stays
+            // selected, so 入仓 can retry it and the next scan replaces it.
             this.btn_sove.Enabled = false;
+            bool saved = false;
 
             try
             {
                 msgtxtb.Text = msgtxtb.Text + "\r\n" + DateTime.Now + "开始入仓!";
                 SaveRecord(isshowhjg);
+                saved = true;
             }
             catch (Exception ex)
             {
@@ -736,14 +740,14 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
 
             
 
-            InitCtrl();
+            if (saved) InitCtrl(); else txt_selectValue.SelectAll();
         }
         /// <summary>
         /// 保存入仓记录
         /// </summary>
         public void SaveRecord(int isshowhjg)
         {
-            if (orderBean == null)
+            if (orderBean == null || orderBean.CytMallId == null)
             {
                 MessageBox.Show("请先查询订单信息!");
             }
@@ -810,10 +814,9 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                         }
 
                         // This finds earlier auto-merged logistics orders whose merge list
-                        // contains this mall id, newest first. Because of the LIKE, an id that
-                        // appears inside a longer id also matches.
+                        // contains this mall id as one of its comma-separated ids, newest first.
                         string sqlmerge = @"SELECT CytMallId,MergeOrderIds,CreateDate FROM [NORVIVIA_YJ].[dbo].[LogisticsOrder] where MergeOrderIds is not null
-                                and MergeOrderIds!='' and MergeOrderIds like '%' + @CytMallId + '%' and isauto=1 order by CreateDate desc";
+                                and MergeOrderIds!='' and ',' + MergeOrderIds + ',' like '%,' + @CytMallId + ',%' and isauto=1 order by CreateDate desc";
                         DataTable dtmerge = DBHelper.GetDataTable(sqlmerge, DBHelper.yjconnstr, new SqlParameter[] { new SqlParameter("@CytMallId", Convert.ToString((object)orderBean.CytMallId)) });
                         if (dtmerge != null && dtmerge.Rows != null && dtmerge.Rows.Count > 0)
                         {
@@ -983,8 +986,8 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             {
                 listener.Stop();
             }
-            //如果窗体最小化后恢复正常，开启钩子，开始接收终端扫码信息
-            if (this.WindowState == FormWindowState.Normal)
+            //如果窗体最小化后恢复正常或最大化，开启钩子，开始接收终端扫码信息
+            if (this.WindowState == FormWindowState.Normal || this.WindowState == FormWindowState.Maximized)
             {
                 listener.Start();
                 this.Activate();

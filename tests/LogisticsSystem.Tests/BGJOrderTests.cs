@@ -113,7 +113,8 @@ namespace LogisticsSystem.Tests
                 Scan(form, "", "123");
                 Scan(old.ToString());
                 Scan(notReady.ToString());
-                Assert.Equal(new[] { "请打员工卡后入仓！", "请输入订单号！", "订单时间超过30天，不可查询入仓！", "订单未到此工序，无法入仓！" }, Messages);
+                Get<Button>("btn_sove").PerformClick();
+                Assert.Equal(new[] { "请打员工卡后入仓！", "请输入订单号！", "订单时间超过30天，不可查询入仓！", "订单未到此工序，无法入仓！", "请先查询订单信息!" }, Messages);
                 Assert.Equal(0, Booked(mallId) + Booked(old) + Booked(notReady));
             });
         }
@@ -221,8 +222,79 @@ namespace LogisticsSystem.Tests
                 Plate(new[] { mallId, other });
                 Scan(mallId.ToString());
                 ClickCell("DBOrderList1", 1, 1);
+                // 列标题（行 -1）上的点击不动输入框（Mono 的表格不为标题发这个事件，直接交给窗体的处理）
+                foreach (string grid in new[] { "DBOrderList1", "DBOrderList2" })
+                    foreach (int col in new[] { 7, 1 })
+                        Call(form, grid + "_CellContentClick", Get<DataGridView>(grid), new DataGridViewCellEventArgs(col, -1));
                 Assert.Equal(Convert.ToString(Get<DataGridView>("DBOrderList1")[1, 1].Value), Get<TextBox>("txt_selectValue").Text);
                 Assert.Contains(Get<TextBox>("txt_selectValue").Text, new[] { mallId.ToString(), other.ToString() });
+            });
+        }
+
+        // 已领取、未完成的后工：有一道工序在工序表里查不到名称，也照样自动完成，订单入仓
+        [Fact]
+        public void ReceivedStepsWithoutANameAreStillCompletedAndTheOrderIsBooked()
+        {
+            Run(() =>
+            {
+                Open();
+                long mallId = Db.NewId();
+                string banNo = Plate(new[] { mallId });
+                Db.Exec(DBHelper.cytconnstr, "update DaBan set flag=13 where BanNo=@p0", banNo);
+                object y = Db.Scalar(DBHelper.cytconnstr, "select id from YinOrder where cytmallid=@p0", mallId);
+                Db.Exec(DBHelper.cytconnstr, "insert into Afterprocess(orderid,Qitems,processlist,allprocessflag,processflag,isrequire,makedate) values(@p0,'彩色拼版不干胶','1.压痕,2.粘盒',2,1,1,getdate())", y);
+                Db.Exec(DBHelper.cytconnstr, "insert into receive_haogong(OrderId,AfterprocessId,isallok) select orderid,id,0 from Afterprocess where orderid=@p0", y);
+                Db.Exec(DBHelper.cytconnstr, "insert into AfterprocessSeq(OrderId,processflag,processname,createdate) values(@p0,1,'压痕',getdate())", y);
+                Scan(mallId.ToString());
+
+                Assert.Empty(Messages);
+                Assert.Equal(new object[] { 1, 2, 1 }, new object[] { Convert.ToInt32(Db.Scalar(DBHelper.cytconnstr, "select isallok from receive_haogong where OrderId=@p0", y)),
+                    Convert.ToInt32(Db.Scalar(DBHelper.cytconnstr, "select processflag from Afterprocess where orderid=@p0", y)), Booked(mallId) });
+            });
+        }
+
+        // 商城合并单入仓：别的单的自动合并记录只是在号码里含有本单号，不当作本单的合并，也不动本单的合并
+        [Fact]
+        public void AMergeRecordThatOnlyContainsTheNumberIsLeftAlone()
+        {
+            Run(() =>
+            {
+                Open();
+                long mallId = Db.NewId(), other = Db.NewId(), longer = long.Parse("1" + mallId);
+                Plate(new[] { mallId });
+                Db.Exec(DBHelper.kiyconnstr, "update Himall_Orders set MergeOrderIds=@p1 where Id=@p0", mallId, mallId + "," + other);
+                string foreign = longer + "," + (longer + 1);
+                Db.Exec(DBHelper.yjconnstr, "insert into LogisticsOrder(CytMallId,MergeOrderIds,isauto,CreateDate) values(@p0,@p1,1,@p2)", longer, foreign, DateTime.Now.AddDays(-2));
+                OnForm = f => { if (!(f is sPromptBox)) return false; FormDriver.Get<Button>(f, "btn_ok").PerformClick(); return true; };
+                Scan(mallId.ToString());
+
+                Assert.Equal(1, Booked(mallId));
+                Assert.Equal(new object[] { foreign, mallId + "," + other }, new[] { Db.Scalar(DBHelper.yjconnstr, "select MergeOrderIds from LogisticsOrder where CytMallId=@p0", longer),
+                    Db.Scalar(DBHelper.kiyconnstr, "select MergeOrderIds from Himall_Orders where Id=@p0", mallId) });
+            });
+        }
+
+        // 子订单在酿造大版上、主单在另一块酿造大版上：入仓后列表仍是子订单的大版，不把主单的大版放进第二个列表
+        [Fact]
+        public void SubOrderOnABrewedPlateKeepsItsOwnPlateAfterBooking()
+        {
+            Run(() =>
+            {
+                Open();
+                long mallId = Db.NewId(), next = Db.NewId();
+                int own = (int)Db.NewId(), main = (int)Db.NewId();
+                Plate(new[] { mallId });
+                Db.Exec(DBHelper.cytconnstr, "insert into DzDaBan(banid,BanNo,flag,CDate) values(@p0,@p1,10,getdate())", own, "DZ" + own);
+                Db.Exec(DBHelper.cytconnstr, "insert into DzDaBan(banid,BanNo,flag,CDate) values(@p0,@p1,10,getdate())", main, "DZ" + main);
+                Db.Exec(DBHelper.cytconnstr, "update YinOrder set DabanID=@p1 where cytmallid=@p0", mallId, main);
+                Db.Exec(DBHelper.cytconnstr, "insert into YinOrder(cytmallid,uid,qid,flag,kuans,DabanID,createdate) values(@p0,501,1,10,1,@p1,getdate())", next, own);
+                Db.Exec(DBHelper.cytconnstr, "insert into Yinorder_Sorder(banid,createdate,flag) values(@p0,getdate(),0)", own);
+                object sub = Db.Scalar(DBHelper.cytconnstr, "select max(id) from Yinorder_Sorder where banid=@p0", own);
+                Scan(form, mallId + "-" + sub, mallId + "-" + sub);
+                YinorderSorder.Id = 0;
+
+                Assert.Equal(1, Booked(mallId));
+                Assert.Equal(new[] { "大版号：DZ" + own, "大版号：" }, new[] { Get<Label>("bgdaban1").Text, Get<Label>("bgdaban2").Text });
             });
         }
     }

@@ -106,5 +106,18 @@ namespace LogisticsSystem.Tests
             Assert.Equal(new object[] { "入仓软件自动识别添加:" + message, 0 }, new[] { Cyt("select UnusualRemark from YinOrder where id=@p0", y), Convert.ToInt32(Yj("select count(1) from LogisticsOrder where CytMallId=@p0", mallId)) });
             Assert.EndsWith("备注：" + message, Convert.ToString(Yj("select description from LogInfo where description like '%异常备注%' and description like '%'+@p0+'%'", mallId.ToString())));
         }
+
+        // 已领取的订单有一道工序在工序表里查不到名称：下一步工序照样完成全部工序
+        [Fact]
+        public void NextStepCompletesAReceivedOrderEvenWhenAStepHasNoName()
+        {
+            long mallId = Db.NewId();
+            string ban = "TS" + mallId;
+            long y = Order(mallId, ban, 2, 1);
+            Db.Exec(DBHelper.cytconnstr, "insert into receive_haogong(OrderId,AfterprocessId,isallok) select orderid,id,0 from Afterprocess where orderid=@p0", y);
+            Db.Exec(DBHelper.cytconnstr, "delete from AfterprocessSeq where OrderId=@p0 and processflag=2", y);
+            Run(() => Next(Open(ban)));
+            Assert.Equal(new object[] { 2, 1 }, new object[] { Convert.ToInt32(Cyt("select processflag from Afterprocess where orderid=@p0", y)), Convert.ToInt32(Cyt("select isallok from receive_haogong where OrderId=@p0", y)) });
+        }
     }
 }

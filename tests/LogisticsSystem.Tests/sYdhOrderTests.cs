@@ -124,6 +124,9 @@ namespace LogisticsSystem.Tests
             string memo = "印捷合并订单【" + old + "," + a + "】一起发货；";
             Db.Exec(DBHelper.kiyconnstr, "update Himall_Orders set DeliveryMemo=@p1 where Id=@p0", old, memo);
             Db.Exec(DBHelper.yjconnstr, "insert into LogisticsOrder(CytMallId,MergeOrderIds,isauto,CreateDate) values(@p0,@p1,1,@p2)", old, old + "," + a, DateTime.Now.AddDays(-2));
+            // 另一单的合并记录只是在号码里含有本单号：不算本单的合并
+            long longer = long.Parse("1" + a);
+            Db.Exec(DBHelper.yjconnstr, "insert into LogisticsOrder(CytMallId,MergeOrderIds,isauto,CreateDate) values(@p0,@p1,1,@p2)", longer, longer + "," + (longer + 1), DateTime.Now.AddDays(-3));
             Run(() =>
             {
                 OnForm = f =>
@@ -137,6 +140,39 @@ namespace LogisticsSystem.Tests
             Assert.Empty(Messages);
             Assert.Single(Labels().Split('\n'), l => l.Contains("QA," + Yj("select Id from LogisticsOrder where CytMallId=@p0", a) + "-001"));
             Assert.DoesNotContain(memo, Convert.ToString(Db.Scalar(DBHelper.kiyconnstr, "select DeliveryMemo from Himall_Orders where Id=@p0", old)));
+            Assert.DoesNotContain(longer.ToString(), Convert.ToString(Yj("select MergeOrderIds from LogisticsOrder where CytMallId=@p0", old)));
+        }
+
+        // 后工工序在工序表里查不到名称也照样一步完成：打过特殊后工标签、确认一键完成的订单与已领取的订单都入仓
+        [Fact]
+        public void StepsWithoutANameAreStillCompletedAndTheOrdersBooked()
+        {
+            long a = Db.NewId(), b = Db.NewId();
+            long ya = Db.MallOrder(a, 501), yb = Db.MallOrder(b, 501);
+            foreach (long y in new[] { ya, yb })
+            {
+                Db.Exec(DBHelper.cytconnstr, "update YinOrder set qid=1 where id=@p0", y);
+                Db.Exec(DBHelper.cytconnstr, "insert into Afterprocess(orderid,processlist,allprocessflag,processflag,isrequire,printcount,makedate) values(@p0,'1.压痕,2.粘盒',2,1,1,1,getdate())", y);
+                Db.Exec(DBHelper.cytconnstr, "insert into AfterprocessSeq(OrderId,processflag,processname,createdate) values(@p0,1,'压痕',getdate())", y);
+            }
+            Db.Exec(DBHelper.cytconnstr, "insert into receive_haogong(OrderId,AfterprocessId,isallok) select orderid,id,0 from Afterprocess where orderid=@p0", yb);
+            Db.Exec(DBHelper.yjconnstr, "insert into LogInfo(Date,description) values(@p0,@p1)", DateTime.Now.AddHours(-2), "总工序【1.压痕,2.粘盒】，生产订单号：" + ya);
+            Run(() =>
+            {
+                OnForm = f =>
+                {
+                    if (f.Text != "确认是否一键领取及完成所有工序提示") return false;
+                    ((Button)f.Controls.Cast<Control>().First(c => c.Text == "是")).PerformClick();
+                    return true;
+                };
+                sYdhOrder form = Open();
+                Scan(form, "A" + a + "A");
+                Scan(form, "A" + b + "A");
+            });
+            Assert.Empty(Messages);
+            foreach (var (y, mall) in new[] { (ya, a), (yb, b) })
+                Assert.Equal(new object[] { 1, 1 }, new object[] { Convert.ToInt32(Db.Scalar(DBHelper.cytconnstr, "select isallok from receive_haogong where OrderId=@p0", y)),
+                    Convert.ToInt32(Yj("select count(1) from LogisticsOrder where CytMallId=@p0", mall)) });
         }
     }
 }
