@@ -35,10 +35,10 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 // Connection failures arrive through this event rather than the catch below.
                 webSocket4NetClient.Error += (object sender, SuperSocket.ClientEngine.ErrorEventArgs e) =>
                     MessageBox.Show("入仓打快递服务出错了: " + e.Exception.Message);
-                // Closed also fires after the normal Close above; the message is shown only when
-                // nothing was sent.
+                // Closed also fires after the normal Close above, and after a failed connect; the
+                // message is shown, and the client released, only when nothing was sent.
                 webSocket4NetClient.Closed += (object sender, EventArgs e) =>
-                   { if (!sent) MessageBox.Show("入仓打快递服务已关闭，请启动服务"); };
+                   { if (!sent) { MessageBox.Show("入仓打快递服务已关闭，请启动服务"); webSocket4NetClient.Dispose(); } };
                 webSocket4NetClient.Open();
             }
             catch (Exception Ex)

@@ -418,7 +418,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     int isrequire = Convert.ToInt32(dr["isrequire"]);
                     long id = Convert.ToInt64(dr["id"]);
                     string hjg = "";
-                    hjgstr = "总工序【" + processlist + "】;";
+                    hjgstr += "总工序【" + processlist + "】;";
                     // The list is split on commas to find the next step. Line 170 and line 225
                     // split the same processlist on dots to take the last step name, so the stored
                     // format must hold both separators.

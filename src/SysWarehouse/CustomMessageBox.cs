@@ -26,7 +26,12 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             //设置边框样式
             form.FormBorderStyle = FormBorderStyle.FixedSingle;
             // Closing with the title-bar button returns Cancel.
-            return form.ShowDialog();
+            DialogResult result = form.ShowDialog();
+            form.Dispose();
+            label.Font.Dispose();
+            buttonYes.Font.Dispose();
+            buttonNo.Font.Dispose();
+            return result;
         }
     }
 }

@@ -394,7 +394,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                         sql = string.Format("update receive_haogong set memo='入仓自动完成所有工序',[OkHaoGong]='{0}',OkDate=getdate(),[isallok]=1,okprocessflag='{1}' where id={2}", SqlText(processlist2), SqlText(okstr), dr["id"]);
                                         Helper.DBHelper.ExcuteNonQuery(sql, Helper.DBHelper.cytconnstr);
                                         //更新工序表流程步骤
-                                        string[] shuzu = processlist.Split('.');
+                                        string[] shuzu = processlist2.Split('.');
                                         sql = string.Format("update Afterprocess set processflag={0},nowprocess='{1}',updatedate=getdate(),isrequire=1 where id={2}", allprocessflag, SqlText(shuzu[shuzu.Length - 1]), dr["AfterprocessId"]);
                                         Helper.DBHelper.ExcuteNonQuery(sql, Helper.DBHelper.cytconnstr);
                                     }
@@ -728,7 +728,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     return;
                 }
                 // Intake stops when the mall id is null, empty or "0".
-                if ((String.IsNullOrEmpty(sdata.CytMallId) || sdata.CytMallId.Equals("0")) && (sdata.CytMallId == null || sdata.CytMallId.Equals("0")))
+                if ((String.IsNullOrEmpty(sdata.CytMallId) || sdata.CytMallId.Equals("0")) || (sdata.CytMallId == null || sdata.CytMallId.Equals("0")))
                 {
                     MessageBox.Show("订单信息有误");
                     return;

@@ -71,6 +71,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 MessageBox.Show("请在文本框内扫描二维码。。。。。。");
                 msgtxtb.Text = msgtxtb.Text + "\r\n" + DateTime.Now + " 请在文本框内扫描二维码。。。。。。!";
                 msgtxtb.ScrollToCaret();
+                this.but_query.Enabled = true;
             }
             else
             {
@@ -150,7 +151,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 Map map = Util.Order.GetOrderByThirdPlatfrom(Util.Param);//查找订单信息
                 
                 // The lookup reports failure by leaving out the "data" key and filling "errMsg".
-                // In that case the query button stays disabled and nothing is stored.
+                // In that case nothing is stored.
                 if (!map.containKey("data"))
                 {
                     msgtxtb.Text = msgtxtb.Text + "\r\n" + DateTime.Now + "没有查到订单信息，错误信息：\r\n" + map.get("errMsg");
@@ -175,6 +176,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
         /// </summary>
         public void InitCtrl()
         {
+            this.but_query.Enabled = true;
             txt_selectValue.Select();
             txt_selectValue.Text = "";
             txt_selectValue.Focus();
@@ -434,7 +436,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                         // "2." also matches "12.".
                         if (allprocessflag != processflag)//还有下一步工序就提醒
                         {
-                            msg = "总工序【" + processlist + "】;";
+                            msg += "总工序【" + processlist + "】;";
                             string[] ss = processlist.Split(',');
                             foreach (string s in ss)
                             {
