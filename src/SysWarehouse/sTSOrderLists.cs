@@ -779,11 +779,13 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 //有便利店自提单
                 if (sdata.shopId == 2)
                 {
-                    orderBean.ThirdPlatformOrderNo = sdata.ThirdPlatformOrderNo;
                     orderBean.ThirdPlatformId = sdata.shopId;
-                    orderBean.CytMallId = sdata.CytMallId;
-                    orderBean.LocalName = sdata.LocalName;
                 }
+                // Every record carries its order numbers: ExistsBySql above finds a booked order
+                // by its mall id.
+                orderBean.ThirdPlatformOrderNo = sdata.ThirdPlatformOrderNo;
+                orderBean.CytMallId = sdata.CytMallId;
+                orderBean.LocalName = sdata.LocalName;
                 orderBean.PrintFileName = sdata.PrintFileName;
                 // This overwrites the value set a few lines above. When a delivery type exists, it
                 // gains a "UserId " prefix.

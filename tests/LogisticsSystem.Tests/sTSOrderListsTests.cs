@@ -89,6 +89,8 @@ namespace LogisticsSystem.Tests
             Assert.Equal(new object[] { 2, 1, card }, new[] { Cyt("select processflag from Afterprocess where orderid=@p0", y), Cyt("select isallok from receive_haogong where OrderId=@p0", y), Cyt("select UserCardID from receive_haogong where OrderId=@p0", y) });
             object id = Yj("select max(Id) from LogisticsOrder where CreateName='员工乙'");
             Assert.Contains("QA," + id + "-001", Labels());
+            // 入仓记录带着商城单号与生产单号（店铺 3 也一样），再扫同一单时能认出已入仓
+            Assert.Equal(new object[] { mallId, y }, new object[] { Convert.ToInt64(Yj("select CytMallId from LogisticsOrder where Id=@p0", id)), Convert.ToInt64(Yj("select ThirdPlatformOrderNo from LogisticsOrder where Id=@p0", id)) });
         }
 
         // 已领取完的订单只进一步；仍有工序时打出的工序单与日志写的是未完成的工序
