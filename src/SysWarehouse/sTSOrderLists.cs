@@ -248,6 +248,8 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
 
         private void pageDg_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
+            // A header click (row -1) has no order to act on.
+            if (e.RowIndex < 0) return;
             // If nobody is clocked in, the clock-in dialog is shown and the name is checked again.
             // Closing the dialog without clocking in leaves the name empty, and the click does
             // nothing.

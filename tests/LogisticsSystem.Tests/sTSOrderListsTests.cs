@@ -55,6 +55,8 @@ namespace LogisticsSystem.Tests
                 Assert.Equal(new object[] { "51", "2", 50 }, new object[] { Get<ToolStripLabel>(form, "lab_sumCount").Text, Get<ToolStripLabel>(form, "lab_sumPage").Text, Get<DataGridView>(form, "pageDg").Rows.Count });
                 Get<ToolStripLabel>(form, "lab_next").PerformClick();
                 Assert.Equal(1, Get<DataGridView>(form, "pageDg").Rows.Count);
+                // “操作”列标题上的点击什么也不做（Mono 的表格不为标题发这个事件，直接交给窗体的处理）
+                Call(form, "pageDg_CellContentClick", Get<DataGridView>(form, "pageDg"), new DataGridViewCellEventArgs(13, -1));
             });
             Assert.Empty(Messages);
         }
