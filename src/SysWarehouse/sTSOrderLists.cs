@@ -248,6 +248,8 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
 
         private void pageDg_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
+            // A header click (row -1) has no order to act on.
+            if (e.RowIndex < 0) return;
             // If nobody is clocked in, the clock-in dialog is shown and the name is checked again.
             // Closing the dialog without clocking in leaves the name empty, and the click does
             // nothing.
@@ -332,11 +334,10 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                             okstr += f.ToString() + ",";
                                             sql = string.Format("select processname from AfterprocessSeq where OrderId={0} and createdate>'2025-02-01'  and processflag=", SqlNumber(cytOrderId)) + f.ToString();
                                             object obj = Helper.DBHelper.ExecuteScalar2(sql, Helper.DBHelper.cytconnstr);
-                                            // obj.ToString() needs an AfterprocessSeq row for
-                                            // every step number. A missing step raises an
-                                            // exception, and the records already inserted stay in
-                                            // place.
-                                            string pnames = obj.ToString();
+                                            // A step number without an AfterprocessSeq row is
+                                            // written with an empty name, so the record is still
+                                            // completed.
+                                            string pnames = Convert.ToString(obj);
                                             sql = "INSERT INTO [dbo].[AfterprocessTime]([AfterprocessId],[UserCardID],[UserName],[CreateDate],ProcessName) \r\n                            Values(" + dr["id"] + ",'" + SqlText(ShuakaUser.IDNo) + "','" + SqlText(ShuakaUser.MyName) + "',getdate(),'" + SqlText(pnames) + "')";
                                             Helper.DBHelper.ExcuteNonQuery(sql, Helper.DBHelper.cytconnstr);
                                         }
@@ -384,7 +385,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                             okstr += f.ToString() + ",";
                                             sql = string.Format("select processname from AfterprocessSeq where OrderId={0} and createdate>'2025-02-01'  and processflag=", SqlNumber(cytOrderId)) + f.ToString();
                                             object obj = Helper.DBHelper.ExecuteScalar2(sql, Helper.DBHelper.cytconnstr);
-                                            string pnames = obj.ToString();
+                                            string pnames = Convert.ToString(obj);
                                             sql = "INSERT INTO [dbo].[AfterprocessTime]([AfterprocessId],[UserCardID],[UserName],[CreateDate],ProcessName) \r\n                                    Values(" + dr["AfterprocessId"] + ",'" + SqlText(ShuakaUser.IDNo) + "','" + SqlText(ShuakaUser.MyName) + "',getdate(),'" + SqlText(pnames) + "')";
                                             Helper.DBHelper.ExcuteNonQuery(sql, Helper.DBHelper.cytconnstr);
                                         }
@@ -395,7 +396,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                         sql = string.Format("update receive_haogong set memo='入仓自动完成所有工序',[OkHaoGong]='{0}',OkDate=getdate(),[isallok]=1,okprocessflag='{1}' where id={2}", SqlText(processlist2), SqlText(okstr), dr["id"]);
                                         Helper.DBHelper.ExcuteNonQuery(sql, Helper.DBHelper.cytconnstr);
                                         //更新工序表流程步骤
-                                        string[] shuzu = processlist.Split('.');
+                                        string[] shuzu = processlist2.Split('.');
                                         sql = string.Format("update Afterprocess set processflag={0},nowprocess='{1}',updatedate=getdate(),isrequire=1 where id={2}", allprocessflag, SqlText(shuzu[shuzu.Length - 1]), dr["AfterprocessId"]);
                                         Helper.DBHelper.ExcuteNonQuery(sql, Helper.DBHelper.cytconnstr);
                                     }
@@ -690,6 +691,10 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                             }
                             orderBll.SaveLoginfo(ShuakaUser.MyName, ShuakaUser.MyName + "-扫码入仓-追加入仓-特殊后工列表操作，订单号：" + sdata.CytMallId + ",生产订单号：" + sdata.ThirdPlatformOrderNo);
                         }
+                        else
+                        {
+                            MessageBox.Show(xfmresult, "错误");
+                        }
                     }
                     else
                     {
@@ -725,7 +730,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     return;
                 }
                 // Intake stops when the mall id is null, empty or "0".
-                if ((String.IsNullOrEmpty(sdata.CytMallId) || sdata.CytMallId.Equals("0")) && (sdata.CytMallId == null || sdata.CytMallId.Equals("0")))
+                if ((String.IsNullOrEmpty(sdata.CytMallId) || sdata.CytMallId.Equals("0")) || (sdata.CytMallId == null || sdata.CytMallId.Equals("0")))
                 {
                     MessageBox.Show("订单信息有误");
                     return;
@@ -776,11 +781,13 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 //有便利店自提单
                 if (sdata.shopId == 2)
                 {
-                    orderBean.ThirdPlatformOrderNo = sdata.ThirdPlatformOrderNo;
                     orderBean.ThirdPlatformId = sdata.shopId;
-                    orderBean.CytMallId = sdata.CytMallId;
-                    orderBean.LocalName = sdata.LocalName;
                 }
+                // Every record carries its order numbers: ExistsBySql above finds a booked order
+                // by its mall id.
+                orderBean.ThirdPlatformOrderNo = sdata.ThirdPlatformOrderNo;
+                orderBean.CytMallId = sdata.CytMallId;
+                orderBean.LocalName = sdata.LocalName;
                 orderBean.PrintFileName = sdata.PrintFileName;
                 // This overwrites the value set a few lines above. When a delivery type exists, it
                 // gains a "UserId " prefix.
@@ -874,10 +881,10 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     {
                         orderBll.SaveLoginfo(ShuakaUser.MyName, ShuakaUser.MyName + "-扫码入仓-保存入仓-特殊后工列表操作，订单号：" + orderBean.CytMallId + ",生产订单号：" + orderBean.ThirdPlatformOrderNo + ",入仓ID：" + resultFlag);
 
-                        // The newest automatic merge containing this mall id comes first. The LIKE
-                        // is a substring match, so one id can match inside a longer one.
+                        // The newest automatic merge that lists this mall id as one of its
+                        // comma-separated ids comes first.
                         string sql = string.Format(@"SELECT CytMallId,MergeOrderIds,CreateDate FROM [NORVIVIA_YJ].[dbo].[LogisticsOrder] where MergeOrderIds is not null 
-                        and MergeOrderIds!='' and MergeOrderIds like '%{0}%'  and isauto=1 order by CreateDate desc", SqlText(orderBean.CytMallId));
+                        and MergeOrderIds!='' and ','+MergeOrderIds+',' like '%,{0},%'  and isauto=1 order by CreateDate desc", SqlText(orderBean.CytMallId));
                         DataTable dtfh = Helper.DBHelper.GetDataTable(sql, Helper.DBHelper.yjconnstr);
                         if (dtfh != null && dtfh.Rows != null && dtfh.Rows.Count > 0)
                         {

@@ -55,6 +55,8 @@ namespace LogisticsSystem.Tests
                 Assert.Equal(new object[] { "51", "2", 50 }, new object[] { Get<ToolStripLabel>(form, "lab_sumCount").Text, Get<ToolStripLabel>(form, "lab_sumPage").Text, Get<DataGridView>(form, "pageDg").Rows.Count });
                 Get<ToolStripLabel>(form, "lab_next").PerformClick();
                 Assert.Equal(1, Get<DataGridView>(form, "pageDg").Rows.Count);
+                // “操作”列标题上的点击什么也不做（Mono 的表格不为标题发这个事件，直接交给窗体的处理）
+                Call(form, "pageDg_CellContentClick", Get<DataGridView>(form, "pageDg"), new DataGridViewCellEventArgs(13, -1));
             });
             Assert.Empty(Messages);
         }
@@ -89,6 +91,8 @@ namespace LogisticsSystem.Tests
             Assert.Equal(new object[] { 2, 1, card }, new[] { Cyt("select processflag from Afterprocess where orderid=@p0", y), Cyt("select isallok from receive_haogong where OrderId=@p0", y), Cyt("select UserCardID from receive_haogong where OrderId=@p0", y) });
             object id = Yj("select max(Id) from LogisticsOrder where CreateName='员工乙'");
             Assert.Contains("QA," + id + "-001", Labels());
+            // 入仓记录带着商城单号与生产单号（店铺 3 也一样），再扫同一单时能认出已入仓
+            Assert.Equal(new object[] { mallId, y }, new object[] { Convert.ToInt64(Yj("select CytMallId from LogisticsOrder where Id=@p0", id)), Convert.ToInt64(Yj("select ThirdPlatformOrderNo from LogisticsOrder where Id=@p0", id)) });
         }
 
         // 已领取完的订单只进一步；仍有工序时打出的工序单与日志写的是未完成的工序
@@ -105,6 +109,19 @@ namespace LogisticsSystem.Tests
             string message = "未完成下一步工序【3.打孔】暂不能入仓！总工序【1.压痕,2.粘盒,3.打孔】;";
             Assert.Equal(new object[] { "入仓软件自动识别添加:" + message, 0 }, new[] { Cyt("select UnusualRemark from YinOrder where id=@p0", y), Convert.ToInt32(Yj("select count(1) from LogisticsOrder where CytMallId=@p0", mallId)) });
             Assert.EndsWith("备注：" + message, Convert.ToString(Yj("select description from LogInfo where description like '%异常备注%' and description like '%'+@p0+'%'", mallId.ToString())));
+        }
+
+        // 已领取的订单有一道工序在工序表里查不到名称：下一步工序照样完成全部工序
+        [Fact]
+        public void NextStepCompletesAReceivedOrderEvenWhenAStepHasNoName()
+        {
+            long mallId = Db.NewId();
+            string ban = "TS" + mallId;
+            long y = Order(mallId, ban, 2, 1);
+            Db.Exec(DBHelper.cytconnstr, "insert into receive_haogong(OrderId,AfterprocessId,isallok) select orderid,id,0 from Afterprocess where orderid=@p0", y);
+            Db.Exec(DBHelper.cytconnstr, "delete from AfterprocessSeq where OrderId=@p0 and processflag=2", y);
+            Run(() => Next(Open(ban)));
+            Assert.Equal(new object[] { 2, 1 }, new object[] { Convert.ToInt32(Cyt("select processflag from Afterprocess where orderid=@p0", y)), Convert.ToInt32(Cyt("select isallok from receive_haogong where OrderId=@p0", y)) });
         }
     }
 }
