@@ -439,7 +439,8 @@ namespace TALTANO.YJ.LogisticsSystem
         //补单查询
         private void BuDan_DoWork(object sender, DoWorkEventArgs e)
         {
-            e.Result = orderBll.GetOrderInfo(txt_No.Text.Trim(), ThirdPlatformId, RoleId, "", "");
+            string no = (string)Invoke(new Func<string>(() => txt_No.Text.Trim()));
+            e.Result = orderBll.GetOrderInfo(no, ThirdPlatformId, RoleId, "", "");
         }
 
         private void BuDan_CompletedWork(object sender, RunWorkerCompletedEventArgs e)
