@@ -95,6 +95,11 @@ namespace TALTANO.YJ.LogisticsSystem.ComClass
             PRINTER_STATUS_WARMING_UP = 65536
         }
         /// <summary>
+        /// 打印机工作中的状态位（打印、处理、传输、忙、等待、预热）：这时仍可接着打印
+        /// </summary>
+        internal const PrinterStatus PrinterAtWork = PrinterStatus.PRINTER_STATUS_PRINTING | PrinterStatus.PRINTER_STATUS_PROCESSING | PrinterStatus.PRINTER_STATUS_IO_ACTIVE
+            | PrinterStatus.PRINTER_STATUS_BUSY | PrinterStatus.PRINTER_STATUS_WAITING | PrinterStatus.PRINTER_STATUS_WARMING_UP;
+        /// <summary>
         /// The label frame, its dividers and the pack label all start from this corner.
         /// </summary>
         int xStart = 5;
@@ -945,8 +950,7 @@ namespace TALTANO.YJ.LogisticsSystem.ComClass
                     // A printer at work (printing, processing, I/O, busy, waiting, warming up) still
                     // queues the job, so only the other status bits, alone or combined, block the
                     // print with a message box and no exception.
-                    if ((GetPrinterStatusInt(defaultPrinter) & ~(int)(PrinterStatus.PRINTER_STATUS_PRINTING | PrinterStatus.PRINTER_STATUS_PROCESSING | PrinterStatus.PRINTER_STATUS_IO_ACTIVE
-                        | PrinterStatus.PRINTER_STATUS_BUSY | PrinterStatus.PRINTER_STATUS_WAITING | PrinterStatus.PRINTER_STATUS_WARMING_UP)) != 0)
+                    if ((GetPrinterStatusInt(defaultPrinter) & ~(int)PrinterAtWork) != 0)
                     {
                         flag = false;
                         MessageBox.Show("打印异常，请检查打印机，" + errorMeg);

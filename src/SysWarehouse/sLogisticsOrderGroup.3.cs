@@ -280,8 +280,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     // A printer at work (printing, processing, I/O, busy, waiting, warming up) still
                     // queues the next sheet; any other status bit, alone or combined, counts as not
                     // ready.
-                    if ((GetPrinterStatusInt(defaultPrinter) & ~(int)(PrinterStatus.PRINTER_STATUS_PRINTING | PrinterStatus.PRINTER_STATUS_PROCESSING | PrinterStatus.PRINTER_STATUS_IO_ACTIVE
-                        | PrinterStatus.PRINTER_STATUS_BUSY | PrinterStatus.PRINTER_STATUS_WAITING | PrinterStatus.PRINTER_STATUS_WARMING_UP)) != 0)
+                    if ((GetPrinterStatusInt(defaultPrinter) & ~(int)PrinterAtWork) != 0)
                     {
                         flag = false;
                         pic.Hide();

@@ -630,7 +630,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 );
                 //连接关闭（发送后本端关闭的不提示）；连不上时 Opened 不会触发，在此释放
                 websocketClient.Closed += new EventHandler(
-                    (s, args) => { websocketClient.Dispose(); if (!sent) MessageBox.Show("入仓打快递服务已关闭，请启动服务"); }
+                    (s, args) => { if (!sent) { MessageBox.Show("入仓打快递服务已关闭，请启动服务"); websocketClient.Dispose(); } }
                 );
                 // Open returns before the connection is made, so connection failures reach the
                 // Error handler, not the catch below.
