@@ -116,9 +116,9 @@ namespace TALTANO.YJ.LogisticsSystem
         private void toBtn_xiang_Click(object sender, EventArgs e)
         {
            
-            SysWarehouse.sLogisticsOrderGroup order = new SysWarehouse.sLogisticsOrderGroup(Convert.ToInt32(UserId), UserName, RoleId);
-            order.FormClosed += (s, a) => this.Show();
-            order.Show();
+            SysWarehouse.sLogisticsOrderGroup orderGroup = new SysWarehouse.sLogisticsOrderGroup(Convert.ToInt32(UserId), UserName, RoleId);
+            orderGroup.FormClosed += (s, a) => this.Show();
+            orderGroup.Show();
             this.Hide();
         }
         /// <summary>
@@ -126,8 +126,8 @@ namespace TALTANO.YJ.LogisticsSystem
         /// </summary>
         private void btn_BackWar_Click(object sender, EventArgs e)
         {
-            印捷入仓.BackWarhours BackWarhxx = new 印捷入仓.BackWarhours();
-            BackWarhxx.ShowDialog();
+            印捷入仓.BackWarhours backWarhours = new 印捷入仓.BackWarhours();
+            backWarhours.ShowDialog();
         }
 
         private void com_supper_SelectedIndexChanged(object sender, EventArgs e)
@@ -164,9 +164,9 @@ namespace TALTANO.YJ.LogisticsSystem
         /// </summary>
         private void btn_print_Click(object sender, EventArgs e)
         {
-            TALTANO.YJ.LogisticsSystem.印捷入仓.OrderPrint obj = new 印捷入仓.OrderPrint();
+            TALTANO.YJ.LogisticsSystem.印捷入仓.OrderPrint orderPrint = new 印捷入仓.OrderPrint();
             this.Hide();
-            obj.ShowDialog();
+            orderPrint.ShowDialog();
             this.Show();
         }
 
@@ -470,8 +470,8 @@ namespace TALTANO.YJ.LogisticsSystem
         {
             if (dg_buDan.CurrentRow != null)
             {
-                SysWarehouse.sOrderDeatilHimall MainFrom = new SysWarehouse.sOrderDeatilHimall(dg_buDan.CurrentRow.Cells[0].Value.ToString());
-                MainFrom.ShowDialog();
+                SysWarehouse.sOrderDeatilHimall orderDetail = new SysWarehouse.sOrderDeatilHimall(dg_buDan.CurrentRow.Cells[0].Value.ToString());
+                orderDetail.ShowDialog();
             }
         }
 
