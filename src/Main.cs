@@ -572,15 +572,15 @@ namespace TALTANO.YJ.LogisticsSystem
                     //市地址
                     string orderSupperAddress = orderAddress.Substring(0, orderAddress.IndexOf('市') + 1);
                     //入仓信息  
-                    string laterUserId = "";
+                    string warhourUserAddress = "";
                     // A non-zero result is used as the user id of the warehouse that checked the
                     // order in. Local versus remote then compares that warehouse's address with
                     // the current user's address, not the order's city.
-                    int isHasWarhour = orderBll.isHasWarhour(order.Id, (int)WarhourString.印捷);
-                    if (isHasWarhour != 0)
+                    int warhourUserId = orderBll.GetWarhourUserId(order.Id, (int)WarhourString.印捷);
+                    if (warhourUserId != 0)
                     {
-                        laterUserId = bll.userAddress(isHasWarhour.ToString());
-                        if (userAddress == laterUserId && !string.IsNullOrEmpty(userAddress) && !string.IsNullOrEmpty(laterUserId))
+                        warhourUserAddress = bll.userAddress(warhourUserId.ToString());
+                        if (userAddress == warhourUserAddress && !string.IsNullOrEmpty(userAddress) && !string.IsNullOrEmpty(warhourUserAddress))
                         {
                             isLocal = "本地";
                         }
@@ -682,8 +682,8 @@ namespace TALTANO.YJ.LogisticsSystem
                         }
                         // Remote orders that are not transfers also add the provincial reward
                         // amount on top.
-                        bool isExist1 = recordBll.isZhongZhuan(order.Id.ToString());
-                        if (!isExist1)
+                        bool isZhongZhuan = recordBll.isZhongZhuan(order.Id.ToString());
+                        if (!isZhongZhuan)
                             pakageFee += Convert.ToDecimal(UserWarngMoney.ProvincialReward);
                     }
                     //记录扣费明细

@@ -65,10 +65,10 @@ namespace LogisticsSystemBll
         /// <summary>
         /// 订单的入仓人（0 为未入仓）
         /// </summary>
-        public int isHasWarhour(long orderId, int warhour)
+        public int GetWarhourUserId(long orderId, int warhourType)
         {
             DataTable dt = DBHelper.GetDataTable("select top 1 UserId from WarhoursRecord where OrderId=@OrderId and WarhourType=@WarhourType order by Id desc", DBHelper.yjconnstr,
-                new SqlParameter("@OrderId", orderId), new SqlParameter("@WarhourType", warhour));
+                new SqlParameter("@OrderId", orderId), new SqlParameter("@WarhourType", warhourType));
             return dt.Rows.Count == 0 ? 0 : Convert.ToInt32(dt.Rows[0][0]);
         }
 
