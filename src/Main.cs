@@ -576,7 +576,7 @@ namespace TALTANO.YJ.LogisticsSystem
                     // A non-zero result is used as the user id of the warehouse that checked the
                     // order in. Local versus remote then compares that warehouse's address with
                     // the current user's address, not the order's city.
-                    int warhourUserId = orderBll.GetWarhourUserId(order.Id, (int)WarhourString.印捷);
+                    int warhourUserId = orderBll.GetWarhourUserId(order.Id, (int)WarhourType.印捷);
                     if (warhourUserId != 0)
                     {
                         warhourUserAddress = bll.userAddress(warhourUserId.ToString());

@@ -26,7 +26,7 @@ namespace LogisticsSystemBll
                 new SqlParameter("@DetailId", orderId), new SqlParameter("@Status", (int)LogisticsOrder.OrderStatus.派送完成)).Rows.Count > 0)
                 throw new Exception("订单扫描过：" + orderId);
             DBHelper.ExcuteNonQuery("insert into WarhoursRecord(OrderId,DetailId,UserId,WarhourType,CreateDate) values(@OrderId,@DetailId,@UserId,@WarhourType,getdate())", DBHelper.yjconnstr,
-                new SqlParameter("@OrderId", id), new SqlParameter("@DetailId", orderId), new SqlParameter("@UserId", userId), new SqlParameter("@WarhourType", (int)WarhourString.印捷));
+                new SqlParameter("@OrderId", id), new SqlParameter("@DetailId", orderId), new SqlParameter("@UserId", userId), new SqlParameter("@WarhourType", (int)WarhourType.印捷));
             errMsg = "订单" + orderId + "入仓成功";
         }
 

@@ -3,7 +3,7 @@ namespace LogisticsSystemBll.Model
     /// <summary>
     /// 入仓方
     /// </summary>
-    public enum WarhourString
+    public enum WarhourType
     {
         印捷 = 1
     }
