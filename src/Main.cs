@@ -684,10 +684,10 @@ namespace TALTANO.YJ.LogisticsSystem
                         // amount on top.
                         bool isZhongZhuan = recordBll.isZhongZhuan(order.Id.ToString());
                         if (!isZhongZhuan)
-                            pakageFee += Convert.ToDecimal(UserWarngMoney.ProvincialReward);
+                            pakageFee += Convert.ToDecimal(UserWarnMoneyAmount.ProvincialReward);
                     }
                     //记录扣费明细
-                    bool saveResult = orderBll.SaveCaiWuRecord(order.UserId, order.LogisticsNo, UId, UserName, isLocal + "自提:配送完成", (int)userwarnMoney.自提, order.ThirdPlatformOrderNo, order.Id, 0, 0, 0, pakageFee, order.OrderSumPrice);
+                    bool saveResult = orderBll.SaveCaiWuRecord(order.UserId, order.LogisticsNo, UId, UserName, isLocal + "自提:配送完成", (int)UserWarnMoneyType.自提, order.ThirdPlatformOrderNo, order.Id, 0, 0, 0, pakageFee, order.OrderSumPrice);
                     if (saveResult)
                     {
                         string detailId = "";

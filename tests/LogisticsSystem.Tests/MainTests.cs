@@ -174,7 +174,7 @@ namespace LogisticsSystem.Tests
                 Call(main, "btn_TheirDelivery_Click", null, EventArgs.Empty);
                 Assert.Equal("自提成功，订单已更新!", Messages.Last());
             });
-            Assert.Equal(7m + (int)LogisticsSystemBll.Model.UserWarngMoney.ProvincialReward, Convert.ToDecimal(Scalar("select PackageFee from CaiWuRecord where OrderId=9304")));
+            Assert.Equal(7m + (int)LogisticsSystemBll.Model.UserWarnMoneyAmount.ProvincialReward, Convert.ToDecimal(Scalar("select PackageFee from CaiWuRecord where OrderId=9304")));
             Assert.Equal(10L, Convert.ToInt64(Scalar("select count(1) from LogisticsOrder_List where LogisticsNO_PKey=9304 and Status=50")));
         }
 

@@ -3,7 +3,7 @@ namespace LogisticsSystemBll.Model
     /// <summary>
     /// 扣费类型
     /// </summary>
-    public enum userwarnMoney
+    public enum UserWarnMoneyType
     {
         自提 = 17
     }
@@ -11,7 +11,7 @@ namespace LogisticsSystemBll.Model
     /// <summary>
     /// 扣费金额
     /// </summary>
-    public enum UserWarngMoney
+    public enum UserWarnMoneyAmount
     {
         /// <summary>
         /// 省内奖励
