@@ -10,7 +10,7 @@ namespace TALTANO.YJ.LogisticsSystem
             this.topTool = new CCWin.SkinControl.SkinToolStrip();
             this.toBtn_xiang = new System.Windows.Forms.ToolStripButton();
             this.btn_BackWar = new System.Windows.Forms.ToolStripButton();
-            this.but_BackWar = new System.Windows.Forms.ToolStripButton();
+            this.btn_RetentionWar = new System.Windows.Forms.ToolStripButton();
             this.btn_print = new System.Windows.Forms.ToolStripButton();
             this.btn_TheirDelivery = new System.Windows.Forms.ToolStripButton();
             this.com_supper = new CCWin.SkinControl.SkinComboBox();
@@ -80,7 +80,7 @@ namespace TALTANO.YJ.LogisticsSystem
             this.topTool.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toBtn_xiang,
             this.btn_BackWar,
-            this.but_BackWar,
+            this.btn_RetentionWar,
             this.btn_print,
             this.btn_TheirDelivery});
             this.topTool.Location = new System.Drawing.Point(4, 28);
@@ -100,11 +100,11 @@ namespace TALTANO.YJ.LogisticsSystem
             this.btn_BackWar.Text = "验收退货订单入仓";
             this.btn_BackWar.Click += new System.EventHandler(this.btn_BackWar_Click);
             // 
-            // but_BackWar
+            // btn_RetentionWar
             // 
-            this.but_BackWar.Name = "but_BackWar";
-            this.but_BackWar.Text = "滞留订单入仓";
-            this.but_BackWar.Click += new System.EventHandler(this.but_BackWar_Click);
+            this.btn_RetentionWar.Name = "btn_RetentionWar";
+            this.btn_RetentionWar.Text = "滞留订单入仓";
+            this.btn_RetentionWar.Click += new System.EventHandler(this.btn_RetentionWar_Click);
             // 
             // btn_print
             // 
@@ -542,7 +542,7 @@ namespace TALTANO.YJ.LogisticsSystem
         private CCWin.SkinControl.SkinToolStrip topTool;
         private System.Windows.Forms.ToolStripButton toBtn_xiang;
         private System.Windows.Forms.ToolStripButton btn_BackWar;
-        private System.Windows.Forms.ToolStripButton but_BackWar;
+        private System.Windows.Forms.ToolStripButton btn_RetentionWar;
         private System.Windows.Forms.ToolStripButton btn_print;
         private System.Windows.Forms.ToolStripButton btn_TheirDelivery;
         private CCWin.SkinControl.SkinComboBox com_supper;

@@ -140,7 +140,7 @@ namespace TALTANO.YJ.LogisticsSystem
          }
 
        
-        private void but_BackWar_Click(object sender, EventArgs e)
+        private void btn_RetentionWar_Click(object sender, EventArgs e)
         {
             印捷入仓.RetentionWarhours RetentionWarh = new 印捷入仓.RetentionWarhours();
             RetentionWarh.ShowDialog();

@@ -186,7 +186,7 @@ namespace LogisticsSystem.Tests
             {
                 long at = Db.Length(TALTANO.YJ.LogisticsSystem.ComClass.ComClass.PrinterDll.OutputFile);
                 Main main = Open();
-                var windows = new[] { ("btn_BackWar_Click", "9305-001", "订单9305-001入仓成功"), ("but_BackWar_Click", "9305-001", "订单扫描过"), ("btn_print_Click", "9305", "订单9305已打印1张箱标签") };
+                var windows = new[] { ("btn_BackWar_Click", "9305-001", "订单9305-001入仓成功"), ("btn_RetentionWar_Click", "9305-001", "订单扫描过"), ("btn_print_Click", "9305", "订单9305已打印1张箱标签") };
                 foreach (var (button, text, result) in windows)
                 {
                     string shown = null;
