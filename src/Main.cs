@@ -524,7 +524,7 @@ namespace TALTANO.YJ.LogisticsSystem
                         //3.隐藏地址控件、错误提示、编辑按钮
                         //4.显示所有按钮
                         //5.提示补单成功
-                        bool isSuccess = orderBll.SaveCaiWuRecord(logOrder.UserId, logOrder.LogisticsNo, Convert.ToInt32(UserId), UserName, "一键补单:异地补单", 16, logOrder.ThirdPlatformOrderNo, logOrder.Id, new decimal(3), new decimal(0), new decimal(0),new decimal(0), logOrder.OrderSumPrice);
+                        bool isSuccess = orderBll.SaveCaiWuRecord(logOrder.UserId, logOrder.LogisticsNo, Convert.ToInt32(UserId), UserName, "一键补单:异地补单", 16, logOrder.ThirdPlatformOrderNo, logOrder.Id, 3, 0, 0, 0, logOrder.OrderSumPrice);
                         if (isSuccess)
                         {
                             MessageBox.Show("补单成功");
