@@ -54,10 +54,7 @@ namespace TALTANO.YJ.LogisticsSystem
             {
                 string username = txt_Account.Text.Trim();
                 string password = txt_Pwd.Text.Trim();
-                bool isRemberPwd = Che_remPwd.Checked;
-                string _password = ConfigHelper.GetPasswordWithMD5Encode(password);
-                string result = bll.Login(username, _password);
-                return result;
+                return bll.Login(username, ConfigHelper.GetPasswordWithMD5Encode(password));
             }
             catch (Exception e)
             {

@@ -32,17 +32,13 @@ namespace LogisticsSystemBll.Helper
         /// </summary>
         public static string GetPasswordWithMD5Encode(string password)
         {
-            string md5password = SecureHelper.MD5(password);
-
-            return md5password;
+            return SecureHelper.MD5(password);
         }
 
 
         public static string GetPasswordWithMD5Decode(string password)
         {
-            string md5password = SecureHelper.DecodeBase64(password);
-
-            return md5password;
+            return SecureHelper.DecodeBase64(password);
         }
     }
 }
