@@ -116,9 +116,9 @@ namespace TALTANO.YJ.LogisticsSystem
         private void toBtn_xiang_Click(object sender, EventArgs e)
         {
            
-            SysWarehouse.sLogisticsOrderGroup order = new SysWarehouse.sLogisticsOrderGroup(Convert.ToInt32(UserId), UserName, RoleId);
-            order.FormClosed += (s, a) => this.Show();
-            order.Show();
+            SysWarehouse.sLogisticsOrderGroup orderGroup = new SysWarehouse.sLogisticsOrderGroup(Convert.ToInt32(UserId), UserName, RoleId);
+            orderGroup.FormClosed += (s, a) => this.Show();
+            orderGroup.Show();
             this.Hide();
         }
         /// <summary>
@@ -126,8 +126,8 @@ namespace TALTANO.YJ.LogisticsSystem
         /// </summary>
         private void btn_BackWar_Click(object sender, EventArgs e)
         {
-            印捷入仓.BackWarhours BackWarhxx = new 印捷入仓.BackWarhours();
-            BackWarhxx.ShowDialog();
+            印捷入仓.BackWarhours backWarhours = new 印捷入仓.BackWarhours();
+            backWarhours.ShowDialog();
         }
 
         private void com_supper_SelectedIndexChanged(object sender, EventArgs e)
@@ -140,7 +140,7 @@ namespace TALTANO.YJ.LogisticsSystem
          }
 
        
-        private void but_BackWar_Click(object sender, EventArgs e)
+        private void btn_RetentionWar_Click(object sender, EventArgs e)
         {
             印捷入仓.RetentionWarhours RetentionWarh = new 印捷入仓.RetentionWarhours();
             RetentionWarh.ShowDialog();
@@ -164,9 +164,9 @@ namespace TALTANO.YJ.LogisticsSystem
         /// </summary>
         private void btn_print_Click(object sender, EventArgs e)
         {
-            TALTANO.YJ.LogisticsSystem.印捷入仓.OrderPrint obj = new 印捷入仓.OrderPrint();
+            TALTANO.YJ.LogisticsSystem.印捷入仓.OrderPrint orderPrint = new 印捷入仓.OrderPrint();
             this.Hide();
-            obj.ShowDialog();
+            orderPrint.ShowDialog();
             this.Show();
         }
 
@@ -470,8 +470,8 @@ namespace TALTANO.YJ.LogisticsSystem
         {
             if (dg_buDan.CurrentRow != null)
             {
-                SysWarehouse.sOrderDeatilHimall MainFrom = new SysWarehouse.sOrderDeatilHimall(dg_buDan.CurrentRow.Cells[0].Value.ToString());
-                MainFrom.ShowDialog();
+                SysWarehouse.sOrderDeatilHimall orderDetail = new SysWarehouse.sOrderDeatilHimall(dg_buDan.CurrentRow.Cells[0].Value.ToString());
+                orderDetail.ShowDialog();
             }
         }
 
@@ -524,7 +524,7 @@ namespace TALTANO.YJ.LogisticsSystem
                         //3.隐藏地址控件、错误提示、编辑按钮
                         //4.显示所有按钮
                         //5.提示补单成功
-                        bool isSuccess = orderBll.SaveCaiWuRecord(logOrder.UserId, logOrder.LogisticsNo, Convert.ToInt32(UserId), UserName, "一键补单:异地补单", 16, logOrder.ThirdPlatformOrderNo, logOrder.Id, new decimal(3), new decimal(0), new decimal(0),new decimal(0), logOrder.OrderSumPrice);
+                        bool isSuccess = orderBll.SaveCaiWuRecord(logOrder.UserId, logOrder.LogisticsNo, Convert.ToInt32(UserId), UserName, "一键补单:异地补单", 16, logOrder.ThirdPlatformOrderNo, logOrder.Id, 3, 0, 0, 0, logOrder.OrderSumPrice);
                         if (isSuccess)
                         {
                             MessageBox.Show("补单成功");
@@ -572,15 +572,15 @@ namespace TALTANO.YJ.LogisticsSystem
                     //市地址
                     string orderSupperAddress = orderAddress.Substring(0, orderAddress.IndexOf('市') + 1);
                     //入仓信息  
-                    string laterUserId = "";
+                    string warhourUserAddress = "";
                     // A non-zero result is used as the user id of the warehouse that checked the
                     // order in. Local versus remote then compares that warehouse's address with
                     // the current user's address, not the order's city.
-                    int isHasWarhour = orderBll.isHasWarhour(order.Id, (int)WarhourString.印捷);
-                    if (isHasWarhour != 0)
+                    int warhourUserId = orderBll.GetWarhourUserId(order.Id, (int)WarhourType.印捷);
+                    if (warhourUserId != 0)
                     {
-                        laterUserId = bll.userAddress(isHasWarhour.ToString());
-                        if (userAddress == laterUserId && !string.IsNullOrEmpty(userAddress) && !string.IsNullOrEmpty(laterUserId))
+                        warhourUserAddress = bll.userAddress(warhourUserId.ToString());
+                        if (userAddress == warhourUserAddress && !string.IsNullOrEmpty(userAddress) && !string.IsNullOrEmpty(warhourUserAddress))
                         {
                             isLocal = "本地";
                         }
@@ -682,12 +682,12 @@ namespace TALTANO.YJ.LogisticsSystem
                         }
                         // Remote orders that are not transfers also add the provincial reward
                         // amount on top.
-                        bool isExist1 = recordBll.isZhongZhuan(order.Id.ToString());
-                        if (!isExist1)
-                            pakageFee += Convert.ToDecimal(UserWarngMoney.ProvincialReward);
+                        bool isZhongZhuan = recordBll.isZhongZhuan(order.Id.ToString());
+                        if (!isZhongZhuan)
+                            pakageFee += Convert.ToDecimal(UserWarnMoneyAmount.ProvincialReward);
                     }
                     //记录扣费明细
-                    bool saveResult = orderBll.SaveCaiWuRecord(order.UserId, order.LogisticsNo, UId, UserName, isLocal + "自提:配送完成", (int)userwarnMoney.自提, order.ThirdPlatformOrderNo, order.Id, 0, 0, 0, pakageFee, order.OrderSumPrice);
+                    bool saveResult = orderBll.SaveCaiWuRecord(order.UserId, order.LogisticsNo, UId, UserName, isLocal + "自提:配送完成", (int)UserWarnMoneyType.自提, order.ThirdPlatformOrderNo, order.Id, 0, 0, 0, pakageFee, order.OrderSumPrice);
                     if (saveResult)
                     {
                         string detailId = "";

@@ -26,7 +26,7 @@ namespace LogisticsSystemBll
                 new SqlParameter("@DetailId", orderId), new SqlParameter("@Status", (int)LogisticsOrder.OrderStatus.派送完成)).Rows.Count > 0)
                 throw new Exception("订单扫描过：" + orderId);
             DBHelper.ExcuteNonQuery("insert into WarhoursRecord(OrderId,DetailId,UserId,WarhourType,CreateDate) values(@OrderId,@DetailId,@UserId,@WarhourType,getdate())", DBHelper.yjconnstr,
-                new SqlParameter("@OrderId", id), new SqlParameter("@DetailId", orderId), new SqlParameter("@UserId", userId), new SqlParameter("@WarhourType", (int)WarhourString.印捷));
+                new SqlParameter("@OrderId", id), new SqlParameter("@DetailId", orderId), new SqlParameter("@UserId", userId), new SqlParameter("@WarhourType", (int)WarhourType.印捷));
             errMsg = "订单" + orderId + "入仓成功";
         }
 
@@ -65,10 +65,10 @@ namespace LogisticsSystemBll
         /// <summary>
         /// 订单的入仓人（0 为未入仓）
         /// </summary>
-        public int isHasWarhour(long orderId, int warhour)
+        public int GetWarhourUserId(long orderId, int warhourType)
         {
             DataTable dt = DBHelper.GetDataTable("select top 1 UserId from WarhoursRecord where OrderId=@OrderId and WarhourType=@WarhourType order by Id desc", DBHelper.yjconnstr,
-                new SqlParameter("@OrderId", orderId), new SqlParameter("@WarhourType", warhour));
+                new SqlParameter("@OrderId", orderId), new SqlParameter("@WarhourType", warhourType));
             return dt.Rows.Count == 0 ? 0 : Convert.ToInt32(dt.Rows[0][0]);
         }
 

@@ -174,7 +174,7 @@ namespace LogisticsSystem.Tests
                 Call(main, "btn_TheirDelivery_Click", null, EventArgs.Empty);
                 Assert.Equal("自提成功，订单已更新!", Messages.Last());
             });
-            Assert.Equal(7m + (int)LogisticsSystemBll.Model.UserWarngMoney.ProvincialReward, Convert.ToDecimal(Scalar("select PackageFee from CaiWuRecord where OrderId=9304")));
+            Assert.Equal(7m + (int)LogisticsSystemBll.Model.UserWarnMoneyAmount.ProvincialReward, Convert.ToDecimal(Scalar("select PackageFee from CaiWuRecord where OrderId=9304")));
             Assert.Equal(10L, Convert.ToInt64(Scalar("select count(1) from LogisticsOrder_List where LogisticsNO_PKey=9304 and Status=50")));
         }
 
@@ -186,7 +186,7 @@ namespace LogisticsSystem.Tests
             {
                 long at = Db.Length(TALTANO.YJ.LogisticsSystem.ComClass.ComClass.PrinterDll.OutputFile);
                 Main main = Open();
-                var windows = new[] { ("btn_BackWar_Click", "9305-001", "订单9305-001入仓成功"), ("but_BackWar_Click", "9305-001", "订单扫描过"), ("btn_print_Click", "9305", "订单9305已打印1张箱标签") };
+                var windows = new[] { ("btn_BackWar_Click", "9305-001", "订单9305-001入仓成功"), ("btn_RetentionWar_Click", "9305-001", "订单扫描过"), ("btn_print_Click", "9305", "订单9305已打印1张箱标签") };
                 foreach (var (button, text, result) in windows)
                 {
                     string shown = null;
