@@ -155,8 +155,8 @@ namespace TALTANO.YJ.LogisticsSystem.ComClass
                 // at that point.
                 for (int i = 0; i < model.Goods_Qty; i++)
                 {
-                int y = 30;
-                int recordNo = 500;
+                int lineGap = 30;
+                int textY = 500;
                 // The box number is 1-based and padded to three digits, so the 12th box prints as
                 // "-012". From 1000 boxes on, the suffix grows to four digits.
                 string queueOutOrderNo = model.Id.ToString() + "-" + (i + 1).ToString().PadLeft(3, '0');
@@ -210,40 +210,40 @@ namespace TALTANO.YJ.LogisticsSystem.ComClass
                             txtName = "      ";
                         }
                     
-                    n1 = PrinterDll.BPLA_PrintTruetype(txtName + txtreceive, 28, recordNo, "黑体", 26, 0);
+                    n1 = PrinterDll.BPLA_PrintTruetype(txtName + txtreceive, 28, textY, "黑体", 26, 0);
                     // The y coordinate falls by 40 for each name line, so the text moves down the
                     // label starting from 500.
-                    recordNo = recordNo - y - 10;
+                    textY = textY - lineGap - 10;
                 }
 
-                n1 = PrinterDll.BPLA_PrintTruetype("联系电话： " + model.ReceiveTelePhone, 28, recordNo, "黑体", 30, 0);
-                recordNo = recordNo - y - 10;
+                n1 = PrinterDll.BPLA_PrintTruetype("联系电话： " + model.ReceiveTelePhone, 28, textY, "黑体", 30, 0);
+                textY = textY - lineGap - 10;
                 //打印收件人地址
-                int coun1 = model.ReceiveAddress.Length;
-                int spli = 16;
-                int jcjs = 26;
+                int addressLength = model.ReceiveAddress.Length;
+                int addressLineChars = 16;
+                int addressFontSize = 26;
                 // Address lines start at 16 characters in a 26-size font. The loop below shrinks
                 // the font by 5 and widens the line by 7 characters until the address fits in 4
                 // lines.
-                int addressCount = Convert.ToInt32(Math.Ceiling((double)coun1 / (double)spli));//一行全拆分后行数
+                int addressLineCount = Convert.ToInt32(Math.Ceiling((double)addressLength / (double)addressLineChars));//一行全拆分后行数
                 // Worked case: an 80-character address is 5 lines at 16 characters. After one step
                 // it is 23 characters at size 21, which gives ceil(80/23) = 4 lines, and the loop
                 // stops. If the address never fits, the loop ends when the font reaches 6, with 37
                 // characters per line.
-                while (addressCount > 4)
+                while (addressLineCount > 4)
                 {
-                    jcjs = jcjs - 5;
-                    if (jcjs <= 10)
+                    addressFontSize = addressFontSize - 5;
+                    if (addressFontSize <= 10)
                     {
                         break;
                     }
-                    spli = spli + 7;
-                    addressCount = Convert.ToInt32(Math.Ceiling((double)coun1 / (double)spli));//一行全拆分后行数
+                    addressLineChars = addressLineChars + 7;
+                    addressLineCount = Convert.ToInt32(Math.Ceiling((double)addressLength / (double)addressLineChars));//一行全拆分后行数
                 }
 
-                if (coun1 > 0)
+                if (addressLength > 0)
                 {
-                    for (int xb = 0; xb < addressCount; xb++)
+                    for (int xb = 0; xb < addressLineCount; xb++)
                     {
                         // At most 4 address lines are printed here. Any text past the fourth line
                         // is dropped.
@@ -251,45 +251,45 @@ namespace TALTANO.YJ.LogisticsSystem.ComClass
                         {
                             break;
                         }
-                        string txtreceiveaddress = model.ReceiveAddress.Substring(xb * spli, (coun1 - xb * spli <= spli ? coun1 - xb * spli : spli));
+                        string txtreceiveaddress = model.ReceiveAddress.Substring(xb * addressLineChars, (addressLength - xb * addressLineChars <= addressLineChars ? addressLength - xb * addressLineChars : addressLineChars));
                         if (xb == 0)
                         {
-                            n1 = PrinterDll.BPLA_PrintTruetype("地址：" + txtreceiveaddress, 28, recordNo, "黑体", jcjs, 0);
+                            n1 = PrinterDll.BPLA_PrintTruetype("地址：" + txtreceiveaddress, 28, textY, "黑体", addressFontSize, 0);
                         }
                         else
                         {
-                            n1 = PrinterDll.BPLA_PrintTruetype("      " + txtreceiveaddress, 28, recordNo, "黑体", jcjs, 0);
+                            n1 = PrinterDll.BPLA_PrintTruetype("      " + txtreceiveaddress, 28, textY, "黑体", addressFontSize, 0);
                         }
-                        recordNo -= y;
+                        textY -= lineGap;
                     }
                 }
                 // This divider at y=280 marks off the lower block. Route and sender text restart
                 // at a fixed y of 240 whatever the address used.
                 n1 = PrinterDll.BPLA_PrintLine(xStart, 280, 860, 280, 3);
-                recordNo -= y;
+                textY -= lineGap;
                 //发货商的地址
                 //原订单号，发货商和出货仓库
-                int koun1 = 20;
-                int kount2 = model.UserIdAndFahuotype.Length;
-                int ksp = 30;
+                int senderLineChars = 20;
+                int senderLength = model.UserIdAndFahuotype.Length;
+                int senderFontSize = 30;
                 // The sender text uses the same shrink-and-widen rule, starting at 20 characters
                 // per line and font size 30.
-                int addressCount1 = Convert.ToInt32(Math.Ceiling((double)kount2 / (double)koun1));//一行全拆分后行数
-                while (addressCount1 > 4)
+                int senderLineCount = Convert.ToInt32(Math.Ceiling((double)senderLength / (double)senderLineChars));//一行全拆分后行数
+                while (senderLineCount > 4)
                 {
-                    ksp = ksp - 5;
-                    if (ksp <= 10)
+                    senderFontSize = senderFontSize - 5;
+                    if (senderFontSize <= 10)
                     {
                         break;
                     }
-                    koun1 = koun1 + 7;
-                    addressCount1 = Convert.ToInt32(Math.Ceiling((double)kount2 / (double)koun1));//一行全拆分后行数
+                    senderLineChars = senderLineChars + 7;
+                    senderLineCount = Convert.ToInt32(Math.Ceiling((double)senderLength / (double)senderLineChars));//一行全拆分后行数
                 }
 
-                recordNo = 240;
-                if (kount2 > 0)
+                textY = 240;
+                if (senderLength > 0)
                 {
-                    for (int xb = 0; xb < addressCount1; xb++)
+                    for (int xb = 0; xb < senderLineCount; xb++)
                     {
                         // Only 3 sender lines are printed, although the fitting loop above aims
                         // for 4 lines. A fourth line is always dropped.
@@ -297,16 +297,16 @@ namespace TALTANO.YJ.LogisticsSystem.ComClass
                         {
                             break;
                         }
-                        string txtreceiveaddress = model.UserIdAndFahuotype.Substring(xb * koun1, (kount2 - xb * koun1 <= koun1 ? kount2 - xb * koun1 : koun1));
+                        string txtreceiveaddress = model.UserIdAndFahuotype.Substring(xb * senderLineChars, (senderLength - xb * senderLineChars <= senderLineChars ? senderLength - xb * senderLineChars : senderLineChars));
                         if (xb == 0)
                         {
-                            n1 = PrinterDll.BPLA_PrintTruetype("原路线：" + txtreceiveaddress, 28, recordNo, "黑体", ksp, 0);
+                            n1 = PrinterDll.BPLA_PrintTruetype("原路线：" + txtreceiveaddress, 28, textY, "黑体", senderFontSize, 0);
                         }
                         else
                         {
-                            n1 = PrinterDll.BPLA_PrintTruetype(txtreceiveaddress, 28, recordNo, "黑体", ksp, 0);
+                            n1 = PrinterDll.BPLA_PrintTruetype(txtreceiveaddress, 28, textY, "黑体", senderFontSize, 0);
                         }
-                        recordNo = recordNo - y - 5;
+                        textY = textY - lineGap - 5;
                     }
                 }
                
@@ -352,8 +352,8 @@ namespace TALTANO.YJ.LogisticsSystem.ComClass
                 string errorMessge = PrintHelper.InitPrinter();
                 if (!string.IsNullOrEmpty(errorMessge)) throw new Exception(errorMessge);
 
-                int y = 30;
-                int recordNo = 500;
+                int lineGap = 30;
+                int textY = 500;
                 // The label number is the logistics number passed in, not the order Id.
                 string queueOutOrderNo = logisNO;
                 {
@@ -397,86 +397,86 @@ namespace TALTANO.YJ.LogisticsSystem.ComClass
                             txtName = "      ";
                         }
                     
-                    n1 = PrinterDll.BPLA_PrintTruetype(txtName + txtreceive, 28, recordNo, "黑体", 26, 0);
-                    recordNo = recordNo - y - 10;
+                    n1 = PrinterDll.BPLA_PrintTruetype(txtName + txtreceive, 28, textY, "黑体", 26, 0);
+                    textY = textY - lineGap - 10;
                 }
 
-                n1 = PrinterDll.BPLA_PrintTruetype("联系电话： " + model.ReceiveTelePhone, 28, recordNo, "黑体", 30, 0);
-                recordNo = recordNo - y - 10;
+                n1 = PrinterDll.BPLA_PrintTruetype("联系电话： " + model.ReceiveTelePhone, 28, textY, "黑体", 30, 0);
+                textY = textY - lineGap - 10;
                 //打印收件人地址
-                int coun1 = model.ReceiveAddress.Length;
-                int spli = 16;
-                int jcjs = 26;
-                int addressCount = Convert.ToInt32(Math.Ceiling((double)coun1 / (double)spli));//一行全拆分后行数
-                while (addressCount > 4)
+                int addressLength = model.ReceiveAddress.Length;
+                int addressLineChars = 16;
+                int addressFontSize = 26;
+                int addressLineCount = Convert.ToInt32(Math.Ceiling((double)addressLength / (double)addressLineChars));//一行全拆分后行数
+                while (addressLineCount > 4)
                 {
-                    jcjs = jcjs - 5;
-                    if (jcjs <= 10)
+                    addressFontSize = addressFontSize - 5;
+                    if (addressFontSize <= 10)
                     {
                         break;
                     }
-                    spli = spli + 7;
-                    addressCount = Convert.ToInt32(Math.Ceiling((double)coun1 / (double)spli));//一行全拆分后行数
+                    addressLineChars = addressLineChars + 7;
+                    addressLineCount = Convert.ToInt32(Math.Ceiling((double)addressLength / (double)addressLineChars));//一行全拆分后行数
                 }
 
-                if (coun1 > 0)
+                if (addressLength > 0)
                 {
                     // Unlike Print, this version does not cap the address at 4 lines. A very long
                     // address keeps printing lower down the label.
-                    for (int xb = 0; xb < addressCount; xb++)
+                    for (int xb = 0; xb < addressLineCount; xb++)
                     {
-                        string txtreceiveaddress = model.ReceiveAddress.Substring(xb * spli, (coun1 - xb * spli <= spli ? coun1 - xb * spli : spli));
+                        string txtreceiveaddress = model.ReceiveAddress.Substring(xb * addressLineChars, (addressLength - xb * addressLineChars <= addressLineChars ? addressLength - xb * addressLineChars : addressLineChars));
                         if (xb == 0)
                         {
                             // In this method the first address line is labelled as the route
                             // rather than the address.
-                            n1 = PrinterDll.BPLA_PrintTruetype("路线：" + txtreceiveaddress, 28, recordNo, "黑体", jcjs, 0);
+                            n1 = PrinterDll.BPLA_PrintTruetype("路线：" + txtreceiveaddress, 28, textY, "黑体", addressFontSize, 0);
                         }
                         else
                         {
-                            n1 = PrinterDll.BPLA_PrintTruetype("      " + txtreceiveaddress, 28, recordNo, "黑体", jcjs, 0);
+                            n1 = PrinterDll.BPLA_PrintTruetype("      " + txtreceiveaddress, 28, textY, "黑体", addressFontSize, 0);
                         }
-                        recordNo -= y;
+                        textY -= lineGap;
                     }
                 }
                 n1 = PrinterDll.BPLA_PrintLine(xStart, 280, 860, 280, 3);
-                recordNo -= y;
+                textY -= lineGap;
                 //发货商的地址
                 //原订单号，发货商和出货仓库
-                int koun1 = 20;
-                int kount2 = model.UserIdAndFahuotype.Length;
-                int ksp = 30;
-                int addressCount1 = Convert.ToInt32(Math.Ceiling((double)kount2 / (double)koun1));//一行全拆分后行数
-                while (addressCount1 > 4)
+                int senderLineChars = 20;
+                int senderLength = model.UserIdAndFahuotype.Length;
+                int senderFontSize = 30;
+                int senderLineCount = Convert.ToInt32(Math.Ceiling((double)senderLength / (double)senderLineChars));//一行全拆分后行数
+                while (senderLineCount > 4)
                 {
-                    ksp = ksp - 5;
-                    if (ksp <= 10)
+                    senderFontSize = senderFontSize - 5;
+                    if (senderFontSize <= 10)
                     {
                         break;
                     }
-                    koun1 = koun1 + 7;
-                    addressCount1 = Convert.ToInt32(Math.Ceiling((double)kount2 / (double)koun1));//一行全拆分后行数
+                    senderLineChars = senderLineChars + 7;
+                    senderLineCount = Convert.ToInt32(Math.Ceiling((double)senderLength / (double)senderLineChars));//一行全拆分后行数
                 }
 
-                recordNo = 240;
-                if (kount2 > 0)
+                textY = 240;
+                if (senderLength > 0)
                 {
-                    for (int xb = 0; xb < addressCount1; xb++)
+                    for (int xb = 0; xb < senderLineCount; xb++)
                     {
                         if (xb == 3)
                         {
                             break;
                         }
-                        string txtreceiveaddress = model.UserIdAndFahuotype.Substring(xb * koun1, (kount2 - xb * koun1 <= koun1 ? kount2 - xb * koun1 : koun1));
+                        string txtreceiveaddress = model.UserIdAndFahuotype.Substring(xb * senderLineChars, (senderLength - xb * senderLineChars <= senderLineChars ? senderLength - xb * senderLineChars : senderLineChars));
                         if (xb == 0)
                         {
-                            n1 = PrinterDll.BPLA_PrintTruetype("原路线：" + txtreceiveaddress, 28, recordNo, "黑体", ksp, 0);
+                            n1 = PrinterDll.BPLA_PrintTruetype("原路线：" + txtreceiveaddress, 28, textY, "黑体", senderFontSize, 0);
                         }
                         else
                         {
-                            n1 = PrinterDll.BPLA_PrintTruetype(txtreceiveaddress, 28, recordNo, "黑体", ksp, 0);
+                            n1 = PrinterDll.BPLA_PrintTruetype(txtreceiveaddress, 28, textY, "黑体", senderFontSize, 0);
                         }
-                        recordNo = recordNo - y - 5;
+                        textY = textY - lineGap - 5;
                     }
                 }
                
