@@ -331,73 +331,73 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 case 0:
                     ret = "准备就绪（Ready）";
                     break;
-                case 0x00000200:
+                case (int)PrinterStatus.PRINTER_STATUS_BUSY:
                     ret = "忙(Busy）";
                     break;
-                case 0x00400000:
+                case (int)PrinterStatus.PRINTER_STATUS_DOOR_OPEN:
                     ret = "被打开（Printer Door Open）";
                     break;
-                case 0x00000002:
+                case (int)PrinterStatus.PRINTER_STATUS_ERROR:
                     ret = "错误(Printer Error）";
                     break;
-                case 0x00008000:
+                case (int)PrinterStatus.PRINTER_STATUS_INITIALIZING:
                     ret = "初始化(Initializing）";
                     break;
-                case 0x00000100:
+                case (int)PrinterStatus.PRINTER_STATUS_IO_ACTIVE:
                     ret = "正在输入,输出（I/O Active）";
                     break;
-                case 0x00000020:
+                case (int)PrinterStatus.PRINTER_STATUS_MANUAL_FEED:
                     ret = "手工送纸（Manual Feed）";
                     break;
-                case 0x00040000:
+                case (int)PrinterStatus.PRINTER_STATUS_NO_TONER:
                     ret = "无墨粉（No Toner）";
                     break;
-                case 0x00001000:
+                case (int)PrinterStatus.PRINTER_STATUS_NOT_AVAILABLE:
                     ret = "不可用（Not Available）";
                     break;
-                case 0x00000080:
+                case (int)PrinterStatus.PRINTER_STATUS_OFFLINE:
                     ret = "脱机（Off Line）";
                     break;
-                case 0x00200000:
+                case (int)PrinterStatus.PRINTER_STATUS_OUT_OF_MEMORY:
                     ret = "内存溢出（Out of Memory）";
                     break;
-                case 0x00000800:
+                case (int)PrinterStatus.PRINTER_STATUS_OUTPUT_BIN_FULL:
                     ret = "输出口已满（Output Bin Full）";
                     break;
-                case 0x00080000:
+                case (int)PrinterStatus.PRINTER_STATUS_PAGE_PUNT:
                     ret = "当前页无法打印（Page Punt）";
                     break;
-                case 0x00000008:
+                case (int)PrinterStatus.PRINTER_STATUS_PAPER_JAM:
                     ret = "塞纸（Paper Jam）";
                     break;
-                case 0x00000010:
+                case (int)PrinterStatus.PRINTER_STATUS_PAPER_OUT:
                     ret = "打印纸用完（Paper Out）";
                     break;
-                case 0x00000040:
+                case (int)PrinterStatus.PRINTER_STATUS_PAPER_PROBLEM:
                     ret = "纸张问题（Page Problem）";
                     break;
-                case 0x00000001:
+                case (int)PrinterStatus.PRINTER_STATUS_PAUSED:
                     ret = "暂停（Paused）";
                     break;
-                case 0x00000004:
+                case (int)PrinterStatus.PRINTER_STATUS_PENDING_DELETION:
                     ret = "正在删除（Pending Deletion）";
                     break;
-                case 0x00000400:
+                case (int)PrinterStatus.PRINTER_STATUS_PRINTING:
                     ret = "正在打印（Printing）";
                     break;
-                case 0x00004000:
+                case (int)PrinterStatus.PRINTER_STATUS_PROCESSING:
                     ret = "正在处理（Processing）";
                     break;
-                case 0x00020000:
+                case (int)PrinterStatus.PRINTER_STATUS_TONER_LOW:
                     ret = "墨粉不足（Toner Low）";
                     break;
-                case 0x00100000:
+                case (int)PrinterStatus.PRINTER_STATUS_USER_INTERVENTION:
                     ret = "需要用户干预（User Intervention）";
                     break;
-                case 0x20000000:
+                case (int)PrinterStatus.PRINTER_STATUS_WAITING:
                     ret = "等待（Waiting）";
                     break;
-                case 0x00010000:
+                case (int)PrinterStatus.PRINTER_STATUS_WARMING_UP:
                     ret = "热机中（Warming Up）";
                     break;
                 default:
