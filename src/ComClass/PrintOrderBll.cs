@@ -814,11 +814,11 @@ namespace TALTANO.YJ.LogisticsSystem.ComClass
                 Warning[] warnings;
                 // The stream list is replaced before rendering, so Print sends only this report's
                 // pages. Each page callback adds one MemoryStream.
-                supplierOrder_streams = new List<Stream>();
+                pageStreams = new List<Stream>();
                 m_report.Render("Image", deviceInfo, OrderCreateStream, out warnings);
                 // Rendering leaves each stream at its end, so every stream is rewound before
                 // Metafile reads it in PrintPage.
-                foreach (Stream stream in supplierOrder_streams)
+                foreach (Stream stream in pageStreams)
                     stream.Position = 0;
                
                 Print();
@@ -880,13 +880,13 @@ namespace TALTANO.YJ.LogisticsSystem.ComClass
         }
         /// <summary>
         /// This is the stream factory RDLC calls once per rendered page. Every stream it creates is
-        /// kept in supplierOrder_streams for printing, in page order.
+        /// kept in pageStreams for printing, in page order.
         /// </summary>
         private Stream OrderCreateStream(string name, string fileNameExtension, Encoding encoding,
           string mimeType, bool willSeek)
         {
             Stream stream = new MemoryStream();
-            supplierOrder_streams.Add(stream);
+            pageStreams.Add(stream);
             return stream;
         }
 
@@ -906,13 +906,13 @@ namespace TALTANO.YJ.LogisticsSystem.ComClass
                 <MarginBottom>0cm</MarginBottom>
             </DeviceInfo>";
             Warning[] warnings;
-            supplierOrder_streams = new List<Stream>();
+            pageStreams = new List<Stream>();
             report.Render("Image", deviceInfo, OrderCreateStream, out warnings);
-            foreach (Stream stream in supplierOrder_streams)
+            foreach (Stream stream in pageStreams)
                 stream.Position = 0;
         }
 
-        private IList<Stream> supplierOrder_streams;
+        private IList<Stream> pageStreams;
 
         private int m_currentPageIndex;
         /// <summary>
@@ -926,7 +926,7 @@ namespace TALTANO.YJ.LogisticsSystem.ComClass
         /// </summary>
         private void Print()
         {
-            if (supplierOrder_streams == null || supplierOrder_streams.Count == 0)
+            if (pageStreams == null || pageStreams.Count == 0)
                 return;
             if (!orderPrinter.PrinterSettings.IsValid)
             {
@@ -977,7 +977,7 @@ namespace TALTANO.YJ.LogisticsSystem.ComClass
         private void PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs ev)
         {
             // One metafile is drawn per page, in the order the streams were rendered.
-            Metafile pageImage = new Metafile(supplierOrder_streams[m_currentPageIndex]);
+            Metafile pageImage = new Metafile(pageStreams[m_currentPageIndex]);
             // Shifting by the hard margins places the EMF at the physical page corner, which
             // matches the zero margins set in deviceInfo.
             Rectangle adjustedRect = new Rectangle(
@@ -993,7 +993,7 @@ namespace TALTANO.YJ.LogisticsSystem.ComClass
             // Prepare for the next page. Make sure we haven't hit the end.
             m_currentPageIndex++;
             // Spooling stops after the last rendered page.
-            ev.HasMorePages = m_currentPageIndex < supplierOrder_streams.Count;
+            ev.HasMorePages = m_currentPageIndex < pageStreams.Count;
         }
         //获取打印机的状态  
         internal static int GetPrinterStatusInt(string PrinterName)

@@ -152,7 +152,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     report.DataSources.Add(new ReportDataSource("DataSet1", dtOrders));
                     report.DataSources.Add(new ReportDataSource("DataSet2", dtGroup));
                     report.Refresh();
-                    // Export must run before Print because it fills supplierOrder_streams, which
+                    // Export must run before Print because it fills pageStreams, which
                     // Print and PrintPage read page by page.
                     Export(report);
                     Print();
@@ -224,7 +224,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
         private System.IO.Stream OrderCreateStream(string name, string fileNameExtension, Encoding encoding, string mimeType, bool willSeek)
         {
             Stream stream = new System.IO.MemoryStream();
-            supplierOrder_streams.Add(stream);
+            pageStreams.Add(stream);
             return stream;
         }
         //打印
@@ -242,13 +242,13 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             </DeviceInfo>";
             // The list is replaced on every export, so streams from the previous group are dropped
             // rather than reprinted.
-            supplierOrder_streams = new List<Stream>();
+            pageStreams = new List<Stream>();
             Warning[] warnings;
             // Render calls OrderCreateStream once per EMF page; each page becomes one memory
             // stream.
             report.Render("Image", deviceInfo, OrderCreateStream, out warnings);
             // Streams are rewound so PrintPage can read each metafile from the start.
-            foreach (Stream stream in supplierOrder_streams)
+            foreach (Stream stream in pageStreams)
                 stream.Position = 0;
         }
         //打印页面
@@ -256,7 +256,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
         {
             // Nothing rendered means nothing to print, and flag stays false.
             flag = false;
-            if (supplierOrder_streams == null || supplierOrder_streams.Count == 0)
+            if (pageStreams == null || pageStreams.Count == 0)
                 return;
 
             //如果默认打印机不存在
@@ -298,7 +298,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
         {
             // Pages are drawn in stream order; m_currentPageIndex must be reset to 0 before each
             // print job, which Print does.
-            Metafile pageImage = new Metafile(supplierOrder_streams[m_currentPageIndex]);
+            Metafile pageImage = new Metafile(pageStreams[m_currentPageIndex]);
             // Shifting by the hard margins places the image at the physical page corner instead of
             // the printable area.
             Rectangle adjustedRect = new Rectangle(ev.PageBounds.Left - (int)ev.PageSettings.HardMarginX, ev.PageBounds.Top - (int)ev.PageSettings.HardMarginY, ev.PageBounds.Width, ev.PageBounds.Height);
@@ -311,7 +311,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             carFeontBrush.Dispose();
             m_currentPageIndex++;
             // Printing stops after the last rendered page.
-            ev.HasMorePages = (m_currentPageIndex < supplierOrder_streams.Count);
+            ev.HasMorePages = (m_currentPageIndex < pageStreams.Count);
         }
         /// <summary>
         /// 获取打印状态

@@ -30,7 +30,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
         private bool sf, df;//日历是否显示
         private bool flag;//打印是否成功
         private int m_currentPageIndex;
-        private List<Stream> supplierOrder_streams;
+        private List<Stream> pageStreams;
 
         public sLogisticsOrderGroup(int optionId, string userName, int roleId)
         {
