@@ -20,7 +20,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
         /// <summary>
         /// 生成订单包
         /// </summary>
-        private void CreateOrdeGroup(int userId, string logis, string GradeName)
+        private void CreateOrderGroup(int userId, string logis, string GradeName)
         {
             // Monitor.Enter is reentrant, so the recursive calls for each batch run on this thread
             // without blocking on their own lock.
@@ -36,24 +36,24 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     throw new Exception("会员号：" + userId + " 无对应会员资料");
 
                 string[] Orders = logis.Split(',');
-                List<string> count = Orders.ToList();
+                List<string> orderList = Orders.ToList();
                 // Lists longer than seven are cut into batches of up to seven and each batch is
                 // passed back here; 16 orders give Ceiling(16/7) = 3 packages of 7, 7 and 2.
-                if (count.Count() > 7)
+                if (orderList.Count() > 7)
                 {
-                    int j = (int)Math.Ceiling(count.Count() / 7d);
-                    for (int i = 0; i < j; i++)
+                    int batchCount = (int)Math.Ceiling(orderList.Count() / 7d);
+                    for (int i = 0; i < batchCount; i++)
                     {
                         StringBuilder str = new StringBuilder();
-                        int count1 = count.Count > 7 ? 7 : count.Count;
-                        for (int k = 0; k < count1; k++)
+                        int batchSize = orderList.Count > 7 ? 7 : orderList.Count;
+                        for (int k = 0; k < batchSize; k++)
                         {
                             // Taking the head and removing it consumes the list from the front, so
                             // batches keep the original order and no order lands in two packages.
-                            str.Append(count[0] + ",");
-                            count.Remove(count[0]);
+                            str.Append(orderList[0] + ",");
+                            orderList.Remove(orderList[0]);
                         }
-                        CreateOrdeGroup(userId, str.ToString().Trim(','), GradeName);
+                        CreateOrderGroup(userId, str.ToString().Trim(','), GradeName);
                     }
                     // Stops here so the full unsplit list is never saved as one package as well.
                     return;

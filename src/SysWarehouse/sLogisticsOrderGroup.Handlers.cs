@@ -96,11 +96,11 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                 // Produces a comma-separated id list. For ids 12, 15 and 20 this
                                 // gives "12,15,20," and the Trim(',') in the call removes the
                                 // trailing comma. A member with no matching orders still reaches
-                                // CreateOrdeGroup, with an empty string.
+                                // CreateOrderGroup, with an empty string.
                                 orderChargeId.Append(dr["Id"] + ",");
                             }
                         }
-                        CreateOrdeGroup(Convert.ToInt32(memberId), orderChargeId.ToString().Trim(','), memberLevel);
+                        CreateOrderGroup(Convert.ToInt32(memberId), orderChargeId.ToString().Trim(','), memberLevel);
                     }
                     // Reloads the screen once, after every selected member has been processed, not
                     // after each one.

@@ -258,7 +258,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     }
                 }
 
-                CreateOrdeGroup(memId, sb.ToString().Trim(','),GradeName);
+                CreateOrderGroup(memId, sb.ToString().Trim(','),GradeName);
                 Init();
             }
             catch(Exception exp){ throw exp; }
