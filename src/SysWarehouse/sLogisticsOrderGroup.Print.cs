@@ -43,15 +43,15 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             Map map = PrintOrder.GetOrderGroupInfo(groupId);
             DataTable dtGroup = (DataTable)valueControler.objectToDataTable(map.get("Head"));
             DataTable dtOrders = (DataTable)valueControler.objectToDataTable(map.get("Body"));
-            string printAll = "";
+            string mallIds = "";
             foreach (DataRow order in dtOrders.Rows)
             {
                 // Each order row contributes its CytMallId followed by a comma.
-                printAll += order["CytMallId"].ToString() + ",";
+                mallIds += order["CytMallId"].ToString() + ",";
             }
-            // printAll is a comma list of mall ids with the trailing comma trimmed; with no orders
+            // mallIds is a comma list of mall ids with the trailing comma trimmed; with no orders
             // it is an empty string.
-            DataTable mallPrintTable = PrintOrder.GetOrderMallInfo(printAll.Trim(','));
+            DataTable mallPrintTable = PrintOrder.GetOrderMallInfo(mallIds.Trim(','));
             int zhongtuCount = 0;
             foreach (DataRow Qitem in mallPrintTable.Rows)
             {
@@ -80,13 +80,13 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                         // What the customer owes at collection minus what must be paid now; for
                         // example CollectionMoney 500 and intMustPay 120 give 380, which is summed
                         // into dPayPrice while the 120 goes into dUnPayPrice.
-                        decimal intMustCollection = Convert.ToDecimal(dtOrders.Rows[i]["CollectionMoney"]) - intMustPay;
+                        decimal paid = Convert.ToDecimal(dtOrders.Rows[i]["CollectionMoney"]) - intMustPay;
                         // Only orders with an outstanding amount are collected here; outOrders is
                         // built but never read in the shown code.
                         if (intMustPay > 0)
                             outOrders.Append(dtOrders.Rows[i]["Id"] + ",");
                         dSumPrice += OrderSumPrice;
-                        dPayPrice += intMustCollection;
+                        dPayPrice += paid;
                         dUnPayPrice += intMustPay;
                         // Names over 35 characters become the first 32 plus "...", so a
                         // 40-character name prints as 35 characters and fits the report column.
@@ -105,9 +105,9 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                         {
                             // Select takes the id as a bare expression, so CytMallId must be
                             // numeric and every order must have a matching mall row; an empty
-                            // result makes Qitems2[0] throw IndexOutOfRangeException.
-                            DataRow[] Qitems2 = mallPrintTable.Select("Id = " + dtOrders.Rows[i]["CytMallId"].ToString());
-                            DataRow mall = Qitems2[0];
+                            // result makes mallRows[0] throw IndexOutOfRangeException.
+                            DataRow[] mallRows = mallPrintTable.Select("Id = " + dtOrders.Rows[i]["CytMallId"].ToString());
+                            DataRow mall = mallRows[0];
                             dtOrders.Rows[i]["Qitems"] = mall["cailiao"];
                             dtOrders.Rows[i]["Goods_Qty"] = mall["Shuliang"];
                             dtOrders.Rows[i]["width"] = mall["width"];
@@ -276,7 +276,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     //获取打印机
                     string defaultPrinter = orderPrinter.PrinterSettings.PrinterName;
                     //判断打印机是否正常
-                    string dppr = GetPrinterStatus(defaultPrinter);
+                    string printerStatus = GetPrinterStatus(defaultPrinter);
                     // A printer at work (printing, processing, I/O, busy, waiting, warming up) still
                     // queues the next sheet; any other status bit, alone or combined, counts as not
                     // ready.
@@ -284,7 +284,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     {
                         flag = false;
                         pic.Hide();
-                        MessageBox.Show("打印异常，请检查打印机，" + dppr);
+                        MessageBox.Show("打印异常，请检查打印机，" + printerStatus);
                         return;
                     }
                     orderPrinter.DocumentName = "物流发货单";
