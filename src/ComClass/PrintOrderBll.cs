@@ -843,8 +843,7 @@ namespace TALTANO.YJ.LogisticsSystem.ComClass
                 System.Drawing.Bitmap QR_imge = Create_QRCode(Id, 2);
                 QR_imge.Save(strme, ImageFormat.Jpeg);
                 QR_imge.Dispose();
-                byte[] streambt = new byte[strme.Length];
-                streambt = strme.ToArray();
+                byte[] streambt = strme.ToArray();
                 return streambt;
 
             }
@@ -1017,8 +1016,7 @@ namespace TALTANO.YJ.LogisticsSystem.ComClass
 
                     if (bSuccess)
                     {
-                        PRINTER_INFO_2 pInfo2 = new PRINTER_INFO_2();
-                        pInfo2 = (PRINTER_INFO_2)System.Runtime.InteropServices.Marshal.PtrToStructure(pAddr, typeof(PRINTER_INFO_2));
+                        PRINTER_INFO_2 pInfo2 = (PRINTER_INFO_2)System.Runtime.InteropServices.Marshal.PtrToStructure(pAddr, typeof(PRINTER_INFO_2));
                         nStatus = Convert.ToInt32(pInfo2.Status);
                     }
                     System.Runtime.InteropServices.Marshal.FreeHGlobal(pAddr);

@@ -63,11 +63,10 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
 
                 string info = "印捷发货单 日期：" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff");
                 string fahuoerAddress = um.get("Address");
-                string display = fahuoerAddress;
                 // The sender area is taken from the space-separated words of the member address:
                 // one word is used as is, two are joined, three give words 2 and 3, four or more
                 // give words 3 and 4.
-                string[] DisplayText = display.Split(' ');              
+                string[] DisplayText = fahuoerAddress.Split(' ');              
 
                 pub.Map pmData = new pub.Map();
                 pmData.put("uid", userId);
@@ -81,8 +80,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     throw new Exception("该公司地址无法匹配到业务员,请完善地址信息");
 
                 string receiveAddress = logisList[0].ReceiveAddress;
-                string matchReceiveAdress = receiveAddress;
-                global::SysWarehouse.Model.sArea admin = global::SysWarehouse.Socket.Common.Util.Area.AddressMatchWarehouse(matchReceiveAdress, userId);
+                global::SysWarehouse.Model.sArea admin = global::SysWarehouse.Socket.Common.Util.Area.AddressMatchWarehouse(receiveAddress, userId);
                 if (admin != null)
                 {
                     // Comparing the type name screens out DBNull values read from the database, so
@@ -112,7 +110,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 pmData.put("info", info);
                 pmData.put("Company", um.get("companyName"));//收货公司
                 // The literal text "NULL" coming from the data is stored as an empty address.
-                pmData.put("Address", matchReceiveAdress == "NULL" ? "" : matchReceiveAdress);//收件地址
+                pmData.put("Address", receiveAddress == "NULL" ? "" : receiveAddress);//收件地址
                 pmData.put("Attn", logisList[0].ReceiveName);//收件人
                 pmData.put("Tel", logisList[0].ReceiveTelePhone);//收货人电话
                 pmData.put("intGroupStatus", 5);//分组状态 确认分配

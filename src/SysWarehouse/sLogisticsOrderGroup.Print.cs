@@ -41,8 +41,8 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
         public void Print_OrderGroup(int groupId)
         {
             Map map = PrintOrder.GetOrderGroupInfo(groupId);
-            DataTable dtGroup = (DataTable)valueControler.objectToDataTable(map.get("Head"));
-            DataTable dtOrders = (DataTable)valueControler.objectToDataTable(map.get("Body"));
+            DataTable dtGroup = valueControler.objectToDataTable(map.get("Head"));
+            DataTable dtOrders = valueControler.objectToDataTable(map.get("Body"));
             string mallIds = "";
             foreach (DataRow order in dtOrders.Rows)
             {
@@ -184,8 +184,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 Bitmap bitmap = Create_QRCode(Id, 2);
                 bitmap.Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg);
                 bitmap.Dispose();
-                byte[] bytes = new byte[ms.Length];
-                bytes = ms.ToArray();
+                byte[] bytes = ms.ToArray();
                 return bytes;
             }
             catch (ArgumentNullException ex)
@@ -269,7 +268,6 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             else
             {
                 m_currentPageIndex = 0;
-                Random r = new Random();
                 //判断打印机是否正确
                 if (orderPrinter.PrinterSettings.IsValid)
                 {
@@ -304,11 +302,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             Rectangle adjustedRect = new Rectangle(ev.PageBounds.Left - (int)ev.PageSettings.HardMarginX, ev.PageBounds.Top - (int)ev.PageSettings.HardMarginY, ev.PageBounds.Width, ev.PageBounds.Height);
 
             ev.Graphics.DrawImage(pageImage, adjustedRect);
-            Font printFont = new Font("宋体", 12);
-            Brush carFeontBrush = new SolidBrush(Color.Black);
             pageImage.Dispose();
-            printFont.Dispose();
-            carFeontBrush.Dispose();
             m_currentPageIndex++;
             // Printing stops after the last rendered page.
             ev.HasMorePages = (m_currentPageIndex < pageStreams.Count);
@@ -409,7 +403,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
         internal static int GetPrinterStatusInt(string PrinterName)
         {
             int Status = 0;
-            IntPtr hPrinter = new IntPtr(0);
+            IntPtr hPrinter;
             structPrinterDefaults defaults = new structPrinterDefaults();
             if (OpenPrinter(PrinterName, out hPrinter, ref defaults))
             {
@@ -423,8 +417,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     Success = GetPrinter(hPrinter, 2, pAddr, cbNeeded, out cbNeeded);
                     if (Success)
                     {
-                        PRINTER_INFO_2 Info2 = new PRINTER_INFO_2();
-                        Info2 = (PRINTER_INFO_2)Marshal.PtrToStructure(pAddr, typeof(PRINTER_INFO_2));
+                        PRINTER_INFO_2 Info2 = (PRINTER_INFO_2)Marshal.PtrToStructure(pAddr, typeof(PRINTER_INFO_2));
                         Status = Convert.ToInt32(Info2.Status);
                     }
                     // The buffer is freed whether or not the second call succeeded.
