@@ -836,15 +836,15 @@ namespace TALTANO.YJ.LogisticsSystem.ComClass
         /// <returns>二维码图片的字节</returns>
         private byte[] GetBytesFromImg(string Id)
 {
-            MemoryStream strme = null;
+            MemoryStream ms = null;
             try
             {
-                strme = new MemoryStream();
-                System.Drawing.Bitmap QR_imge = Create_QRCode(Id, 2);
-                QR_imge.Save(strme, ImageFormat.Jpeg);
-                QR_imge.Dispose();
-                byte[] streambt = strme.ToArray();
-                return streambt;
+                ms = new MemoryStream();
+                System.Drawing.Bitmap bitmap = Create_QRCode(Id, 2);
+                bitmap.Save(ms, ImageFormat.Jpeg);
+                bitmap.Dispose();
+                byte[] bytes = ms.ToArray();
+                return bytes;
 
             }
             catch (ArgumentNullException ex)
@@ -853,7 +853,7 @@ namespace TALTANO.YJ.LogisticsSystem.ComClass
             }
             finally
             {
-                strme.Close();
+                ms.Close();
             }
         }
         /// <summary>
