@@ -152,32 +152,33 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
 
         private void pageStartDate_Click(object sender, EventArgs e)
         {
-            // sf tracks whether the start calendar is currently shown, so each click flips it
-            // between shown and hidden.
-            if (sf)
+            // startCalendarShown tracks whether the start calendar is currently shown, so each click
+            // flips it between shown and hidden.
+            if (startCalendarShown)
             {
                 mc_startTime.Hide();
-                sf = false;
+                startCalendarShown = false;
             }
             else
             {
                 mc_startTime.Show();
-                sf = true;
+                startCalendarShown = true;
             }
         }
 
         private void pageStopDate_Click(object sender, EventArgs e)
         {
-            // df tracks whether the stop calendar is currently shown, in the same way as sf.
-            if (df)
+            // stopCalendarShown tracks whether the stop calendar is currently shown, in the same way
+            // as startCalendarShown.
+            if (stopCalendarShown)
             {
                 mc_stopTime.Hide();
-                df = false;
+                stopCalendarShown = false;
             }
             else
             {
                 mc_stopTime.Show();
-                df = true;
+                stopCalendarShown = true;
             }
         }
 
@@ -223,14 +224,14 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 pageStartDate.Text = (sender as MonthCalendar).SelectionStart.ToString("yyyy-MM-dd 00:00:00");
                 startDate = pageStartDate.Text;
                 mc_startTime.Visible = false;
-                sf = false;
+                startCalendarShown = false;
             }
             if ((sender as MonthCalendar).Name == "mc_stopTime")
             {
                 pageStopDate.Text = (sender as MonthCalendar).SelectionStart.ToString("yyyy-MM-dd 23:59:59");
                 endDate = pageStopDate.Text;
                 mc_stopTime.Visible = false;
-                df = false;
+                stopCalendarShown = false;
             }
         }
 

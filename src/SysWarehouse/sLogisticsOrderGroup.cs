@@ -27,7 +27,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
         private int status;//订单状态，0全部
         private string qitem = "";//产品
         private string cmbDisName = "";
-        private bool sf, df;//日历是否显示
+        private bool startCalendarShown, stopCalendarShown;//日历是否显示
         private bool flag;//打印是否成功
         private int m_currentPageIndex;
         private List<Stream> pageStreams;
@@ -160,9 +160,9 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 }
                 InitMemberDG();
                 mc_startTime.Hide();
-                sf = false;
+                startCalendarShown = false;
                 mc_stopTime.Hide();
-                df = false;
+                stopCalendarShown = false;
             }
             catch (Exception ex)
             {
