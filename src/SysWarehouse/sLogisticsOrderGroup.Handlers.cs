@@ -83,7 +83,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     {
                         string memberId = Convert.ToString(rows[i].Cells["Id"].Value);
                         string memberLevel = Convert.ToString(rows[i].Cells["GradeName1"].Value);
-                        StringBuilder orderChargeId = new StringBuilder();
+                        StringBuilder orderIds = new StringBuilder();
                         // Reuses the same filters (order type, date range, status, role) that
                         // drive the order search, so each member's group is built from the orders
                         // that match those filters.
@@ -97,10 +97,10 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                 // gives "12,15,20," and the Trim(',') in the call removes the
                                 // trailing comma. A member with no matching orders still reaches
                                 // CreateOrderGroup, with an empty string.
-                                orderChargeId.Append(dr["Id"] + ",");
+                                orderIds.Append(dr["Id"] + ",");
                             }
                         }
-                        CreateOrderGroup(Convert.ToInt32(memberId), orderChargeId.ToString().Trim(','), memberLevel);
+                        CreateOrderGroup(Convert.ToInt32(memberId), orderIds.ToString().Trim(','), memberLevel);
                     }
                     // Reloads the screen once, after every selected member has been processed, not
                     // after each one.
