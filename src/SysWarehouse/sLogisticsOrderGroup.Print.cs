@@ -41,17 +41,17 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
         public void Print_OrderGroup(int groupId)
         {
             Map map = PrintOrder.GetOrderGroupInfo(groupId);
-            DataTable dtGroup = (DataTable)valueControler.objectToDataTable(map.get("Head"));
-            DataTable dtOrders = (DataTable)valueControler.objectToDataTable(map.get("Body"));
-            string printAll = "";
+            DataTable dtGroup = valueControler.objectToDataTable(map.get("Head"));
+            DataTable dtOrders = valueControler.objectToDataTable(map.get("Body"));
+            string mallIds = "";
             foreach (DataRow order in dtOrders.Rows)
             {
                 // Each order row contributes its CytMallId followed by a comma.
-                printAll += order["CytMallId"].ToString() + ",";
+                mallIds += order["CytMallId"].ToString() + ",";
             }
-            // printAll is a comma list of mall ids with the trailing comma trimmed; with no orders
+            // mallIds is a comma list of mall ids with the trailing comma trimmed; with no orders
             // it is an empty string.
-            DataTable mallPrintTable = PrintOrder.GetOrderMallInfo(printAll.Trim(','));
+            DataTable mallPrintTable = PrintOrder.GetOrderMallInfo(mallIds.Trim(','));
             int zhongtuCount = 0;
             foreach (DataRow Qitem in mallPrintTable.Rows)
             {
@@ -80,13 +80,13 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                         // What the customer owes at collection minus what must be paid now; for
                         // example CollectionMoney 500 and intMustPay 120 give 380, which is summed
                         // into dPayPrice while the 120 goes into dUnPayPrice.
-                        decimal intMustCollection = Convert.ToDecimal(dtOrders.Rows[i]["CollectionMoney"]) - intMustPay;
+                        decimal paid = Convert.ToDecimal(dtOrders.Rows[i]["CollectionMoney"]) - intMustPay;
                         // Only orders with an outstanding amount are collected here; outOrders is
                         // built but never read in the shown code.
                         if (intMustPay > 0)
                             outOrders.Append(dtOrders.Rows[i]["Id"] + ",");
                         dSumPrice += OrderSumPrice;
-                        dPayPrice += intMustCollection;
+                        dPayPrice += paid;
                         dUnPayPrice += intMustPay;
                         // Names over 35 characters become the first 32 plus "...", so a
                         // 40-character name prints as 35 characters and fits the report column.
@@ -105,9 +105,9 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                         {
                             // Select takes the id as a bare expression, so CytMallId must be
                             // numeric and every order must have a matching mall row; an empty
-                            // result makes Qitems2[0] throw IndexOutOfRangeException.
-                            DataRow[] Qitems2 = mallPrintTable.Select("Id = " + dtOrders.Rows[i]["CytMallId"].ToString());
-                            DataRow mall = Qitems2[0];
+                            // result makes mallRows[0] throw IndexOutOfRangeException.
+                            DataRow[] mallRows = mallPrintTable.Select("Id = " + dtOrders.Rows[i]["CytMallId"].ToString());
+                            DataRow mall = mallRows[0];
                             dtOrders.Rows[i]["Qitems"] = mall["cailiao"];
                             dtOrders.Rows[i]["Goods_Qty"] = mall["Shuliang"];
                             dtOrders.Rows[i]["width"] = mall["width"];
@@ -152,7 +152,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     report.DataSources.Add(new ReportDataSource("DataSet1", dtOrders));
                     report.DataSources.Add(new ReportDataSource("DataSet2", dtGroup));
                     report.Refresh();
-                    // Export must run before Print because it fills supplierOrder_streams, which
+                    // Export must run before Print because it fills pageStreams, which
                     // Print and PrintPage read page by page.
                     Export(report);
                     Print();
@@ -184,8 +184,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 Bitmap bitmap = Create_QRCode(Id, 2);
                 bitmap.Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg);
                 bitmap.Dispose();
-                byte[] bytes = new byte[ms.Length];
-                bytes = ms.ToArray();
+                byte[] bytes = ms.ToArray();
                 return bytes;
             }
             catch (ArgumentNullException ex)
@@ -224,7 +223,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
         private System.IO.Stream OrderCreateStream(string name, string fileNameExtension, Encoding encoding, string mimeType, bool willSeek)
         {
             Stream stream = new System.IO.MemoryStream();
-            supplierOrder_streams.Add(stream);
+            pageStreams.Add(stream);
             return stream;
         }
         //打印
@@ -242,13 +241,13 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             </DeviceInfo>";
             // The list is replaced on every export, so streams from the previous group are dropped
             // rather than reprinted.
-            supplierOrder_streams = new List<Stream>();
+            pageStreams = new List<Stream>();
             Warning[] warnings;
             // Render calls OrderCreateStream once per EMF page; each page becomes one memory
             // stream.
             report.Render("Image", deviceInfo, OrderCreateStream, out warnings);
             // Streams are rewound so PrintPage can read each metafile from the start.
-            foreach (Stream stream in supplierOrder_streams)
+            foreach (Stream stream in pageStreams)
                 stream.Position = 0;
         }
         //打印页面
@@ -256,7 +255,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
         {
             // Nothing rendered means nothing to print, and flag stays false.
             flag = false;
-            if (supplierOrder_streams == null || supplierOrder_streams.Count == 0)
+            if (pageStreams == null || pageStreams.Count == 0)
                 return;
 
             //如果默认打印机不存在
@@ -269,14 +268,13 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             else
             {
                 m_currentPageIndex = 0;
-                Random r = new Random();
                 //判断打印机是否正确
                 if (orderPrinter.PrinterSettings.IsValid)
                 {
                     //获取打印机
                     string defaultPrinter = orderPrinter.PrinterSettings.PrinterName;
                     //判断打印机是否正常
-                    string dppr = GetPrinterStatus(defaultPrinter);
+                    string printerStatus = GetPrinterStatus(defaultPrinter);
                     // A printer at work (printing, processing, I/O, busy, waiting, warming up) still
                     // queues the next sheet; any other status bit, alone or combined, counts as not
                     // ready.
@@ -284,7 +282,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     {
                         flag = false;
                         pic.Hide();
-                        MessageBox.Show("打印异常，请检查打印机，" + dppr);
+                        MessageBox.Show("打印异常，请检查打印机，" + printerStatus);
                         return;
                     }
                     orderPrinter.DocumentName = "物流发货单";
@@ -298,20 +296,16 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
         {
             // Pages are drawn in stream order; m_currentPageIndex must be reset to 0 before each
             // print job, which Print does.
-            Metafile pageImage = new Metafile(supplierOrder_streams[m_currentPageIndex]);
+            Metafile pageImage = new Metafile(pageStreams[m_currentPageIndex]);
             // Shifting by the hard margins places the image at the physical page corner instead of
             // the printable area.
             Rectangle adjustedRect = new Rectangle(ev.PageBounds.Left - (int)ev.PageSettings.HardMarginX, ev.PageBounds.Top - (int)ev.PageSettings.HardMarginY, ev.PageBounds.Width, ev.PageBounds.Height);
 
             ev.Graphics.DrawImage(pageImage, adjustedRect);
-            Font printFont = new Font("宋体", 12);
-            Brush carFeontBrush = new SolidBrush(Color.Black);
             pageImage.Dispose();
-            printFont.Dispose();
-            carFeontBrush.Dispose();
             m_currentPageIndex++;
             // Printing stops after the last rendered page.
-            ev.HasMorePages = (m_currentPageIndex < supplierOrder_streams.Count);
+            ev.HasMorePages = (m_currentPageIndex < pageStreams.Count);
         }
         /// <summary>
         /// 获取打印状态
@@ -331,73 +325,73 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 case 0:
                     ret = "准备就绪（Ready）";
                     break;
-                case 0x00000200:
+                case (int)PrinterStatus.PRINTER_STATUS_BUSY:
                     ret = "忙(Busy）";
                     break;
-                case 0x00400000:
+                case (int)PrinterStatus.PRINTER_STATUS_DOOR_OPEN:
                     ret = "被打开（Printer Door Open）";
                     break;
-                case 0x00000002:
+                case (int)PrinterStatus.PRINTER_STATUS_ERROR:
                     ret = "错误(Printer Error）";
                     break;
-                case 0x00008000:
+                case (int)PrinterStatus.PRINTER_STATUS_INITIALIZING:
                     ret = "初始化(Initializing）";
                     break;
-                case 0x00000100:
+                case (int)PrinterStatus.PRINTER_STATUS_IO_ACTIVE:
                     ret = "正在输入,输出（I/O Active）";
                     break;
-                case 0x00000020:
+                case (int)PrinterStatus.PRINTER_STATUS_MANUAL_FEED:
                     ret = "手工送纸（Manual Feed）";
                     break;
-                case 0x00040000:
+                case (int)PrinterStatus.PRINTER_STATUS_NO_TONER:
                     ret = "无墨粉（No Toner）";
                     break;
-                case 0x00001000:
+                case (int)PrinterStatus.PRINTER_STATUS_NOT_AVAILABLE:
                     ret = "不可用（Not Available）";
                     break;
-                case 0x00000080:
+                case (int)PrinterStatus.PRINTER_STATUS_OFFLINE:
                     ret = "脱机（Off Line）";
                     break;
-                case 0x00200000:
+                case (int)PrinterStatus.PRINTER_STATUS_OUT_OF_MEMORY:
                     ret = "内存溢出（Out of Memory）";
                     break;
-                case 0x00000800:
+                case (int)PrinterStatus.PRINTER_STATUS_OUTPUT_BIN_FULL:
                     ret = "输出口已满（Output Bin Full）";
                     break;
-                case 0x00080000:
+                case (int)PrinterStatus.PRINTER_STATUS_PAGE_PUNT:
                     ret = "当前页无法打印（Page Punt）";
                     break;
-                case 0x00000008:
+                case (int)PrinterStatus.PRINTER_STATUS_PAPER_JAM:
                     ret = "塞纸（Paper Jam）";
                     break;
-                case 0x00000010:
+                case (int)PrinterStatus.PRINTER_STATUS_PAPER_OUT:
                     ret = "打印纸用完（Paper Out）";
                     break;
-                case 0x00000040:
+                case (int)PrinterStatus.PRINTER_STATUS_PAPER_PROBLEM:
                     ret = "纸张问题（Page Problem）";
                     break;
-                case 0x00000001:
+                case (int)PrinterStatus.PRINTER_STATUS_PAUSED:
                     ret = "暂停（Paused）";
                     break;
-                case 0x00000004:
+                case (int)PrinterStatus.PRINTER_STATUS_PENDING_DELETION:
                     ret = "正在删除（Pending Deletion）";
                     break;
-                case 0x00000400:
+                case (int)PrinterStatus.PRINTER_STATUS_PRINTING:
                     ret = "正在打印（Printing）";
                     break;
-                case 0x00004000:
+                case (int)PrinterStatus.PRINTER_STATUS_PROCESSING:
                     ret = "正在处理（Processing）";
                     break;
-                case 0x00020000:
+                case (int)PrinterStatus.PRINTER_STATUS_TONER_LOW:
                     ret = "墨粉不足（Toner Low）";
                     break;
-                case 0x00100000:
+                case (int)PrinterStatus.PRINTER_STATUS_USER_INTERVENTION:
                     ret = "需要用户干预（User Intervention）";
                     break;
-                case 0x20000000:
+                case (int)PrinterStatus.PRINTER_STATUS_WAITING:
                     ret = "等待（Waiting）";
                     break;
-                case 0x00010000:
+                case (int)PrinterStatus.PRINTER_STATUS_WARMING_UP:
                     ret = "热机中（Warming Up）";
                     break;
                 default:
@@ -409,7 +403,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
         internal static int GetPrinterStatusInt(string PrinterName)
         {
             int Status = 0;
-            IntPtr hPrinter = new IntPtr(0);
+            IntPtr hPrinter;
             structPrinterDefaults defaults = new structPrinterDefaults();
             if (OpenPrinter(PrinterName, out hPrinter, ref defaults))
             {
@@ -423,8 +417,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     Success = GetPrinter(hPrinter, 2, pAddr, cbNeeded, out cbNeeded);
                     if (Success)
                     {
-                        PRINTER_INFO_2 Info2 = new PRINTER_INFO_2();
-                        Info2 = (PRINTER_INFO_2)Marshal.PtrToStructure(pAddr, typeof(PRINTER_INFO_2));
+                        PRINTER_INFO_2 Info2 = (PRINTER_INFO_2)Marshal.PtrToStructure(pAddr, typeof(PRINTER_INFO_2));
                         Status = Convert.ToInt32(Info2.Status);
                     }
                     // The buffer is freed whether or not the second call succeeded.

@@ -83,7 +83,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     {
                         string memberId = Convert.ToString(rows[i].Cells["Id"].Value);
                         string memberLevel = Convert.ToString(rows[i].Cells["GradeName1"].Value);
-                        StringBuilder orderChargeId = new StringBuilder();
+                        StringBuilder orderIds = new StringBuilder();
                         // Reuses the same filters (order type, date range, status, role) that
                         // drive the order search, so each member's group is built from the orders
                         // that match those filters.
@@ -96,11 +96,11 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                 // Produces a comma-separated id list. For ids 12, 15 and 20 this
                                 // gives "12,15,20," and the Trim(',') in the call removes the
                                 // trailing comma. A member with no matching orders still reaches
-                                // CreateOrdeGroup, with an empty string.
-                                orderChargeId.Append(dr["Id"] + ",");
+                                // CreateOrderGroup, with an empty string.
+                                orderIds.Append(dr["Id"] + ",");
                             }
                         }
-                        CreateOrdeGroup(Convert.ToInt32(memberId), orderChargeId.ToString().Trim(','), memberLevel);
+                        CreateOrderGroup(Convert.ToInt32(memberId), orderIds.ToString().Trim(','), memberLevel);
                     }
                     // Reloads the screen once, after every selected member has been processed, not
                     // after each one.
@@ -152,32 +152,33 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
 
         private void pageStartDate_Click(object sender, EventArgs e)
         {
-            // sf tracks whether the start calendar is currently shown, so each click flips it
-            // between shown and hidden.
-            if (sf)
+            // startCalendarShown tracks whether the start calendar is currently shown, so each click
+            // flips it between shown and hidden.
+            if (startCalendarShown)
             {
                 mc_startTime.Hide();
-                sf = false;
+                startCalendarShown = false;
             }
             else
             {
                 mc_startTime.Show();
-                sf = true;
+                startCalendarShown = true;
             }
         }
 
         private void pageStopDate_Click(object sender, EventArgs e)
         {
-            // df tracks whether the stop calendar is currently shown, in the same way as sf.
-            if (df)
+            // stopCalendarShown tracks whether the stop calendar is currently shown, in the same way
+            // as startCalendarShown.
+            if (stopCalendarShown)
             {
                 mc_stopTime.Hide();
-                df = false;
+                stopCalendarShown = false;
             }
             else
             {
                 mc_stopTime.Show();
-                df = true;
+                stopCalendarShown = true;
             }
         }
 
@@ -223,14 +224,14 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 pageStartDate.Text = (sender as MonthCalendar).SelectionStart.ToString("yyyy-MM-dd 00:00:00");
                 startDate = pageStartDate.Text;
                 mc_startTime.Visible = false;
-                sf = false;
+                startCalendarShown = false;
             }
             if ((sender as MonthCalendar).Name == "mc_stopTime")
             {
                 pageStopDate.Text = (sender as MonthCalendar).SelectionStart.ToString("yyyy-MM-dd 23:59:59");
                 endDate = pageStopDate.Text;
                 mc_stopTime.Visible = false;
-                df = false;
+                stopCalendarShown = false;
             }
         }
 

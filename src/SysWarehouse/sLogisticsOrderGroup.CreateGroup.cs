@@ -20,7 +20,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
         /// <summary>
         /// 生成订单包
         /// </summary>
-        private void CreateOrdeGroup(int userId, string logis, string GradeName)
+        private void CreateOrderGroup(int userId, string logis, string GradeName)
         {
             // Monitor.Enter is reentrant, so the recursive calls for each batch run on this thread
             // without blocking on their own lock.
@@ -36,24 +36,24 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     throw new Exception("会员号：" + userId + " 无对应会员资料");
 
                 string[] Orders = logis.Split(',');
-                List<string> count = Orders.ToList();
+                List<string> orderList = Orders.ToList();
                 // Lists longer than seven are cut into batches of up to seven and each batch is
                 // passed back here; 16 orders give Ceiling(16/7) = 3 packages of 7, 7 and 2.
-                if (count.Count() > 7)
+                if (orderList.Count() > 7)
                 {
-                    int j = (int)Math.Ceiling(count.Count() / 7d);
-                    for (int i = 0; i < j; i++)
+                    int batchCount = (int)Math.Ceiling(orderList.Count() / 7d);
+                    for (int i = 0; i < batchCount; i++)
                     {
                         StringBuilder str = new StringBuilder();
-                        int count1 = count.Count > 7 ? 7 : count.Count;
-                        for (int k = 0; k < count1; k++)
+                        int batchSize = orderList.Count > 7 ? 7 : orderList.Count;
+                        for (int k = 0; k < batchSize; k++)
                         {
                             // Taking the head and removing it consumes the list from the front, so
                             // batches keep the original order and no order lands in two packages.
-                            str.Append(count[0] + ",");
-                            count.Remove(count[0]);
+                            str.Append(orderList[0] + ",");
+                            orderList.Remove(orderList[0]);
                         }
-                        CreateOrdeGroup(userId, str.ToString().Trim(','), GradeName);
+                        CreateOrderGroup(userId, str.ToString().Trim(','), GradeName);
                     }
                     // Stops here so the full unsplit list is never saved as one package as well.
                     return;
@@ -63,11 +63,10 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
 
                 string info = "印捷发货单 日期：" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff");
                 string fahuoerAddress = um.get("Address");
-                string display = fahuoerAddress;
                 // The sender area is taken from the space-separated words of the member address:
                 // one word is used as is, two are joined, three give words 2 and 3, four or more
                 // give words 3 and 4.
-                string[] DisplayText = display.Split(' ');              
+                string[] DisplayText = fahuoerAddress.Split(' ');              
 
                 pub.Map pmData = new pub.Map();
                 pmData.put("uid", userId);
@@ -81,8 +80,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     throw new Exception("该公司地址无法匹配到业务员,请完善地址信息");
 
                 string receiveAddress = logisList[0].ReceiveAddress;
-                string matchReceiveAdress = receiveAddress;
-                global::SysWarehouse.Model.sArea admin = global::SysWarehouse.Socket.Common.Util.Area.AddressMatchWarehouse(matchReceiveAdress, userId);
+                global::SysWarehouse.Model.sArea admin = global::SysWarehouse.Socket.Common.Util.Area.AddressMatchWarehouse(receiveAddress, userId);
                 if (admin != null)
                 {
                     // Comparing the type name screens out DBNull values read from the database, so
@@ -112,7 +110,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 pmData.put("info", info);
                 pmData.put("Company", um.get("companyName"));//收货公司
                 // The literal text "NULL" coming from the data is stored as an empty address.
-                pmData.put("Address", matchReceiveAdress == "NULL" ? "" : matchReceiveAdress);//收件地址
+                pmData.put("Address", receiveAddress == "NULL" ? "" : receiveAddress);//收件地址
                 pmData.put("Attn", logisList[0].ReceiveName);//收件人
                 pmData.put("Tel", logisList[0].ReceiveTelePhone);//收货人电话
                 pmData.put("intGroupStatus", 5);//分组状态 确认分配
