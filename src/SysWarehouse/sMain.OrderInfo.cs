@@ -228,7 +228,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                         new SqlParameter("@UserCardID", (object)(ShuakaUser.IDNo ?? "")),
                                         new SqlParameter("@UserName", (object)(ShuakaUser.MyName ?? "")));
 
-                                    string John = "";
+                                    string processName = "";
                                     string id = "";
                                     // allprocessflag is the number of steps in the chain. Each
                                     // step i from 1 to num gets its own time row, named from
@@ -243,14 +243,14 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                             new SqlParameter("@OrderNo", (object)orderMassage.ThirdPlatformOrderNo ?? DBNull.Value),
                                             new SqlParameter("@processflag", (object)i));
                                         object resultname = namedt.Rows.Count > 0 ? namedt.Rows[0][0] : null;
-                                        John = Convert.ToString(resultname);
+                                        processName = Convert.ToString(resultname);
                                         getnamesql = @"INSERT INTO [dbo].[AfterprocessTime]([AfterprocessId],[UserCardID],[UserName],[CreateDate],ProcessName) 
                                             Values(@AfterprocessId,@UserCardID,@UserName,getdate(),@ProcessName)";
                                         DBHelper.ExcuteNonQuery(getnamesql, DBHelper.cytconnstr,
                                             new SqlParameter("@AfterprocessId", dr["id"]),
                                             new SqlParameter("@UserCardID", (object)(ShuakaUser.IDNo ?? "")),
                                             new SqlParameter("@UserName", (object)(ShuakaUser.MyName ?? "")),
-                                            new SqlParameter("@ProcessName", John));
+                                            new SqlParameter("@ProcessName", processName));
                                     }
 
                                     string iniginshuju = @"INSERT INTO [dbo].[AfterprocessTime]([AfterprocessId],[UserCardID],[UserName],[CreateDate],ProcessName) 
@@ -281,7 +281,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                     sqlhaogong = @"update Afterprocess set processflag=@processflag,nowprocess=@nowprocess,updatedate=getdate(),isrequire=1,printcount=1 where id=@id";
                                     DBHelper.ExcuteNonQuery(sqlhaogong, DBHelper.cytconnstr,
                                         new SqlParameter("@processflag", (object)num),
-                                        new SqlParameter("@nowprocess", John),
+                                        new SqlParameter("@nowprocess", processName),
                                         new SqlParameter("@id", dr["id"]));
                                     // 2 tells the repeat-order print that the finishing steps were
                                     // completed automatically on this scan. It stays 1 otherwise.
@@ -335,14 +335,14 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                     new SqlParameter("@OrderNo", (object)orderMassage.ThirdPlatformOrderNo ?? DBNull.Value),
                                     new SqlParameter("@processflag", (object)i));
                                 object resultname = namedt.Rows.Count > 0 ? namedt.Rows[0][0] : null;
-                                var John = Convert.ToString(resultname);
+                                var processName = Convert.ToString(resultname);
                                 getnamesql = @"INSERT INTO [dbo].[AfterprocessTime]([AfterprocessId],[UserCardID],[UserName],[CreateDate],ProcessName) 
                         Values(@AfterprocessId,@UserCardID,@UserName,getdate(),@ProcessName)";
                                 DBHelper.ExcuteNonQuery(getnamesql, DBHelper.cytconnstr,
                                     new SqlParameter("@AfterprocessId", dr["AfterprocessId"]),
                                     new SqlParameter("@UserCardID", (object)(ShuakaUser.IDNo ?? "")),
                                     new SqlParameter("@UserName", (object)(ShuakaUser.MyName ?? "")),
-                                    new SqlParameter("@ProcessName", John));
+                                    new SqlParameter("@ProcessName", processName));
                             }
                             string iniginshuju = @"INSERT INTO [dbo].[AfterprocessTime]([AfterprocessId],[UserCardID],[UserName],[CreateDate],ProcessName) 
                                 Values(@AfterprocessId,@UserCardID,@UserName,getdate(),'入仓自动完成所有工序')";
