@@ -187,7 +187,7 @@ namespace SysWarehouse.Model
     /// <summary>
     /// 港澳地址识别
     /// </summary>
-    public static class RemakingProduce
+    public static class AddressRegion
     {
         public static bool IsHongKong(string address)
         {

@@ -765,11 +765,11 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 // region ids, and everything else gets "0".
                 if (orderBean.ReceiveRegionId == null || orderBean.ReceiveRegionId == "")
                 {
-                    if (RemakingProduce.IsHongKong(orderBean.ReceiveAddress))
+                    if (AddressRegion.IsHongKong(orderBean.ReceiveAddress))
                     {
                         orderBean.ReceiveRegionId = "52994";
                     }
-                    else if(RemakingProduce.IsMacao(orderBean.ReceiveAddress))
+                    else if(AddressRegion.IsMacao(orderBean.ReceiveAddress))
                     {
                         orderBean.ReceiveRegionId = "52995";
                     }
