@@ -11,6 +11,7 @@ using ThoughtWorks.QRCode.Codec.Data;
 using System.Security.Cryptography;
 using pub.DranelorSocket.SingletonSocket;
 using System.Speech.Synthesis;
+using SysWarehouse.Model;
 
 namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
 {
@@ -176,7 +177,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                             enterMap.put("IsCollection", Convert.ToBoolean(newMap.get("IsCollect")));
                             enterMap.put("CollectionMoney", newMap.get("CollectionMoney"));
                             enterMap.put("PayCollectionMoney", 0);
-                            enterMap.put("Status", 5);
+                            enterMap.put("Status", (int)LogisticsStatus.RuCang);
                             enterMap.put("OrderForm", 10);
                             enterMap.put("ThirdPlatformId", 4);//商城
                             enterMap.put("ThirdPlatformOrderNo", id);

@@ -611,7 +611,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 orderBean.PayCollectionMoney = 0;
             orderBean.NeedingAttention = orderMassage.NeedingAttention;
             orderBean.Status = status;
-            orderBean.OrderForm = 4;//默认        
+            orderBean.OrderForm = (int)OrderFrom.Platform;//默认        
             if ((orderMassage.shopId) != null && orderMassage.shopId != 0)
             {
                 orderBean.ThirdPlatformId = orderMassage.shopId;
