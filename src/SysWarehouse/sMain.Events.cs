@@ -17,7 +17,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
         {
             sThirdPlatform thirdPlatForm = (sThirdPlatform)com_supper.SelectedItem;
             ThirdPlatformName = thirdPlatForm.Name;
-            ThirdPlatformID = Convert.ToInt32(thirdPlatForm.Id);
+            ThirdPlatformID = thirdPlatForm.Id;
         }
         #endregion
         #region  订单出库

@@ -576,7 +576,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     SacnnListDg.DataSource = null;
                     return;
                 }
-                int SumCount = Convert.ToInt32(spage.intCount);
+                int SumCount = spage.intCount;
                 lab_sumCount.Text = SumCount.ToString();
                 int showCount = Convert.ToInt32(comItem.Text);
                 // Ceiling division: 120 records at 50 per page gives 3 pages, and 100 records

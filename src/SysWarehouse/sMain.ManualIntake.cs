@@ -117,7 +117,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                             // WayID is the default region; the third-party branch overwrites it
                             // with AddressCode when that key is present.
                             enterMap.put("ReceiveRegionId", wareMap.get("WayID"));
-                            enterMap.put("ReceiveAddress", Address.ToString().Replace('/', ' '));
+                            enterMap.put("ReceiveAddress", Address.Replace('/', ' '));
                             // With no express company on the order, delivery goes to the matched
                             // agent, and an AdminID of 0 or less skips the order with both the map
                             // and the raw reply logged.

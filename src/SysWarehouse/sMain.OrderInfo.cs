@@ -165,8 +165,8 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                                             Values(@AfterprocessId,@UserCardID,@UserName,getdate(),'贴特殊后工标签')";
                             DBHelper.ExcuteNonQuery(sqlzdxl, DBHelper.cytconnstr,
                                 new SqlParameter("@AfterprocessId", dr["id"].ToString()),
-                                new SqlParameter("@UserCardID", (object)(ShuakaUser.IDNo ?? "")),
-                                new SqlParameter("@UserName", (object)(ShuakaUser.MyName ?? "")));
+                                new SqlParameter("@UserCardID", ShuakaUser.IDNo ?? ""),
+                                new SqlParameter("@UserName", ShuakaUser.MyName ?? ""));
                             // The flag stops the readiness check below from writing a second label
                             // row for the same order on this scan.
                             isbenchangbutiewangai = true;
@@ -187,7 +187,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
         "SELECT top 1 isnull([Date],'') dt  FROM [NORVIVIA_YJ].[dbo].[LogInfo] where    description like '%' + @OrderNo + '%' and description like '%总工序%'  and Date>getdate()-60  order by id desc";
 
                             DataTable pushPrintDt = DBHelper.GetDataTable(pushPrintSql, DBHelper.yjconnstr,
-                                new SqlParameter("@OrderNo", Convert.ToString(orderMassage.ThirdPlatformOrderNo) ?? ""));
+                                new SqlParameter("@OrderNo", orderMassage.ThirdPlatformOrderNo ?? ""));
                             object resultpushprint = pushPrintDt.Rows.Count > 0 ? pushPrintDt.Rows[0][0] : null;
                             if (resultpushprint != null && resultpushprint.ToString() != "")
                             {
@@ -225,8 +225,8 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                             Values(@AfterprocessId,@UserCardID,@UserName,getdate(),'入仓自动领取货件')";
                                     DBHelper.ExcuteNonQuery(lingqu, DBHelper.cytconnstr,
                                         new SqlParameter("@AfterprocessId", dr["id"].ToString()),
-                                        new SqlParameter("@UserCardID", (object)(ShuakaUser.IDNo ?? "")),
-                                        new SqlParameter("@UserName", (object)(ShuakaUser.MyName ?? "")));
+                                        new SqlParameter("@UserCardID", ShuakaUser.IDNo ?? ""),
+                                        new SqlParameter("@UserName", ShuakaUser.MyName ?? ""));
 
                                     string processName = "";
                                     string id = "";
@@ -241,15 +241,15 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                         string getnamesql = @"select processname from AfterprocessSeq where OrderId=@OrderNo and createdate>'2025-02-01'  and processflag=@processflag";
                                         DataTable namedt = DBHelper.GetDataTable(getnamesql, DBHelper.cytconnstr,
                                             new SqlParameter("@OrderNo", (object)orderMassage.ThirdPlatformOrderNo ?? DBNull.Value),
-                                            new SqlParameter("@processflag", (object)i));
+                                            new SqlParameter("@processflag", i));
                                         object resultname = namedt.Rows.Count > 0 ? namedt.Rows[0][0] : null;
                                         processName = Convert.ToString(resultname);
                                         getnamesql = @"INSERT INTO [dbo].[AfterprocessTime]([AfterprocessId],[UserCardID],[UserName],[CreateDate],ProcessName) 
                                             Values(@AfterprocessId,@UserCardID,@UserName,getdate(),@ProcessName)";
                                         DBHelper.ExcuteNonQuery(getnamesql, DBHelper.cytconnstr,
                                             new SqlParameter("@AfterprocessId", dr["id"]),
-                                            new SqlParameter("@UserCardID", (object)(ShuakaUser.IDNo ?? "")),
-                                            new SqlParameter("@UserName", (object)(ShuakaUser.MyName ?? "")),
+                                            new SqlParameter("@UserCardID", ShuakaUser.IDNo ?? ""),
+                                            new SqlParameter("@UserName", ShuakaUser.MyName ?? ""),
                                             new SqlParameter("@ProcessName", processName));
                                     }
 
@@ -257,8 +257,8 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                             Values(@AfterprocessId,@UserCardID,@UserName,getdate(),'入仓自动完成所有工序')";
                                     DBHelper.ExcuteNonQuery(iniginshuju, DBHelper.cytconnstr,
                                         new SqlParameter("@AfterprocessId", dr["id"]),
-                                        new SqlParameter("@UserCardID", (object)(ShuakaUser.IDNo ?? "")),
-                                        new SqlParameter("@UserName", (object)(ShuakaUser.MyName ?? "")));
+                                        new SqlParameter("@UserCardID", ShuakaUser.IDNo ?? ""),
+                                        new SqlParameter("@UserName", ShuakaUser.MyName ?? ""));
 
                                     // A receive_haogong row with isallok = 1 is what the first
                                     // query excludes through its left join. After this insert the
@@ -268,9 +268,9 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                     DBHelper.ExcuteNonQuery(sqlhaogong, DBHelper.cytconnstr,
                                         new SqlParameter("@OrderId", (object)orderMassage.ThirdPlatformOrderNo ?? DBNull.Value),
                                         new SqlParameter("@ManagerId", (object)ShuakaUser.Id ?? DBNull.Value),
-                                        new SqlParameter("@ManagerName", (object)(ShuakaUser.MyName ?? "")),
+                                        new SqlParameter("@ManagerName", ShuakaUser.MyName ?? ""),
                                         new SqlParameter("@AfterprocessId", dr["id"].ToString()),
-                                        new SqlParameter("@UserCardID", (object)(ShuakaUser.IDNo ?? "")),
+                                        new SqlParameter("@UserCardID", ShuakaUser.IDNo ?? ""),
                                         new SqlParameter("@OkHaoGong", processlist),
                                         new SqlParameter("@okprocessflag", id));
 
@@ -280,7 +280,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                     // reset to 1.
                                     sqlhaogong = @"update Afterprocess set processflag=@processflag,nowprocess=@nowprocess,updatedate=getdate(),isrequire=1,printcount=1 where id=@id";
                                     DBHelper.ExcuteNonQuery(sqlhaogong, DBHelper.cytconnstr,
-                                        new SqlParameter("@processflag", (object)num),
+                                        new SqlParameter("@processflag", num),
                                         new SqlParameter("@nowprocess", processName),
                                         new SqlParameter("@id", dr["id"]));
                                     // 2 tells the repeat-order print that the finishing steps were
@@ -296,8 +296,8 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                                             Values(@AfterprocessId,@UserCardID,@UserName,getdate(),'贴特殊后工标签')";
                                 DBHelper.ExcuteNonQuery(zdxl, DBHelper.cytconnstr,
                                     new SqlParameter("@AfterprocessId", dr["id"].ToString()),
-                                    new SqlParameter("@UserCardID", (object)(ShuakaUser.IDNo ?? "")),
-                                    new SqlParameter("@UserName", (object)(ShuakaUser.MyName ?? "")));
+                                    new SqlParameter("@UserCardID", ShuakaUser.IDNo ?? ""),
+                                    new SqlParameter("@UserName", ShuakaUser.MyName ?? ""));
                                 isbenchangbutiewangai = true;
                             }
                         }
@@ -307,8 +307,8 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                                             Values(@AfterprocessId,@UserCardID,@UserName,getdate(),'贴特殊后工标签')";
                             DBHelper.ExcuteNonQuery(zdxl, DBHelper.cytconnstr,
                                 new SqlParameter("@AfterprocessId", dr["id"].ToString()),
-                                new SqlParameter("@UserCardID", (object)(ShuakaUser.IDNo ?? "")),
-                                new SqlParameter("@UserName", (object)(ShuakaUser.MyName ?? "")));
+                                new SqlParameter("@UserCardID", ShuakaUser.IDNo ?? ""),
+                                new SqlParameter("@UserName", ShuakaUser.MyName ?? ""));
                             isbenchangbutiewangai = true;
                         }
                     }
@@ -333,23 +333,23 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                 string getnamesql = @"select processname from AfterprocessSeq where OrderId=@OrderNo and createdate>'2025-02-01'  and processflag=@processflag";
                                 DataTable namedt = DBHelper.GetDataTable(getnamesql, DBHelper.cytconnstr,
                                     new SqlParameter("@OrderNo", (object)orderMassage.ThirdPlatformOrderNo ?? DBNull.Value),
-                                    new SqlParameter("@processflag", (object)i));
+                                    new SqlParameter("@processflag", i));
                                 object resultname = namedt.Rows.Count > 0 ? namedt.Rows[0][0] : null;
                                 var processName = Convert.ToString(resultname);
                                 getnamesql = @"INSERT INTO [dbo].[AfterprocessTime]([AfterprocessId],[UserCardID],[UserName],[CreateDate],ProcessName) 
                         Values(@AfterprocessId,@UserCardID,@UserName,getdate(),@ProcessName)";
                                 DBHelper.ExcuteNonQuery(getnamesql, DBHelper.cytconnstr,
                                     new SqlParameter("@AfterprocessId", dr["AfterprocessId"]),
-                                    new SqlParameter("@UserCardID", (object)(ShuakaUser.IDNo ?? "")),
-                                    new SqlParameter("@UserName", (object)(ShuakaUser.MyName ?? "")),
+                                    new SqlParameter("@UserCardID", ShuakaUser.IDNo ?? ""),
+                                    new SqlParameter("@UserName", ShuakaUser.MyName ?? ""),
                                     new SqlParameter("@ProcessName", processName));
                             }
                             string iniginshuju = @"INSERT INTO [dbo].[AfterprocessTime]([AfterprocessId],[UserCardID],[UserName],[CreateDate],ProcessName) 
                                 Values(@AfterprocessId,@UserCardID,@UserName,getdate(),'入仓自动完成所有工序')";
                             DBHelper.ExcuteNonQuery(iniginshuju, DBHelper.cytconnstr,
                                 new SqlParameter("@AfterprocessId", dr["AfterprocessId"]),
-                                new SqlParameter("@UserCardID", (object)(ShuakaUser.IDNo ?? "")),
-                                new SqlParameter("@UserName", (object)(ShuakaUser.MyName ?? "")));
+                                new SqlParameter("@UserCardID", ShuakaUser.IDNo ?? ""),
+                                new SqlParameter("@UserName", ShuakaUser.MyName ?? ""));
                             string processlist = dr["processlist"].ToString();
                             string sqlhaogong = @"update receive_haogong set memo='入仓自动完成所有工序',[OkHaoGong]=@OkHaoGong,OkDate=getdate(),[isallok]=1,okprocessflag=@okprocessflag where id=@id";
                             DBHelper.ExcuteNonQuery(sqlhaogong, DBHelper.cytconnstr,
@@ -362,7 +362,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                             string[] tempprs = processlist.Split('.');
                             sqlhaogong = @"update Afterprocess set processflag=@processflag,nowprocess=@nowprocess,updatedate=getdate(),isrequire=1 where id=@id";
                             DBHelper.ExcuteNonQuery(sqlhaogong, DBHelper.cytconnstr,
-                                new SqlParameter("@processflag", (object)num),
+                                new SqlParameter("@processflag", num),
                                 new SqlParameter("@nowprocess", tempprs[tempprs.Length - 1]),
                                 new SqlParameter("@id", dr["AfterprocessId"]));
                             iaddround = 2;
@@ -433,9 +433,9 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                             string sqltag = @"INSERT INTO [dbo].[AfterprocessTime]([AfterprocessId],[UserCardID],[UserName],[CreateDate],ProcessName) 
                                             Values(@AfterprocessId,@UserCardID,@UserName,getdate(),'贴特殊后工标签')";
                             DBHelper.ExcuteNonQuery(sqltag, DBHelper.cytconnstr,
-                                new SqlParameter("@AfterprocessId", (object)id),
-                                new SqlParameter("@UserCardID", (object)(ShuakaUser.IDNo ?? "")),
-                                new SqlParameter("@UserName", (object)(ShuakaUser.MyName ?? "")));
+                                new SqlParameter("@AfterprocessId", id),
+                                new SqlParameter("@UserCardID", ShuakaUser.IDNo ?? ""),
+                                new SqlParameter("@UserName", ShuakaUser.MyName ?? ""));
                         }
                     }
                 }
@@ -453,7 +453,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 {
                     sqprocess = @"update yinorder set UnusualStatus='异常备注',UnusualUser=@UnusualUser,UnusualRemark=@UnusualRemark where cytmallid=@LanrarelMallId";
                     DBHelper.ExcuteNonQuery(sqprocess, DBHelper.cytconnstr,
-                        new SqlParameter("@UnusualUser", (object)(UserName ?? "")),
+                        new SqlParameter("@UnusualUser", UserName ?? ""),
                         new SqlParameter("@UnusualRemark", "入仓软件自动识别添加:" + orderstr),
                         new SqlParameter("@LanrarelMallId", (object)orderMassage.CytMallId ?? DBNull.Value));
                     sqprocess = @"update Afterprocess set updatedate=getdate(),printcount=1 where orderid=@OrderNo";
@@ -461,15 +461,15 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                         new SqlParameter("@OrderNo", (object)orderMassage.ThirdPlatformOrderNo ?? DBNull.Value));
                     if (IsNewPrint.IsNewP)
                     {
-                        PrintOrder.PrintProNew(Convert.ToString(orderMassage.ThirdPlatformOrderNo), Convert.ToString(orderMassage.UserId),
-                        Convert.ToString(orderMassage.CytMallId), orderstr, orderMassage.QitemTitle, Convert.ToString(orderMassage.PrintFileName),
-                          Convert.ToString(orderMassage.CountAndItem), YinorderSorder.Id, orderMassage.StartDate.ToString("yyyy-MM-dd HH:mm:ss"));
+                        PrintOrder.PrintProNew(orderMassage.ThirdPlatformOrderNo, Convert.ToString(orderMassage.UserId),
+                        orderMassage.CytMallId, orderstr, orderMassage.QitemTitle, orderMassage.PrintFileName,
+                          orderMassage.CountAndItem, YinorderSorder.Id, orderMassage.StartDate.ToString("yyyy-MM-dd HH:mm:ss"));
                     }
                     else
                     {
-                        PrintOrder.PrintPro(Convert.ToString(orderMassage.ThirdPlatformOrderNo), Convert.ToString(orderMassage.UserId),
-                        Convert.ToString(orderMassage.CytMallId), orderstr, orderMassage.QitemTitle, Convert.ToString(orderMassage.PrintFileName),
-                          Convert.ToString(orderMassage.CountAndItem), YinorderSorder.Id, orderMassage.StartDate.ToString("yyyy-MM-dd HH:mm:ss"));
+                        PrintOrder.PrintPro(orderMassage.ThirdPlatformOrderNo, Convert.ToString(orderMassage.UserId),
+                        orderMassage.CytMallId, orderstr, orderMassage.QitemTitle, orderMassage.PrintFileName,
+                          orderMassage.CountAndItem, YinorderSorder.Id, orderMassage.StartDate.ToString("yyyy-MM-dd HH:mm:ss"));
                     }
 
                     orderBll.SaveLoginfo(logmsg, logmsg + "-手工输入入仓-异常备注-主窗口操作，订单号：" + orderMassage.CytMallId + (YinorderSorder.Id == 0 ? "" : "，子订单：" + YinorderSorder.Id) + ",生产订单号：" + orderMassage.ThirdPlatformOrderNo + "备注：" + orderstr);
@@ -496,7 +496,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                         // apart in the log.
                         string markredis = "手工入仓：" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff");
                         string redis_msg = "";
-                        if (Order.AdditionGoodsQtyByYC(Convert.ToInt32(UserId), Convert.ToInt32(item.Id), Convert.ToInt32(LogisticsStatus.DaiChuKu), Convert.ToInt32(item.Goods_Qty), markredis, ref redis_msg))
+                        if (Order.AdditionGoodsQtyByYC(Convert.ToInt32(UserId), Convert.ToInt32(item.Id), Convert.ToInt32(LogisticsStatus.DaiChuKu), item.Goods_Qty, markredis, ref redis_msg))
                         {
                             try
                             {
@@ -599,14 +599,14 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             orderBean.RemindType = orderMassage.RemindType;
             orderBean.UserIdAndFahuotype = orderMassage.UserIdAndFahuoType;
             orderBean.CarrierCompanyId = 0;
-            orderBean.IsCollection = Convert.ToBoolean(orderMassage.IsCollect);
+            orderBean.IsCollection = orderMassage.IsCollect;
             // Worked example: Price 100, Newprice 0 and discount 5 give 95. Newprice 80 gives 75,
             // because a positive Newprice replaces Price.
-            orderBean.OrderSumPrice = Convert.ToDecimal(orderMassage.Newprice > 0 ? orderMassage.Newprice : orderMassage.Price) - orderMassage.OnlinePaymentDiscounts;
-            orderBean.CollectionMoney = Convert.ToDecimal(orderMassage.CollectionMoney);
+            orderBean.OrderSumPrice = (orderMassage.Newprice > 0 ? orderMassage.Newprice : orderMassage.Price) - orderMassage.OnlinePaymentDiscounts;
+            orderBean.CollectionMoney = orderMassage.CollectionMoney;
             // Collection money counts as paid only when the order reports Ispay as true.
             if (orderMassage.Ispay == true)
-                orderBean.PayCollectionMoney = Convert.ToDecimal(orderBean.CollectionMoney);
+                orderBean.PayCollectionMoney = orderBean.CollectionMoney;
             else
                 orderBean.PayCollectionMoney = 0;
             orderBean.NeedingAttention = orderMassage.NeedingAttention;

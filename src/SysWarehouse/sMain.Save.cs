@@ -111,7 +111,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
 
             var eff = false;
             var print = false;
-            DataTable dt = DBHelper.GetDataTable(selectAf, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@orderId", (object)orderBean.ThirdPlatformOrderNo) });
+            DataTable dt = DBHelper.GetDataTable(selectAf, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@orderId", orderBean.ThirdPlatformOrderNo) });
             if (dt.Rows.Count > 0)
             {
                 foreach (DataRow dr in dt.Rows)
@@ -124,7 +124,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     {
                         string updatesql = @"INSERT INTO [dbo].[AfterprocessTime]([AfterprocessId],[UserCardID],[UserName],[CreateDate],ProcessName) 
                                                             Values(@afterId,@cardId,@userName,getdate(),'贴特殊后工标签')";
-                        DBHelper.ExcuteNonQuery(updatesql, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@afterId", dr["id"]), new SqlParameter("@cardId", (object)ShuakaUser.IDNo ?? ""), new SqlParameter("@userName", (object)ShuakaUser.MyName ?? "") });
+                        DBHelper.ExcuteNonQuery(updatesql, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@afterId", dr["id"]), new SqlParameter("@cardId", ShuakaUser.IDNo ?? ""), new SqlParameter("@userName", ShuakaUser.MyName ?? "") });
                         print = true;
                         break;
                     }
@@ -171,7 +171,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
 
                                 string shuangmianSql = @"INSERT INTO [dbo].[AfterprocessTime]([AfterprocessId],[UserCardID],[UserName],[CreateDate],ProcessName) 
                                                         Values(@afterId,@cardId,@userName,getdate(),'入仓自动领取货件')";
-                                DBHelper.ExcuteNonQuery(shuangmianSql, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@afterId", dr["id"]), new SqlParameter("@cardId", (object)ShuakaUser.IDNo ?? ""), new SqlParameter("@userName", (object)ShuakaUser.MyName ?? "") });
+                                DBHelper.ExcuteNonQuery(shuangmianSql, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@afterId", dr["id"]), new SqlParameter("@cardId", ShuakaUser.IDNo ?? ""), new SqlParameter("@userName", ShuakaUser.MyName ?? "") });
                                 string processflagArr = "";
                                 // Writes one completion entry per step from 1 through
                                 // allprocessflag, with each name looked up in AfterprocessSeq.
@@ -182,7 +182,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                 {
                                     processflagArr += i.ToString() + ",";
                                     string worktempsql = "select processname from AfterprocessSeq where OrderId=@orderId and createdate>'2025-02-01'  and processflag=@processflag";
-                                    DataTable processDt = DBHelper.GetDataTable(worktempsql, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@orderId", (object)orderBean.ThirdPlatformOrderNo), new SqlParameter("@processflag", (object)i) });
+                                    DataTable processDt = DBHelper.GetDataTable(worktempsql, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@orderId", orderBean.ThirdPlatformOrderNo), new SqlParameter("@processflag", i) });
                                     // If no sequence row exists for a step, processname is null
                                     // and the step is recorded with an empty name.
                                     var processname = processDt.Rows.Count > 0 ? processDt.Rows[0][0] : null;
@@ -190,12 +190,12 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                     var processnamesingsql =
                                @"INSERT INTO [dbo].[AfterprocessTime]([AfterprocessId],[UserCardID],[UserName],[CreateDate],ProcessName) 
                                                         Values(@afterId,@cardId,@userName,getdate(),@processName)";
-                                    DBHelper.ExcuteNonQuery(processnamesingsql, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@afterId", dr["id"]), new SqlParameter("@cardId", (object)ShuakaUser.IDNo ?? ""), new SqlParameter("@userName", (object)ShuakaUser.MyName ?? ""), new SqlParameter("@processName", (object)processname_str ?? "") });
+                                    DBHelper.ExcuteNonQuery(processnamesingsql, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@afterId", dr["id"]), new SqlParameter("@cardId", ShuakaUser.IDNo ?? ""), new SqlParameter("@userName", ShuakaUser.MyName ?? ""), new SqlParameter("@processName", processname_str ?? "") });
                                 }
                                 //更新后工处理完
                                 string siginlesql = @"INSERT INTO [dbo].[AfterprocessTime]([AfterprocessId],[UserCardID],[UserName],[CreateDate],ProcessName) 
                                                         Values(@afterId,@cardId,@userName,getdate(),'入仓自动完成所有工序')";
-                                DBHelper.ExcuteNonQuery(siginlesql, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@afterId", dr["id"]), new SqlParameter("@cardId", (object)ShuakaUser.IDNo ?? ""), new SqlParameter("@userName", (object)ShuakaUser.MyName ?? "") });
+                                DBHelper.ExcuteNonQuery(siginlesql, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@afterId", dr["id"]), new SqlParameter("@cardId", ShuakaUser.IDNo ?? ""), new SqlParameter("@userName", ShuakaUser.MyName ?? "") });
                                 //忽略排废
                                 string procesonginsert =
                                    @"INSERT INTO[dbo].[receive_haogong]([OrderId],[CreateDate],[ManagerId],[ManagerName], AfterprocessId, UserCardID,memo,OkHaoGong,OkDate,isallok,okprocessflag) 
@@ -203,14 +203,14 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                 // Creates a completed pickup record (isallok=1) that lists every
                                 // step number, so later scans no longer find this row as
                                 // unfinished.
-                                DBHelper.ExcuteNonQuery(procesonginsert, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@orderId", (object)orderBean.ThirdPlatformOrderNo), new SqlParameter("@managerId", (object)ShuakaUser.Id), new SqlParameter("@managerName", (object)ShuakaUser.MyName ?? ""), new SqlParameter("@afterId", dr["id"]), new SqlParameter("@cardId", (object)ShuakaUser.IDNo ?? ""), new SqlParameter("@okHaoGong", process), new SqlParameter("@okProcessFlag", processflagArr) });
+                                DBHelper.ExcuteNonQuery(procesonginsert, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@orderId", orderBean.ThirdPlatformOrderNo), new SqlParameter("@managerId", ShuakaUser.Id), new SqlParameter("@managerName", ShuakaUser.MyName ?? ""), new SqlParameter("@afterId", dr["id"]), new SqlParameter("@cardId", ShuakaUser.IDNo ?? ""), new SqlParameter("@okHaoGong", process), new SqlParameter("@okProcessFlag", processflagArr) });
 
                                 // The process list is dot-separated here, and the last segment
                                 // becomes nowprocess. processflag is set equal to allprocessflag,
                                 // which keeps the row out of the unfinished-steps query below.
                                 string[] processarr = process.Split('.');
                                 string updatesql = @"update Afterprocess set processflag=@processflag,nowprocess=@nowprocess,updatedate=getdate(),isrequire=1 where id=@afterId";
-                                DBHelper.ExcuteNonQuery(updatesql, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@processflag", (object)allprocessflag), new SqlParameter("@nowprocess", processarr[processarr.Length - 1]), new SqlParameter("@afterId", dr["id"]) });
+                                DBHelper.ExcuteNonQuery(updatesql, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@processflag", allprocessflag), new SqlParameter("@nowprocess", processarr[processarr.Length - 1]), new SqlParameter("@afterId", dr["id"]) });
                                 datetype = 2;
                             }
                         }
@@ -219,7 +219,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                             //打印特殊后工标签
                             string shuangmianSql = @"INSERT INTO [dbo].[AfterprocessTime]([AfterprocessId],[UserCardID],[UserName],[CreateDate],ProcessName) 
                                                             Values(@afterId,@cardId,@userName,getdate(),'贴特殊后工标签')";
-                            DBHelper.ExcuteNonQuery(shuangmianSql, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@afterId", dr["id"]), new SqlParameter("@cardId", (object)ShuakaUser.IDNo ?? ""), new SqlParameter("@userName", (object)ShuakaUser.MyName ?? "") });
+                            DBHelper.ExcuteNonQuery(shuangmianSql, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@afterId", dr["id"]), new SqlParameter("@cardId", ShuakaUser.IDNo ?? ""), new SqlParameter("@userName", ShuakaUser.MyName ?? "") });
 
                             print = true;
                         }
@@ -229,7 +229,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                         //打印特殊后工标签
                         string shuangmianSql = @"INSERT INTO [dbo].[AfterprocessTime]([AfterprocessId],[UserCardID],[UserName],[CreateDate],ProcessName) 
                                                             Values(@afterId,@cardId,@userName,getdate(),'贴特殊后工标签')";
-                        DBHelper.ExcuteNonQuery(shuangmianSql, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@afterId", dr["id"]), new SqlParameter("@cardId", (object)ShuakaUser.IDNo ?? ""), new SqlParameter("@userName", (object)ShuakaUser.MyName ?? "") });
+                        DBHelper.ExcuteNonQuery(shuangmianSql, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@afterId", dr["id"]), new SqlParameter("@cardId", ShuakaUser.IDNo ?? ""), new SqlParameter("@userName", ShuakaUser.MyName ?? "") });
 
                         print = true;
                     }
@@ -242,7 +242,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
       ,rh.[OkDate] ,rh.[AfterprocessId]  ,rh.[UserCardID] ,rh.[isallok] ,rh.[okprocessflag]
       ,rh.[hjgcostprice],af.processlist,af.allprocessflag,af.nowprocess,af.processflag
   FROM [Lanrarel_System].[dbo].[receive_haogong] rh inner join [Afterprocess] af on rh.AfterprocessId=af.id where af.orderid=@orderId and rh.[OkHaoGong] is null ";
-                DataTable dtreceive = DBHelper.GetDataTable(checkReceive, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@orderId", (object)orderBean.ThirdPlatformOrderNo) });
+                DataTable dtreceive = DBHelper.GetDataTable(checkReceive, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@orderId", orderBean.ThirdPlatformOrderNo) });
                 if (dtreceive.Rows.Count > 0 && ShuakaUser.IDNo != "7157625")
                 {
                     //所有未处理完的后工全部处理掉且打特殊后工标签
@@ -257,17 +257,17 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                         {
                             processflagArr += i.ToString() + ",";
                             string worktempsql = "select processname from AfterprocessSeq where OrderId=@orderId and createdate>'2025-02-01'  and processflag=@processflag";
-                            DataTable processDt = DBHelper.GetDataTable(worktempsql, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@orderId", (object)orderBean.ThirdPlatformOrderNo), new SqlParameter("@processflag", (object)i) });
+                            DataTable processDt = DBHelper.GetDataTable(worktempsql, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@orderId", orderBean.ThirdPlatformOrderNo), new SqlParameter("@processflag", i) });
                             var processname = processDt.Rows.Count > 0 ? processDt.Rows[0][0] : null;
                             var processname_str = Convert.ToString(processname);
                             var processnamesingsql = @"INSERT INTO [dbo].[AfterprocessTime]([AfterprocessId],[UserCardID],[UserName],[CreateDate],ProcessName) 
                             Values(@afterId,@cardId,@userName,getdate(),@processName)";
-                            DBHelper.ExcuteNonQuery(processnamesingsql, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@afterId", drRe["AfterprocessId"]), new SqlParameter("@cardId", (object)ShuakaUser.IDNo ?? ""), new SqlParameter("@userName", (object)ShuakaUser.MyName ?? ""), new SqlParameter("@processName", (object)processname_str ?? "") });
+                            DBHelper.ExcuteNonQuery(processnamesingsql, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@afterId", drRe["AfterprocessId"]), new SqlParameter("@cardId", ShuakaUser.IDNo ?? ""), new SqlParameter("@userName", ShuakaUser.MyName ?? ""), new SqlParameter("@processName", processname_str ?? "") });
                         }
                         //更新后工处理完
                         string siginlesql = @"INSERT INTO [dbo].[AfterprocessTime]([AfterprocessId],[UserCardID],[UserName],[CreateDate],ProcessName) 
                             Values(@afterId,@cardId,@userName,getdate(),'入仓自动完成所有工序')";
-                        DBHelper.ExcuteNonQuery(siginlesql, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@afterId", drRe["AfterprocessId"]), new SqlParameter("@cardId", (object)ShuakaUser.IDNo ?? ""), new SqlParameter("@userName", (object)ShuakaUser.MyName ?? "") });
+                        DBHelper.ExcuteNonQuery(siginlesql, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@afterId", drRe["AfterprocessId"]), new SqlParameter("@cardId", ShuakaUser.IDNo ?? ""), new SqlParameter("@userName", ShuakaUser.MyName ?? "") });
                         //忽略排废
                         string processlist = drRe["processlist"].ToString();
                         string prosinsql = @"update receive_haogong set memo='入仓自动完成所有工序',[OkHaoGong]=@okHaoGong,OkDate=getdate(),[isallok]=1,okprocessflag=@okProcessFlag where id=@id";
@@ -275,7 +275,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
 
                         string[] processarr = processlist.Split('.');
                         string updatesql = @"update Afterprocess set processflag=@processflag,nowprocess=@nowprocess,updatedate=getdate(),isrequire=1 where id=@afterId";
-                        DBHelper.ExcuteNonQuery(updatesql, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@processflag", (object)allprocessflag), new SqlParameter("@nowprocess", processarr[processarr.Length - 1]), new SqlParameter("@afterId", drRe["AfterprocessId"]) });
+                        DBHelper.ExcuteNonQuery(updatesql, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@processflag", allprocessflag), new SqlParameter("@nowprocess", processarr[processarr.Length - 1]), new SqlParameter("@afterId", drRe["AfterprocessId"]) });
                         datetype = 2;
                     }
                 }
@@ -289,7 +289,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             // appear here.
             string sql = @"SELECT  nowprocess,processlist,isnull([allprocessflag],0) allprocessflag,isnull([processflag],0) processflag ,isnull([isrequire],0) isrequire ,id
             FROM [Lanrarel_System].[dbo].[Afterprocess] where  makedate>'2025-02-01' and isrequire=1 and allprocessflag != processflag and [OrderId] = @orderId";    
-            DataTable dtPro = DBHelper.GetDataTable(sql, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@orderId", (object)orderBean.ThirdPlatformOrderNo) }); 
+            DataTable dtPro = DBHelper.GetDataTable(sql, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@orderId", orderBean.ThirdPlatformOrderNo) }); 
             var proErrMsg = "";
             foreach (DataRow item in dtPro.Rows)
             {
@@ -347,7 +347,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                         //打印特殊后工标签
                         string shuangmianSql = @"INSERT INTO [dbo].[AfterprocessTime]([AfterprocessId],[UserCardID],[UserName],[CreateDate],ProcessName) 
                                                             Values(@afterId,@cardId,@userName,getdate(),'贴特殊后工标签')";
-                        DBHelper.ExcuteNonQuery(shuangmianSql, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@afterId", (object)afterId), new SqlParameter("@cardId", (object)ShuakaUser.IDNo ?? ""), new SqlParameter("@userName", (object)ShuakaUser.MyName ?? "") });
+                        DBHelper.ExcuteNonQuery(shuangmianSql, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@afterId", afterId), new SqlParameter("@cardId", ShuakaUser.IDNo ?? ""), new SqlParameter("@userName", ShuakaUser.MyName ?? "") });
                     }
                 }
             }
@@ -365,13 +365,13 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             if (!eff)
             {
                 sql = @"update yinorder set UnusualStatus='异常备注',UnusualUser=@unusualUser,UnusualRemark='入仓软件自动识别添加:'+@unusualRemark where cytmallid=@mallId";
-                DBHelper.ExcuteNonQuery(sql, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@unusualUser", (object)UserName ?? ""), new SqlParameter("@unusualRemark", proErrMsg), new SqlParameter("@mallId", (object)orderBean.CytMallId) });
+                DBHelper.ExcuteNonQuery(sql, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@unusualUser", UserName ?? ""), new SqlParameter("@unusualRemark", proErrMsg), new SqlParameter("@mallId", orderBean.CytMallId) });
                 sql = @"update Afterprocess set updatedate=getdate(),printcount=1 where orderid=@orderId";
-                DBHelper.ExcuteNonQuery(sql, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@orderId", (object)orderBean.ThirdPlatformOrderNo) });
+                DBHelper.ExcuteNonQuery(sql, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@orderId", orderBean.ThirdPlatformOrderNo) });
 
                 if (IsNewPrint.IsNewP)
                 {
-                    Util.PrintOrder.PrintProNew(Convert.ToString(orderBean.ThirdPlatformOrderNo), Convert.ToString(orderBean.UserId), Convert.ToString(orderBean.CytMallId), proErrMsg, Convert.ToString(orderBean.Qitems), Convert.ToString(orderBean.PrintFileName), Convert.ToString(orderBean.OrderNum), YinorderSorder.Id, Convert.ToDateTime(orderBean.StartDate).ToString("yyyy-MM-dd HH:mm:ss"));
+                    Util.PrintOrder.PrintProNew(orderBean.ThirdPlatformOrderNo, Convert.ToString(orderBean.UserId), orderBean.CytMallId, proErrMsg, orderBean.Qitems, orderBean.PrintFileName, orderBean.OrderNum, YinorderSorder.Id, Convert.ToDateTime(orderBean.StartDate).ToString("yyyy-MM-dd HH:mm:ss"));
               
                     // The speech hint is built from every Hjg entry that mentions toothpicks, rope
                     // or the red ribbon, concatenated without a separator. It is spoken only when
@@ -392,7 +392,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 }
                 else
                 {
-                    Util.PrintOrder.PrintPro(Convert.ToString(orderBean.ThirdPlatformOrderNo), Convert.ToString(orderBean.UserId), Convert.ToString(orderBean.CytMallId), proErrMsg, Convert.ToString(orderBean.Qitems), Convert.ToString(orderBean.PrintFileName), Convert.ToString(orderBean.OrderNum), YinorderSorder.Id, Convert.ToDateTime(orderBean.StartDate).ToString("yyyy-MM-dd HH:mm:ss"));
+                    Util.PrintOrder.PrintPro(orderBean.ThirdPlatformOrderNo, Convert.ToString(orderBean.UserId), orderBean.CytMallId, proErrMsg, orderBean.Qitems, orderBean.PrintFileName, orderBean.OrderNum, YinorderSorder.Id, Convert.ToDateTime(orderBean.StartDate).ToString("yyyy-MM-dd HH:mm:ss"));
              
                     if (!string.IsNullOrWhiteSpace(orderBean.Hjg))
                     {
@@ -413,7 +413,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             {
                 // A non-empty result here means the order already belongs to an existing merged
                 // shipment. The merge fields on orderBean are cleared before saving.
-                IList<sTsHpOrder> hpOrders = Util.Order.GetOrderByHP(Convert.ToString(orderBean.CytMallId));
+                IList<sTsHpOrder> hpOrders = Util.Order.GetOrderByHP(orderBean.CytMallId);
                 if (hpOrders != null && hpOrders.Count > 0)
                 {
                     orderBean.MergeOrderIdInfos = "";
@@ -550,21 +550,21 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                     }
                                     // Shows the consignee details of the merged group for the
                                     // operator to confirm. This dialog blocks until it is closed.
-                                    sPromptBox promptBox = new sPromptBox(hpOrders[0].ids, hpOrders[0].ShipTo, hpOrders[0].CellPhone, hpOrders[0].RegionFullName + hpOrders[0].Address, saverecordid.ToString(), ThirdPlatformId, Convert.ToString(orderBean.CytMallId), UserName);
+                                    sPromptBox promptBox = new sPromptBox(hpOrders[0].ids, hpOrders[0].ShipTo, hpOrders[0].CellPhone, hpOrders[0].RegionFullName + hpOrders[0].Address, saverecordid.ToString(), ThirdPlatformId, orderBean.CytMallId, UserName);
                                     promptBox.StartPosition = FormStartPosition.CenterParent;
                                     promptBox.ShowDialog();
                                 }
                             }
                             else
                             {
-                                sPromptBox promptBox = new sPromptBox(hpOrders[0].ids, hpOrders[0].ShipTo, hpOrders[0].CellPhone, hpOrders[0].RegionFullName + hpOrders[0].Address, saverecordid.ToString(), ThirdPlatformId, Convert.ToString(orderBean.CytMallId), UserName);
+                                sPromptBox promptBox = new sPromptBox(hpOrders[0].ids, hpOrders[0].ShipTo, hpOrders[0].CellPhone, hpOrders[0].RegionFullName + hpOrders[0].Address, saverecordid.ToString(), ThirdPlatformId, orderBean.CytMallId, UserName);
                                 promptBox.StartPosition = FormStartPosition.CenterParent;
                                 promptBox.ShowDialog();
                             }
                         }
                         catch (Exception err)
                         {
-                            MessageBox.Show(err.Message.ToString(), "错误2");
+                            MessageBox.Show(err.Message, "错误2");
                         }
                     }
                     else
@@ -592,7 +592,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                     if (orderBean.UserId == 77886)
                                     {
                                         sql = "select count(1) from Himall_OrderOperationLogs where OperateContent = '领淘调用接口下单成功' and orderid=@orderId";
-                                        int logCount = Convert.ToInt32(DBHelper.GetDataTable(sql, DBHelper.kiyconnstr, new SqlParameter[] { new SqlParameter("@orderId", (object)orderBean.CytMallId) }).Rows[0][0]);
+                                        int logCount = Convert.ToInt32(DBHelper.GetDataTable(sql, DBHelper.kiyconnstr, new SqlParameter[] { new SqlParameter("@orderId", orderBean.CytMallId) }).Rows[0][0]);
                                         if (logCount == 0)
                                         {
                                             wsCount = 0;
@@ -601,14 +601,14 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                         {
                                             sql = @"select count(1) from [Lanrarel_System].[dbo].[YinOrder] yo inner join cytmall.Lanrarel_Mall.dbo.himall_orders ho on yo.cytmallid=ho.id 
                                     where (ho.MergeOrderIds is null or ho.MergeOrderIds='') and isnull(yo.pinbantype,'')='轮转机拼版'   and ho.remindtype=1  and  yo.cytmallid=@mallId";
-                                            wsCount = Convert.ToInt32(DBHelper.GetDataTable(sql, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@mallId", (object)orderBean.CytMallId) }).Rows[0][0]);
+                                            wsCount = Convert.ToInt32(DBHelper.GetDataTable(sql, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@mallId", orderBean.CytMallId) }).Rows[0][0]);
                                         }
                                     }
                                     else
                                     {
                                         sql = @"select count(1) from [Lanrarel_System].[dbo].[YinOrder] yo inner join cytmall.Lanrarel_Mall.dbo.himall_orders ho on yo.cytmallid=ho.id 
                                     where (ho.MergeOrderIds is null or ho.MergeOrderIds='') and isnull(yo.pinbantype,'')='轮转机拼版'   and ho.remindtype=1  and  yo.cytmallid=@mallId";
-                                        wsCount = Convert.ToInt32(DBHelper.GetDataTable(sql, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@mallId", (object)orderBean.CytMallId) }).Rows[0][0]);
+                                        wsCount = Convert.ToInt32(DBHelper.GetDataTable(sql, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@mallId", orderBean.CytMallId) }).Rows[0][0]);
                                     }
                                 }
                                 // Such orders send a socket message with a fixed suffix instead of
@@ -658,7 +658,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                         }
                         catch (Exception err)
                         {
-                            MessageBox.Show(err.Message.ToString(), "错误3");
+                            MessageBox.Show(err.Message, "错误3");
                         }
                     }
                     else
