@@ -61,7 +61,7 @@ namespace SysWarehouse.Common
             if ((now - lastKey).TotalMilliseconds > MaxKeyInterval)
                 keys.Clear();
             lastKey = now;
-            if (vk == 13)
+            if (vk == (int)Keys.Enter)
             {
                 if (keys.Length > 0)
                 {
@@ -71,11 +71,11 @@ namespace SysWarehouse.Common
                         ScanerEvent(codes);
                 }
             }
-            else if (vk == 0xBD || vk == 0x6D)
+            else if (vk == (int)Keys.OemMinus || vk == (int)Keys.Subtract)
                 keys.Append('-');
-            else if (vk >= 0x60 && vk <= 0x69)
-                keys.Append((char)('0' + vk - 0x60));
-            else if ((vk >= 0x30 && vk <= 0x39) || (vk >= 0x41 && vk <= 0x5A))
+            else if (vk >= (int)Keys.NumPad0 && vk <= (int)Keys.NumPad9)
+                keys.Append((char)('0' + vk - (int)Keys.NumPad0));
+            else if ((vk >= (int)Keys.D0 && vk <= (int)Keys.D9) || (vk >= (int)Keys.A && vk <= (int)Keys.Z))
                 keys.Append((char)vk);
             return false;
         }
