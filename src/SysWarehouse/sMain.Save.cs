@@ -318,7 +318,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                             var procardpo = string.IsNullOrWhiteSpace(orderBean.Hjg) ? "" : orderBean.Hjg;
                             var procardpoarr = procardpo.Split(',');
                             //货件工序是否未完，如果相同则表未领取
-                            var cardwsql = "";
+                            var pickupItem = "";
                             foreach (var proc in procardpoarr)
                             {
                                 // Keeps only Chinese characters from the step entry. That step
@@ -328,12 +328,12 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                 var prostrv = System.Text.RegularExpressions.Regex.Replace(pro, prostr, "");
                                 if (proc.Contains(prostrv))
                                 {
-                                    cardwsql = proc;
+                                    pickupItem = proc;
                                 }
                             }
                             enddw = pro; //总工序
                             eff = false;
-                            proErrMsg += "未完成下一步工序【" + enddw + (cardwsql == "" ? "" : cardwsql) + "】暂不能入仓！";
+                            proErrMsg += "未完成下一步工序【" + enddw + (pickupItem == "" ? "" : pickupItem) + "】暂不能入仓！";
                             break;
                         }
                         // This runs for every entry it reaches, so any mismatched row blocks
