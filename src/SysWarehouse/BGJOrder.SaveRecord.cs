@@ -203,8 +203,8 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                 {
                                     sql = string.Format("select count(1) from Himall_OrderOperationLogs where OperateContent = '领淘调用接口下单成功' and orderid={0}", orderBean.CytMallId);
                                     //订单是否调过接口
-                                    int success1 = DBHelper.ExecuteScalar(sql, DBHelper.kiyconnstr);
-                                    if (success1 == 0)  //未调过接口
+                                    int apiCalls = DBHelper.ExecuteScalar(sql, DBHelper.kiyconnstr);
+                                    if (apiCalls == 0)  //未调过接口
                                     {
                                         Isdk = 0;
                                     }

@@ -207,8 +207,8 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 orderBll.SaveLoginfo(ShuakaUser.MyName, ShuakaUser.MyName + "-扫码入仓-查询订单-不干胶大版操作，订单号：" + sData.CytMallId + (YinorderSorder.Id==0? "" : "，子订单："+ YinorderSorder.Id)+",生产订单号：" + sData.ThirdPlatformOrderNo);
 
                 #region
-                // hjgflag holds the printcount of the row being examined, not a boolean.
-                int hjgflag = 0;
+                // printcount holds the printcount of the row being examined, not a boolean.
+                int printcount = 0;
                 //判断后工序是否做完
                 string selectprocesssql = @"select af.orderid,af.processlist,af.allprocessflag,af.id,isnull(af.printcount,0) printcount,af.Qitems
                  from [Lanrarel_System].[dbo].[Afterprocess] af 
@@ -247,8 +247,8 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                         // this row. Only then is the elapsed time since the last "总工序" log entry
                         // checked, to decide whether to offer auto-completion. Card number 7157625
                         // always takes the plain marker branch.
-                        hjgflag = int.Parse(dr["printcount"].ToString());
-                        if (hjgflag > 0 && ShuakaUser.IDNo != "7157625")
+                        printcount = int.Parse(dr["printcount"].ToString());
+                        if (printcount > 0 && ShuakaUser.IDNo != "7157625")
                         {
                             bool isOverTime=false;
                             // This reads the newest log entry for this order that mentions "总工序"
@@ -277,8 +277,8 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                 // The prompt passes 30 as its third argument. Only DialogResult.OK
                                 // triggers auto-completion. Any other result writes nothing in
                                 // this branch and leaves flag unchanged.
-                                DialogResult dr1 =  CustomMessageBox.Show("订单【"+ sData.ThirdPlatformOrderNo + "】已打过特殊后工标签了，但未打领取货物卡，是否一步完成自动领取、自动完成所有工序？",  "确认是否一键领取及完成所有工序提示",30);
-                                if (dr1 == DialogResult.OK)
+                                DialogResult dialogResult =  CustomMessageBox.Show("订单【"+ sData.ThirdPlatformOrderNo + "】已打过特殊后工标签了，但未打领取货物卡，是否一步完成自动领取、自动完成所有工序？",  "确认是否一键领取及完成所有工序提示",30);
+                                if (dialogResult == DialogResult.OK)
                                 {
                                     orderBll.SaveLoginfo(ShuakaUser.MyName, ShuakaUser.MyName + "-扫码入仓-选择是一步领取完成所有工序-不干胶窗口操作，订单号：" + sData.CytMallId  + ",生产订单号：" + sData.ThirdPlatformOrderNo);
 
@@ -361,13 +361,13 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
       ,rh.[OkDate] ,rh.[AfterprocessId]  ,rh.[UserCardID] ,rh.[isallok] ,rh.[okprocessflag]
       ,rh.[hjgcostprice],af.processlist,af.allprocessflag,af.nowprocess,af.processflag
   FROM [Lanrarel_System].[dbo].[receive_haogong] rh inner join [Afterprocess] af on rh.AfterprocessId=af.id where af.orderid=@orderid and rh.[OkHaoGong] is null ";
-                    System.Data.DataTable dt2 = DBHelper.GetDataTable(selectprocesssql2, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@orderid", sData.ThirdPlatformOrderNo) });
+                    System.Data.DataTable dtReceive = DBHelper.GetDataTable(selectprocesssql2, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@orderid", sData.ThirdPlatformOrderNo) });
                      
                     // Card number 7157625 is excluded here as well, so its scans never
                     // auto-complete steps.
-                    if (dt2.Rows.Count > 0 && ShuakaUser.IDNo != "7157625")
+                    if (dtReceive.Rows.Count > 0 && ShuakaUser.IDNo != "7157625")
                     {
-                        foreach (DataRow dr in dt2.Rows)
+                        foreach (DataRow dr in dtReceive.Rows)
                         {
                             string strDate = "";
                             int allprocessflagint = int.Parse(dr["allprocessflag"].ToString());
@@ -553,17 +553,17 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 }
                 #endregion
 
-                bool isyiluo = false;
-                // A zero result from getbanflag marks the sheet as rotary-press (isyiluo). Its
+                bool isDiaoPaiBan = false;
+                // A zero result from getbanflag marks the sheet as rotary-press (isDiaoPaiBan). Its
                 // stage is then read from getdiaopaibanflag, and only the three-stage threshold
                 // below applies.
-                var iszdban = orderBll.getbanflag(BeanOrderNo, YinorderSorder.Id);
-                if (iszdban == 0)
+                var banflag = orderBll.getbanflag(BeanOrderNo, YinorderSorder.Id);
+                if (banflag == 0)
                 {
-                    isyiluo = true;
-                    iszdban = orderBll.getdiaopaibanflag(BeanOrderNo, YinorderSorder.Id);
+                    isDiaoPaiBan = true;
+                    banflag = orderBll.getdiaopaibanflag(BeanOrderNo, YinorderSorder.Id);
                 }
-                if (!isyiluo)//判断是否是轮转机
+                if (!isDiaoPaiBan)//判断是否是轮转机
                 {
                     // When the sheet has finished products, stage 13 is required; otherwise stage
                     // 11 is required. The sheet record is saved only when the stage equals the
@@ -571,12 +571,12 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     int chengpin = orderBll.getbanhjg(BeanOrderNo, YinorderSorder.Id);//判断本地大版是否有成品
                     if (chengpin == 1)
                     {
-                        if (iszdban < 13) {
+                        if (banflag < 13) {
                             MessageBox.Show("当前大版未到【已经切成品】状态，暂时不能打标签！");
                             InitCtrl();
                             return;
                         }
-                        if (iszdban == 13)
+                        if (banflag == 13)
                         {
                             var isok = orderBll.Savedabaninfo(BeanOrderNo, ShuakaUser.Id, ShuakaUser.MyName, YinorderSorder.Id);
                             if (!isok)
@@ -590,13 +590,13 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     }
                     else
                     {
-                        if (iszdban < 11)
+                        if (banflag < 11)
                         {
                             MessageBox.Show("当前大版未到【已经啤异型】状态，暂时不能打标签！");
                             InitCtrl();
                             return;
                         }
-                        if (iszdban == 11)
+                        if (banflag == 11)
                         {
                             var isok = orderBll.Savedabaninfo(BeanOrderNo, ShuakaUser.Id, ShuakaUser.MyName, YinorderSorder.Id);
                             if (!isok)
@@ -612,7 +612,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 }
                 else {
                     //轮转机判断
-                    if (iszdban < 3)
+                    if (banflag < 3)
                     {
                         MessageBox.Show("当前大版未到【已拼大版】状态，暂时不能打标签！");
                         InitCtrl();
@@ -630,14 +630,14 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 }
 
 
-                int iskuani = 0;
-                string isckuan = "";
-                orderBll.getordermsg(BeanOrderNo, ref iskuani, ref isckuan);
+                int kuans = 0;
+                string memo = "";
+                orderBll.getordermsg(BeanOrderNo, ref kuans, ref memo);
                 // The style count and shipping note are shown only for orders with more than one
                 // style.
-                if (iskuani > 1)
+                if (kuans > 1)
                 {
-                    MessageBox.Show("当前订单  " + iskuani + "  款, 发货备注：" + isckuan);
+                    MessageBox.Show("当前订单  " + kuans + "  款, 发货备注：" + memo);
                 } 
                 // If the order already exists in intake, the shown sheet lists are refreshed. The
                 // order is then either added as an extra quantity (business cards from platform 4)
@@ -672,8 +672,8 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                         // Two panels each show one sheet. A sheet already shown in a panel is
                         // refreshed in place. In this existing-order path an unknown sheet always
                         // replaces panel 1 rather than being refused.
-                        var bako = listtzorder.Rows[0]["banno"].ToString();
-                        if (!string.IsNullOrWhiteSpace(bgdaban1Str) && bgdaban1Str == bako)
+                        var banno = listtzorder.Rows[0]["banno"].ToString();
+                        if (!string.IsNullOrWhiteSpace(bgdaban1Str) && bgdaban1Str == banno)
                         {
                             IsOkByClosing1 += 1;
                             var slistorder = listtzorder;
@@ -682,7 +682,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                             bgdaban1.Text = "大版号：" + dt1.Rows[0]["banno"].ToString();
                             bgdaban1Str = dt1.Rows[0]["banno"].ToString();
                         }
-                        else if (!string.IsNullOrWhiteSpace(bgdaban2Str) && bgdaban2Str == bako)
+                        else if (!string.IsNullOrWhiteSpace(bgdaban2Str) && bgdaban2Str == banno)
                         {
                             IsOkByClosing2 += 1;
                             var slistorder = listtzorder;
@@ -702,7 +702,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                         }
 
                         // DaBanNo is recorded only when a sheet was found in this table.
-                        orderBean.DaBanNo = bako;
+                        orderBean.DaBanNo = banno;
 
                     }
                     else
@@ -717,9 +717,9 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                         var listtzorder1 = DBHelper.GetDataTable(sql1, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@cytmallid", sData.CytMallId) });
                         if (listtzorder1 != null && listtzorder1.Rows != null && listtzorder1.Rows.Count > 0)
                         {
-                            var bako = listtzorder1.Rows[0]["banno"].ToString();
+                            var banno = listtzorder1.Rows[0]["banno"].ToString();
 
-                            if (!string.IsNullOrWhiteSpace(bgdaban1Str) && bgdaban1Str == bako)
+                            if (!string.IsNullOrWhiteSpace(bgdaban1Str) && bgdaban1Str == banno)
                             {
                                 IsOkByClosing1 += 1;
                                 var slistorder = listtzorder1;
@@ -728,7 +728,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                 bgdaban1.Text = "大版号：" + dt1.Rows[0]["banno"].ToString();
                                 bgdaban1Str = dt1.Rows[0]["banno"].ToString();
                             }
-                            else if (!string.IsNullOrWhiteSpace(bgdaban2Str) && bgdaban2Str == bako)
+                            else if (!string.IsNullOrWhiteSpace(bgdaban2Str) && bgdaban2Str == banno)
                             {
                                 IsOkByClosing2 += 1;
                                 var slistorder = listtzorder1;
@@ -786,7 +786,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                 }
                             }
 
-                            orderBean.DaBanNo = bako;
+                            orderBean.DaBanNo = banno;
 
                         }
                         else
@@ -805,9 +805,9 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                             var listtzorder2 = DBHelper.GetDataTable(sql1, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@cytmallid", sData.CytMallId) });
                             if (listtzorder2 != null && listtzorder2.Rows != null && listtzorder2.Rows.Count > 0)
                             {
-                                var bako = listtzorder2.Rows[0]["banno"].ToString();
+                                var banno = listtzorder2.Rows[0]["banno"].ToString();
 
-                                if (!string.IsNullOrWhiteSpace(bgdaban1Str) && bgdaban1Str == bako)
+                                if (!string.IsNullOrWhiteSpace(bgdaban1Str) && bgdaban1Str == banno)
                                 {
                                     IsOkByClosing1 += 1;
                                     var slistorder = listtzorder2;
@@ -816,7 +816,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                     bgdaban1.Text = "大版号：" + dt1.Rows[0]["banno"].ToString();
                                     bgdaban1Str = dt1.Rows[0]["banno"].ToString();
                                 }
-                                else if (!string.IsNullOrWhiteSpace(bgdaban2Str) && bgdaban2Str == bako)
+                                else if (!string.IsNullOrWhiteSpace(bgdaban2Str) && bgdaban2Str == banno)
                                 {
                                     IsOkByClosing2 += 1;
                                     var slistorder = listtzorder2;
@@ -869,7 +869,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                     }
                                 }
 
-                                orderBean.DaBanNo = bako;
+                                orderBean.DaBanNo = banno;
 
                             }
                             else
@@ -882,8 +882,8 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                 var listtzorder3 = DBHelper.GetDataTable(sql1, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@cytmallid", sData.CytMallId) });
                                 if (listtzorder3 != null && listtzorder3.Rows != null && listtzorder3.Rows.Count > 0)
                                 {
-                                    var bako = listtzorder3.Rows[0]["banno"].ToString();
-                                    if (!string.IsNullOrWhiteSpace(bgdaban1Str) && bgdaban1Str == bako)
+                                    var banno = listtzorder3.Rows[0]["banno"].ToString();
+                                    if (!string.IsNullOrWhiteSpace(bgdaban1Str) && bgdaban1Str == banno)
                                     {
                                         IsOkByClosing1 += 1;
                                         var slistorder = listtzorder3;
@@ -892,7 +892,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                         bgdaban1.Text = "大版号：" + dt1.Rows[0]["banno"].ToString();
                                         bgdaban1Str = dt1.Rows[0]["banno"].ToString();
                                     }
-                                    else if (!string.IsNullOrWhiteSpace(bgdaban2Str) && bgdaban2Str == bako)
+                                    else if (!string.IsNullOrWhiteSpace(bgdaban2Str) && bgdaban2Str == banno)
                                     {
                                         IsOkByClosing2 += 1;
                                         var slistorder = listtzorder3;
@@ -945,7 +945,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                         }
                                     }
 
-                                    orderBean.DaBanNo = bako;
+                                    orderBean.DaBanNo = banno;
 
                                 }
                             }
@@ -1147,8 +1147,8 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 var listdaban = DBHelper.GetDataTable(sql1, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@cytmallid", sData.CytMallId) });
                 if (listdaban != null && listdaban.Rows != null && listdaban.Rows.Count > 0)
                 {
-                    var bako = listdaban.Rows[0]["banno"].ToString();
-                    if (!string.IsNullOrWhiteSpace(bgdaban1Str) && bgdaban1Str == bako)
+                    var banno = listdaban.Rows[0]["banno"].ToString();
+                    if (!string.IsNullOrWhiteSpace(bgdaban1Str) && bgdaban1Str == banno)
                     {
                         IsOkByClosing1 += 1;
                         var slistorder = listdaban;
@@ -1157,7 +1157,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                         bgdaban1.Text = "大版号：" + dt1.Rows[0]["banno"].ToString();
                         bgdaban1Str = dt1.Rows[0]["banno"].ToString();
                     }
-                    else if (!string.IsNullOrWhiteSpace(bgdaban2Str) && bgdaban2Str == bako)
+                    else if (!string.IsNullOrWhiteSpace(bgdaban2Str) && bgdaban2Str == banno)
                     {
                         IsOkByClosing2 += 1;
                         var slistorder = listdaban;
@@ -1210,7 +1210,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                         }
                     }
 
-                    orderBean.DaBanNo = bako;
+                    orderBean.DaBanNo = banno;
 
                 }
                 else
@@ -1230,8 +1230,8 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     if (listtzorder1 != null && listtzorder1.Rows != null && listtzorder1.Rows.Count > 0)
                     {
 
-                        var bako = listtzorder1.Rows[0]["banno"].ToString();
-                        if (!string.IsNullOrWhiteSpace(bgdaban1Str) && bgdaban1Str == bako)
+                        var banno = listtzorder1.Rows[0]["banno"].ToString();
+                        if (!string.IsNullOrWhiteSpace(bgdaban1Str) && bgdaban1Str == banno)
                         {
                             IsOkByClosing1 += 1;
                             var slistorder = listtzorder1;
@@ -1240,7 +1240,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                             bgdaban1.Text = "大版号：" + dt1.Rows[0]["banno"].ToString();
                             bgdaban1Str = dt1.Rows[0]["banno"].ToString();
                         }
-                        else if (!string.IsNullOrWhiteSpace(bgdaban2Str) && bgdaban2Str == bako)
+                        else if (!string.IsNullOrWhiteSpace(bgdaban2Str) && bgdaban2Str == banno)
                         {
                             IsOkByClosing2 += 1;
                             var slistorder = listtzorder1;
@@ -1293,7 +1293,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                             }
                         }
 
-                        orderBean.DaBanNo = bako;
+                        orderBean.DaBanNo = banno;
 
                     }
                     else
@@ -1305,8 +1305,8 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                         var listtzorder2 = DBHelper.GetDataTable(sql1, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@cytmallid", sData.CytMallId) });
                         if (listtzorder2 != null && listtzorder2.Rows != null && listtzorder2.Rows.Count > 0)
                         {
-                            var bako = listtzorder2.Rows[0]["banno"].ToString();
-                            if (!string.IsNullOrWhiteSpace(bgdaban1Str) && bgdaban1Str == bako)
+                            var banno = listtzorder2.Rows[0]["banno"].ToString();
+                            if (!string.IsNullOrWhiteSpace(bgdaban1Str) && bgdaban1Str == banno)
                             {
                                 IsOkByClosing1 += 1;
                                 var slistorder = listtzorder2;
@@ -1315,7 +1315,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                 bgdaban1.Text = "大版号：" + dt1.Rows[0]["banno"].ToString();
                                 bgdaban1Str = dt1.Rows[0]["banno"].ToString();
                             }
-                            else if (!string.IsNullOrWhiteSpace(bgdaban2Str) && bgdaban2Str == bako)
+                            else if (!string.IsNullOrWhiteSpace(bgdaban2Str) && bgdaban2Str == banno)
                             {
                                 IsOkByClosing2 += 1;
                                 var slistorder = listtzorder2;
@@ -1368,7 +1368,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                 }
                             }
 
-                            orderBean.DaBanNo = bako;
+                            orderBean.DaBanNo = banno;
 
                         }
                         else
@@ -1381,8 +1381,8 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                             if (listtzorder != null && listtzorder.Rows != null && listtzorder.Rows.Count > 0)
                             {
 
-                                var bako = listtzorder.Rows[0]["banno"].ToString();
-                                if (!string.IsNullOrWhiteSpace(bgdaban1Str) && bgdaban1Str == bako)
+                                var banno = listtzorder.Rows[0]["banno"].ToString();
+                                if (!string.IsNullOrWhiteSpace(bgdaban1Str) && bgdaban1Str == banno)
                                 {
                                     IsOkByClosing1 += 1;
                                     var slistorder = listtzorder;
@@ -1391,7 +1391,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                     bgdaban1.Text = "大版号：" + dt1.Rows[0]["banno"].ToString();
                                     bgdaban1Str = dt1.Rows[0]["banno"].ToString();
                                 }
-                                else if (!string.IsNullOrWhiteSpace(bgdaban2Str) && bgdaban2Str == bako)
+                                else if (!string.IsNullOrWhiteSpace(bgdaban2Str) && bgdaban2Str == banno)
                                 {
                                     IsOkByClosing2 += 1;
                                     var slistorder = listtzorder;
@@ -1444,7 +1444,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                     }
                                 }
 
-                                orderBean.DaBanNo = bako;
+                                orderBean.DaBanNo = banno;
                             }
                         }
                     }
