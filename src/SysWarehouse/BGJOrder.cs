@@ -676,8 +676,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                         if (!string.IsNullOrWhiteSpace(bgdaban1Str) && bgdaban1Str == banno)
                         {
                             IsOkByClosing1 += 1;
-                            var slistorder = listtzorder;
-                            dt1 = slistorder;
+                            dt1 = listtzorder;
                             DBOrderList1.DataSource = dt1;
                             bgdaban1.Text = "大版号：" + dt1.Rows[0]["banno"].ToString();
                             bgdaban1Str = dt1.Rows[0]["banno"].ToString();
@@ -685,8 +684,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                         else if (!string.IsNullOrWhiteSpace(bgdaban2Str) && bgdaban2Str == banno)
                         {
                             IsOkByClosing2 += 1;
-                            var slistorder = listtzorder;
-                            dt2 = slistorder;
+                            dt2 = listtzorder;
                             DBOrderList2.DataSource = dt2;
                             bgdaban2.Text = "大版号：" + dt2.Rows[0]["banno"].ToString();
                             bgdaban2Str = dt2.Rows[0]["banno"].ToString();
@@ -694,8 +692,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                         else
                         {
                             IsOkByClosing1 += 1;
-                            var slistorder = listtzorder;
-                            dt1 = slistorder;
+                            dt1 = listtzorder;
                             DBOrderList1.DataSource = dt1;
                             bgdaban1.Text = "大版号：" + dt1.Rows[0]["banno"].ToString();
                             bgdaban1Str = dt1.Rows[0]["banno"].ToString();
@@ -722,8 +719,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                             if (!string.IsNullOrWhiteSpace(bgdaban1Str) && bgdaban1Str == banno)
                             {
                                 IsOkByClosing1 += 1;
-                                var slistorder = listtzorder1;
-                                dt1 = slistorder;
+                                dt1 = listtzorder1;
                                 DBOrderList1.DataSource = dt1;
                                 bgdaban1.Text = "大版号：" + dt1.Rows[0]["banno"].ToString();
                                 bgdaban1Str = dt1.Rows[0]["banno"].ToString();
@@ -731,8 +727,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                             else if (!string.IsNullOrWhiteSpace(bgdaban2Str) && bgdaban2Str == banno)
                             {
                                 IsOkByClosing2 += 1;
-                                var slistorder = listtzorder1;
-                                dt2 = slistorder;
+                                dt2 = listtzorder1;
                                 DBOrderList2.DataSource = dt2;
                                 bgdaban2.Text = "大版号：" + dt2.Rows[0]["banno"].ToString();
                                 bgdaban2Str = dt2.Rows[0]["banno"].ToString();
@@ -745,8 +740,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                 if (dt1 == null)
                                 {
                                     IsOkByClosing1 += 1;
-                                    var slistorder = listtzorder1;
-                                    dt1 = slistorder;
+                                    dt1 = listtzorder1;
                                     DBOrderList1.DataSource = dt1;
                                     bgdaban1.Text = "大版号：" + dt1.Rows[0]["banno"].ToString();
                                     bgdaban1Str = dt1.Rows[0]["banno"].ToString();
@@ -754,8 +748,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                 else if (dt2 == null && dt1 != null)
                                 {
                                     IsOkByClosing2 += 1;
-                                    var slistorder = listtzorder1;
-                                    dt2 = slistorder;
+                                    dt2 = listtzorder1;
                                     DBOrderList2.DataSource = dt2;
                                     bgdaban2.Text = "大版号：" + dt2.Rows[0]["banno"].ToString();
                                     bgdaban2Str = dt2.Rows[0]["banno"].ToString();
@@ -768,8 +761,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                     IsOkByClosing2 += 1;
                                     if (ShuakaUser.Id == 1366)
                                     {
-                                        var slistorder = listtzorder1;
-                                        dt1 = slistorder;
+                                        dt1 = listtzorder1;
                                         DBOrderList1.DataSource = dt1;
                                         bgdaban1.Text = "大版号：" + dt1.Rows[0]["banno"].ToString();
                                         bgdaban1Str = dt1.Rows[0]["banno"].ToString();
@@ -810,8 +802,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                 if (!string.IsNullOrWhiteSpace(bgdaban1Str) && bgdaban1Str == banno)
                                 {
                                     IsOkByClosing1 += 1;
-                                    var slistorder = listtzorder2;
-                                    dt1 = slistorder;
+                                    dt1 = listtzorder2;
                                     DBOrderList1.DataSource = dt1;
                                     bgdaban1.Text = "大版号：" + dt1.Rows[0]["banno"].ToString();
                                     bgdaban1Str = dt1.Rows[0]["banno"].ToString();
@@ -819,8 +810,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                 else if (!string.IsNullOrWhiteSpace(bgdaban2Str) && bgdaban2Str == banno)
                                 {
                                     IsOkByClosing2 += 1;
-                                    var slistorder = listtzorder2;
-                                    dt2 = slistorder;
+                                    dt2 = listtzorder2;
                                     DBOrderList2.DataSource = dt2;
                                     bgdaban2.Text = "大版号：" + dt2.Rows[0]["banno"].ToString();
                                     bgdaban2Str = dt2.Rows[0]["banno"].ToString();
@@ -830,8 +820,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                     if (dt1 == null)
                                     {
                                         IsOkByClosing1 += 1;
-                                        var slistorder = listtzorder2;
-                                        dt1 = slistorder;
+                                        dt1 = listtzorder2;
                                         DBOrderList1.DataSource = dt1;
                                         bgdaban1.Text = "大版号：" + dt1.Rows[0]["banno"].ToString();
                                         bgdaban1Str = dt1.Rows[0]["banno"].ToString();
@@ -839,8 +828,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                     else if (dt2 == null && dt1 != null)
                                     {
                                         IsOkByClosing2 += 1;
-                                        var slistorder = listtzorder2;
-                                        dt2 = slistorder;
+                                        dt2 = listtzorder2;
                                         DBOrderList2.DataSource = dt2;
                                         bgdaban2.Text = "大版号：" + dt2.Rows[0]["banno"].ToString();
                                         bgdaban2Str = dt2.Rows[0]["banno"].ToString();
@@ -851,8 +839,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                         IsOkByClosing2 += 1;
                                         if (ShuakaUser.Id == 1366)
                                         {
-                                            var slistorder = listtzorder2;
-                                            dt1 = slistorder;
+                                            dt1 = listtzorder2;
                                             DBOrderList1.DataSource = dt1;
                                             bgdaban1.Text = "大版号：" + dt1.Rows[0]["banno"].ToString();
                                             bgdaban1Str = dt1.Rows[0]["banno"].ToString();
@@ -886,8 +873,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                     if (!string.IsNullOrWhiteSpace(bgdaban1Str) && bgdaban1Str == banno)
                                     {
                                         IsOkByClosing1 += 1;
-                                        var slistorder = listtzorder3;
-                                        dt1 = slistorder;
+                                        dt1 = listtzorder3;
                                         DBOrderList1.DataSource = dt1;
                                         bgdaban1.Text = "大版号：" + dt1.Rows[0]["banno"].ToString();
                                         bgdaban1Str = dt1.Rows[0]["banno"].ToString();
@@ -895,8 +881,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                     else if (!string.IsNullOrWhiteSpace(bgdaban2Str) && bgdaban2Str == banno)
                                     {
                                         IsOkByClosing2 += 1;
-                                        var slistorder = listtzorder3;
-                                        dt2 = slistorder;
+                                        dt2 = listtzorder3;
                                         DBOrderList2.DataSource = dt2;
                                         bgdaban2.Text = "大版号：" + dt2.Rows[0]["banno"].ToString();
                                         bgdaban2Str = dt2.Rows[0]["banno"].ToString();
@@ -906,8 +891,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                         if (dt1 == null)
                                         {
                                             IsOkByClosing1 += 1;
-                                            var slistorder = listtzorder3;
-                                            dt1 = slistorder;
+                                            dt1 = listtzorder3;
                                             DBOrderList1.DataSource = dt1;
                                             bgdaban1.Text = "大版号：" + dt1.Rows[0]["banno"].ToString();
                                             bgdaban1Str = dt1.Rows[0]["banno"].ToString();
@@ -915,8 +899,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                         else if (dt2 == null && dt1 != null)
                                         {
                                             IsOkByClosing2 += 1;
-                                            var slistorder = listtzorder3;
-                                            dt2 = slistorder;
+                                            dt2 = listtzorder3;
                                             DBOrderList2.DataSource = dt2;
                                             bgdaban2.Text = "大版号：" + dt2.Rows[0]["banno"].ToString();
                                             bgdaban2Str = dt2.Rows[0]["banno"].ToString();
@@ -927,8 +910,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                             IsOkByClosing2 += 1;
                                             if (ShuakaUser.Id == 1366)
                                             {
-                                                var slistorder = listtzorder3;
-                                                dt1 = slistorder;
+                                                dt1 = listtzorder3;
                                                 DBOrderList1.DataSource = dt1;
                                                 bgdaban1.Text = "大版号：" + dt1.Rows[0]["banno"].ToString();
                                                 bgdaban1Str = dt1.Rows[0]["banno"].ToString();
@@ -1151,8 +1133,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     if (!string.IsNullOrWhiteSpace(bgdaban1Str) && bgdaban1Str == banno)
                     {
                         IsOkByClosing1 += 1;
-                        var slistorder = listdaban;
-                        dt1 = slistorder;
+                        dt1 = listdaban;
                         DBOrderList1.DataSource = dt1;
                         bgdaban1.Text = "大版号：" + dt1.Rows[0]["banno"].ToString();
                         bgdaban1Str = dt1.Rows[0]["banno"].ToString();
@@ -1160,8 +1141,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     else if (!string.IsNullOrWhiteSpace(bgdaban2Str) && bgdaban2Str == banno)
                     {
                         IsOkByClosing2 += 1;
-                        var slistorder = listdaban;
-                        dt2 = slistorder;
+                        dt2 = listdaban;
                         DBOrderList2.DataSource = dt2;
                         bgdaban2.Text = "大版号：" + dt2.Rows[0]["banno"].ToString();
                         bgdaban2Str = dt2.Rows[0]["banno"].ToString();
@@ -1171,8 +1151,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                         if (dt1 == null)
                         {
                             IsOkByClosing1 += 1;
-                            var slistorder = listdaban;
-                            dt1 = slistorder;
+                            dt1 = listdaban;
                             DBOrderList1.DataSource = dt1;
                             bgdaban1.Text = "大版号：" + dt1.Rows[0]["banno"].ToString();
                             bgdaban1Str = dt1.Rows[0]["banno"].ToString();
@@ -1180,8 +1159,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                         else if (dt2 == null && dt1 != null)
                         {
                             IsOkByClosing2 += 1;
-                            var slistorder = listdaban;
-                            dt2 = slistorder;
+                            dt2 = listdaban;
                             DBOrderList2.DataSource = dt2;
                             bgdaban2.Text = "大版号：" + dt2.Rows[0]["banno"].ToString();
                             bgdaban2Str = dt2.Rows[0]["banno"].ToString();
@@ -1192,8 +1170,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                             IsOkByClosing2 += 1;
                             if (ShuakaUser.Id == 1366)
                             {
-                                var slistorder = listdaban;
-                                dt1 = slistorder;
+                                dt1 = listdaban;
                                 DBOrderList1.DataSource = dt1;
                                 bgdaban1.Text = "大版号：" + dt1.Rows[0]["banno"].ToString();
                                 bgdaban1Str = dt1.Rows[0]["banno"].ToString();
@@ -1234,8 +1211,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                         if (!string.IsNullOrWhiteSpace(bgdaban1Str) && bgdaban1Str == banno)
                         {
                             IsOkByClosing1 += 1;
-                            var slistorder = listtzorder1;
-                            dt1 = slistorder;
+                            dt1 = listtzorder1;
                             DBOrderList1.DataSource = dt1;
                             bgdaban1.Text = "大版号：" + dt1.Rows[0]["banno"].ToString();
                             bgdaban1Str = dt1.Rows[0]["banno"].ToString();
@@ -1243,8 +1219,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                         else if (!string.IsNullOrWhiteSpace(bgdaban2Str) && bgdaban2Str == banno)
                         {
                             IsOkByClosing2 += 1;
-                            var slistorder = listtzorder1;
-                            dt2 = slistorder;
+                            dt2 = listtzorder1;
                             DBOrderList2.DataSource = dt2;
                             bgdaban2.Text = "大版号：" + dt2.Rows[0]["banno"].ToString();
                             bgdaban2Str = dt2.Rows[0]["banno"].ToString();
@@ -1254,8 +1229,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                             if (dt1 == null)
                             {
                                 IsOkByClosing1 += 1;
-                                var slistorder = listtzorder1;
-                                dt1 = slistorder;
+                                dt1 = listtzorder1;
                                 DBOrderList1.DataSource = dt1;
                                 bgdaban1.Text = "大版号：" + dt1.Rows[0]["banno"].ToString();
                                 bgdaban1Str = dt1.Rows[0]["banno"].ToString();
@@ -1263,8 +1237,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                             else if (dt2 == null && dt1 != null)
                             {
                                 IsOkByClosing2 += 1;
-                                var slistorder = listtzorder1;
-                                dt2 = slistorder;
+                                dt2 = listtzorder1;
                                 DBOrderList2.DataSource = dt2;
                                 bgdaban2.Text = "大版号：" + dt2.Rows[0]["banno"].ToString();
                                 bgdaban2Str = dt2.Rows[0]["banno"].ToString();
@@ -1275,8 +1248,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                 IsOkByClosing2 += 1;
                                 if (ShuakaUser.Id == 1366)
                                 {
-                                    var slistorder = listtzorder1;
-                                    dt1 = slistorder;
+                                    dt1 = listtzorder1;
                                     DBOrderList1.DataSource = dt1;
                                     bgdaban1.Text = "大版号：" + dt1.Rows[0]["banno"].ToString();
                                     bgdaban1Str = dt1.Rows[0]["banno"].ToString();
@@ -1309,8 +1281,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                             if (!string.IsNullOrWhiteSpace(bgdaban1Str) && bgdaban1Str == banno)
                             {
                                 IsOkByClosing1 += 1;
-                                var slistorder = listtzorder2;
-                                dt1 = slistorder;
+                                dt1 = listtzorder2;
                                 DBOrderList1.DataSource = dt1;
                                 bgdaban1.Text = "大版号：" + dt1.Rows[0]["banno"].ToString();
                                 bgdaban1Str = dt1.Rows[0]["banno"].ToString();
@@ -1318,8 +1289,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                             else if (!string.IsNullOrWhiteSpace(bgdaban2Str) && bgdaban2Str == banno)
                             {
                                 IsOkByClosing2 += 1;
-                                var slistorder = listtzorder2;
-                                dt2 = slistorder;
+                                dt2 = listtzorder2;
                                 DBOrderList2.DataSource = dt2;
                                 bgdaban2.Text = "大版号：" + dt2.Rows[0]["banno"].ToString();
                                 bgdaban2Str = dt2.Rows[0]["banno"].ToString();
@@ -1329,8 +1299,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                 if (dt1 == null)
                                 {
                                     IsOkByClosing1 += 1;
-                                    var slistorder = listtzorder2;
-                                    dt1 = slistorder;
+                                    dt1 = listtzorder2;
                                     DBOrderList1.DataSource = dt1;
                                     bgdaban1.Text = "大版号：" + dt1.Rows[0]["banno"].ToString();
                                     bgdaban1Str = dt1.Rows[0]["banno"].ToString();
@@ -1338,8 +1307,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                 else if (dt2 == null && dt1 != null)
                                 {
                                     IsOkByClosing2 += 1;
-                                    var slistorder = listtzorder2;
-                                    dt2 = slistorder;
+                                    dt2 = listtzorder2;
                                     DBOrderList2.DataSource = dt2;
                                     bgdaban2.Text = "大版号：" + dt2.Rows[0]["banno"].ToString();
                                     bgdaban2Str = dt2.Rows[0]["banno"].ToString();
@@ -1350,8 +1318,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                     IsOkByClosing2 += 1;
                                     if (ShuakaUser.Id == 1366)
                                     {
-                                        var slistorder = listtzorder2;
-                                        dt1 = slistorder;
+                                        dt1 = listtzorder2;
                                         DBOrderList1.DataSource = dt1;
                                         bgdaban1.Text = "大版号：" + dt1.Rows[0]["banno"].ToString();
                                         bgdaban1Str = dt1.Rows[0]["banno"].ToString();
@@ -1385,8 +1352,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                 if (!string.IsNullOrWhiteSpace(bgdaban1Str) && bgdaban1Str == banno)
                                 {
                                     IsOkByClosing1 += 1;
-                                    var slistorder = listtzorder;
-                                    dt1 = slistorder;
+                                    dt1 = listtzorder;
                                     DBOrderList1.DataSource = dt1;
                                     bgdaban1.Text = "大版号：" + dt1.Rows[0]["banno"].ToString();
                                     bgdaban1Str = dt1.Rows[0]["banno"].ToString();
@@ -1394,8 +1360,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                 else if (!string.IsNullOrWhiteSpace(bgdaban2Str) && bgdaban2Str == banno)
                                 {
                                     IsOkByClosing2 += 1;
-                                    var slistorder = listtzorder;
-                                    dt2 = slistorder;
+                                    dt2 = listtzorder;
                                     DBOrderList2.DataSource = dt2;
                                     bgdaban2.Text = "大版号：" + dt2.Rows[0]["banno"].ToString();
                                     bgdaban2Str = dt2.Rows[0]["banno"].ToString();
@@ -1405,8 +1370,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                     if (dt1 == null)
                                     {
                                         IsOkByClosing1 += 1;
-                                        var slistorder = listtzorder;
-                                        dt1 = slistorder;
+                                        dt1 = listtzorder;
                                         DBOrderList1.DataSource = dt1;
                                         bgdaban1.Text = "大版号：" + dt1.Rows[0]["banno"].ToString();
                                         bgdaban1Str = dt1.Rows[0]["banno"].ToString();
@@ -1414,8 +1378,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                     else if (dt2 == null && dt1 != null)
                                     {
                                         IsOkByClosing2 += 1;
-                                        var slistorder = listtzorder;
-                                        dt2 = slistorder;
+                                        dt2 = listtzorder;
                                         DBOrderList2.DataSource = dt2;
                                         bgdaban2.Text = "大版号：" + dt2.Rows[0]["banno"].ToString();
                                         bgdaban2Str = dt2.Rows[0]["banno"].ToString();
@@ -1426,8 +1389,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                         IsOkByClosing2 += 1;
                                         if (ShuakaUser.Id == 1366)
                                         {
-                                            var slistorder = listtzorder;
-                                            dt1 = slistorder;
+                                            dt1 = listtzorder;
                                             DBOrderList1.DataSource = dt1;
                                             bgdaban1.Text = "大版号：" + dt1.Rows[0]["banno"].ToString();
                                             bgdaban1Str = dt1.Rows[0]["banno"].ToString();
