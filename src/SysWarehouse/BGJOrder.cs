@@ -1081,7 +1081,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 if (sData.Ispay) orderBean.PayCollectionMoney = CollectionMoney; else orderBean.PayCollectionMoney = 0;
                 orderBean.NeedingAttention = sData.NeedingAttention;
                 orderBean.Status = status;
-                orderBean.OrderForm = 4;
+                orderBean.OrderForm = (int)OrderFrom.Platform;
                 // A nullable shopId of 0 still counts as present here and is used as-is, unlike
                 // the ternary at line 814.
                 if (sData.shopId != null)

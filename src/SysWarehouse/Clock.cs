@@ -32,7 +32,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
         {
             var code = e.KeyValue;  // 将按下键的ASCII值赋给code变量
             // 13 is Enter, which ends each scan.
-            if (code == 13)          // 如果是回车键
+            if (code == (int)Keys.Enter)          // 如果是回车键
             {
                 ShuakaUser.isuser = true;
                 string IDI = tbno.Text.ToString();

@@ -664,7 +664,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
 
                     orderBean.NeedingAttention = BeanMainData.NeedingAttention;
                     orderBean.Status = a;
-                    orderBean.OrderForm = 4;
+                    orderBean.OrderForm = (int)OrderFrom.Platform;
                     if (BeanMainData.shopId != null)
                     {
                         orderBean.ThirdPlatformId = BeanMainData.shopId;
