@@ -207,10 +207,10 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             }
             // Default logistics status for a stored order. The YinMiSalesManager role uses the
             // other status instead. The value is used later as orderBean.Status.
-            int a = Convert.ToInt32(LogisticsStatus.IncomingWarehouse);//录入订单默认在途入仓
+            int status = Convert.ToInt32(LogisticsStatus.IncomingWarehouse);//录入订单默认在途入仓
             if (this.RoleId == Convert.ToInt32(RoleInfo.YinMiSalesManager))
             {
-                a = Convert.ToInt32(LogisticsStatus.UnkonwStatus);//印米录单默认待揽件
+                status = Convert.ToInt32(LogisticsStatus.UnkonwStatus);//印米录单默认待揽件
             }
             
             try
@@ -234,13 +234,13 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 //根据返回的信息实例化一个订订单实体
                 orderBean = new sLogisticsOrder();
                 BeanOrderNo = BeanMainData.CytMallId;
-                string UserName = "登录人：" + this.UserName + (string.IsNullOrWhiteSpace(ShuakaUser.MyName) ? "" : "打卡人=" + ShuakaUser.MyName);
-                orderBll.SaveLoginfo(UserName, UserName + "-扫码入仓-查询订单-印得好窗口操作，订单号：" + BeanMainData.CytMallId + ",生产订单号：" + BeanMainData.ThirdPlatformOrderNo);
+                string logUser = "登录人：" + this.UserName + (string.IsNullOrWhiteSpace(ShuakaUser.MyName) ? "" : "打卡人=" + ShuakaUser.MyName);
+                orderBll.SaveLoginfo(logUser, logUser + "-扫码入仓-查询订单-印得好窗口操作，订单号：" + BeanMainData.CytMallId + ",生产订单号：" + BeanMainData.ThirdPlatformOrderNo);
 
                 int printcount = 0;
 
                 //根据获取的商城单号查找到Afterprocess表的对应订单
-                string japsql=@"select af.orderid,af.processlist,af.allprocessflag,af.id,isnull(af.printcount,0) printcount,af.Qitems
+                string selectprocesssql=@"select af.orderid,af.processlist,af.allprocessflag,af.id,isnull(af.printcount,0) printcount,af.Qitems
                  from [Lanrarel_System].[dbo].[Afterprocess] af 
                 inner join yinorder yo on af.orderid=yo.id
                 left join receive_haogong hg on hg.AfterprocessId=af.id
@@ -251,10 +251,10 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 and (yo.payquestion not like '%售后%' or yo.payquestion is null) and yo.qid not in (70,71,72,185,200,201)   and yo.id=@OrderId";
                 bool hasFuZhi = false;
 
-                DataTable dtjaps = DBHelper.GetDataTable(japsql, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@OrderId", (object)BeanMainData.ThirdPlatformOrderNo ?? DBNull.Value) });
-                if (dtjaps.Rows.Count > 0)
+                DataTable dtProcess = DBHelper.GetDataTable(selectprocesssql, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@OrderId", (object)BeanMainData.ThirdPlatformOrderNo ?? DBNull.Value) });
+                if (dtProcess.Rows.Count > 0)
                 {
-                    foreach (DataRow dr in dtjaps.Rows)
+                    foreach (DataRow dr in dtProcess.Rows)
                     {
                         string processlist = dr["processlist"].ToString();
                         string Qitems = dr["Qitems"].ToString();
@@ -275,28 +275,28 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                         printcount = int.Parse(dr["printcount"].ToString());
                         if (printcount > 0)
                         {
-                            bool isdaozhongxin = false;
-                            // isdaozhongxin is set only when the newest log entry for this order
+                            bool isOverTime = false;
+                            // isOverTime is set only when the newest log entry for this order
                             // mentioning 总工序 is more than 60 minutes old. For example, an entry 61
                             // minutes old qualifies and one 59 minutes old does not. Only entries
                             // from the last 60 days are searched.
-                            string sqldaozhongxin = @"SELECT top 1 isnull([Date],'') dt  FROM [NORVIVIA_YJ].[dbo].[LogInfo] where    description like '%' + @OrderNo + '%' and description like '%总工序%'  and Date>getdate()-60  order by id desc";
-                            DataTable dtdzx = DBHelper.GetDataTable(sqldaozhongxin, DBHelper.yjconnstr, new SqlParameter[] { new SqlParameter("@OrderNo", Convert.ToString((object)BeanMainData.ThirdPlatformOrderNo)) });
-                            object dtdaozhongxin = (dtdzx != null && dtdzx.Rows.Count > 0) ? dtdzx.Rows[0][0] : null;
-                            if (dtdaozhongxin != null && dtdaozhongxin.ToString() != "")
+                            string lastLogSql = @"SELECT top 1 isnull([Date],'') dt  FROM [NORVIVIA_YJ].[dbo].[LogInfo] where    description like '%' + @OrderNo + '%' and description like '%总工序%'  and Date>getdate()-60  order by id desc";
+                            DataTable dtLastLog = DBHelper.GetDataTable(lastLogSql, DBHelper.yjconnstr, new SqlParameter[] { new SqlParameter("@OrderNo", Convert.ToString((object)BeanMainData.ThirdPlatformOrderNo)) });
+                            object lastLogDate = (dtLastLog != null && dtLastLog.Rows.Count > 0) ? dtLastLog.Rows[0][0] : null;
+                            if (lastLogDate != null && lastLogDate.ToString() != "")
                             {
-                                DateTime calendarTime = DateTime.Parse(dtdaozhongxin.ToString());
+                                DateTime calendarTime = DateTime.Parse(lastLogDate.ToString());
                                 DateTime checkTime = DateTime.Now;
                                 TimeSpan timeSpan = checkTime - calendarTime;
                                 if (timeSpan.TotalMinutes > 60)
                                 {
-                                    isdaozhongxin = true;
+                                    isOverTime = true;
                                 }
                             }
                             // The card holder with this ID never gets the auto-complete prompt.
                             // The dialog is given a 30 as its third argument; anything other than
                             // OK falls through without writing.
-                            if (isdaozhongxin && ShuakaUser.IDNo != "7157625")
+                            if (isOverTime && ShuakaUser.IDNo != "7157625")
                             {
                                 DialogResult dialogResult = CustomMessageBox.Show($"订单【{BeanMainData.ThirdPlatformOrderNo}】已打过特殊后工标签了，但未打领取货物卡，是否一步完成自动领取、自动完成所有工序？", "确认是否一键领取及完成所有工序提示",30);
                                 if (dialogResult == DialogResult.OK)
@@ -305,21 +305,21 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                     InsertAfterprocessTime(dr["id"], "入仓自动领取货件");
 
                                     string dataIds = "";
-                                    int flagupd3 = int.Parse(dr["allprocessflag"].ToString());
+                                    int allprocessflag = int.Parse(dr["allprocessflag"].ToString());
                                     // One time log row is written per step, numbered 1 through
                                     // allprocessflag, and dataIds collects them. For example,
                                     // allprocessflag 3 gives "1,2,3,". The step name comes from
-                                    // AfterprocessSeq; if no row matches, dt3 is null and the step
+                                    // AfterprocessSeq; if no row matches, processdt is null and the step
                                     // is written with an empty name.
-                                    for (int k3 = 1; k3 <= flagupd3; k3++)
+                                    for (int i = 1; i <= allprocessflag; i++)
                                     {
-                                        dataIds += k3.ToString() + ",";
-                                        string sql3 = @"select processname from AfterprocessSeq where OrderId=@OrderId and createdate>'2025-02-01'  and processflag=@processflag";
-                                        DataTable dtSeq = DBHelper.GetDataTable(sql3, DBHelper.cytconnstr, new SqlParameter[] {
+                                        dataIds += i.ToString() + ",";
+                                        string seqSql = @"select processname from AfterprocessSeq where OrderId=@OrderId and createdate>'2025-02-01'  and processflag=@processflag";
+                                        DataTable dtSeq = DBHelper.GetDataTable(seqSql, DBHelper.cytconnstr, new SqlParameter[] {
                                             new SqlParameter("@OrderId", (object)BeanMainData.ThirdPlatformOrderNo ?? DBNull.Value),
-                                            new SqlParameter("@processflag", k3) });
-                                        object dt3 = (dtSeq != null && dtSeq.Rows.Count > 0) ? dtSeq.Rows[0][0] : null;
-                                        string processname = Convert.ToString(dt3);
+                                            new SqlParameter("@processflag", i) });
+                                        object processdt = (dtSeq != null && dtSeq.Rows.Count > 0) ? dtSeq.Rows[0][0] : null;
+                                        string processname = Convert.ToString(processdt);
 
                                         InsertAfterprocessTime(dr["id"], processname);
                                     }
@@ -328,9 +328,9 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                     // Inserting a completed receive_haogong row (isallok=1) takes
                                     // this record out of the first query on later scans, because
                                     // that query requires no receive_haogong row.
-                                    string updsql7 = @"INSERT INTO[dbo].[receive_haogong]([OrderId],[CreateDate],[ManagerId],[ManagerName], AfterprocessId, UserCardID,memo,OkHaoGong,OkDate,isallok,okprocessflag) 
+                                    string updateSql = @"INSERT INTO[dbo].[receive_haogong]([OrderId],[CreateDate],[ManagerId],[ManagerName], AfterprocessId, UserCardID,memo,OkHaoGong,OkDate,isallok,okprocessflag) 
                                                     Values(@OrderId, getdate(),@ManagerId,@ManagerName,@AfterprocessId, @UserCardID,'入仓自动完成所有工序',@OkHaoGong,getdate(),1,@okprocessflag)";
-                                    DBHelper.ExcuteNonQuery(updsql7, DBHelper.cytconnstr, new SqlParameter[] {
+                                    DBHelper.ExcuteNonQuery(updateSql, DBHelper.cytconnstr, new SqlParameter[] {
                                         new SqlParameter("@OrderId", (object)BeanMainData.ThirdPlatformOrderNo ?? DBNull.Value),
                                         new SqlParameter("@ManagerId", (object)ShuakaUser.Id ?? DBNull.Value),
                                         new SqlParameter("@ManagerName", ShuakaUser.MyName ?? ""),
@@ -341,11 +341,11 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
 
                                     // nowprocess is set to the last '.'-separated segment of
                                     // processlist. For example, "1.粘盒,2.打孔" gives "打孔".
-                                    string[] dzxstr = processlist.Split('.');
-                                    updsql7 = "update Afterprocess set processflag=@processflag,nowprocess=@nowprocess,updatedate=getdate(),isrequire=1 where id=@id";
-                                    DBHelper.ExcuteNonQuery(updsql7, DBHelper.cytconnstr, new SqlParameter[] {
-                                        new SqlParameter("@processflag", flagupd3),
-                                        new SqlParameter("@nowprocess", dzxstr[dzxstr.Length - 1]),
+                                    string[] processParts = processlist.Split('.');
+                                    updateSql = "update Afterprocess set processflag=@processflag,nowprocess=@nowprocess,updatedate=getdate(),isrequire=1 where id=@id";
+                                    DBHelper.ExcuteNonQuery(updateSql, DBHelper.cytconnstr, new SqlParameter[] {
+                                        new SqlParameter("@processflag", allprocessflag),
+                                        new SqlParameter("@nowprocess", processParts[processParts.Length - 1]),
                                         new SqlParameter("@id", dr["id"]) });
                                     flagoff = 2;
                                 }
@@ -378,33 +378,33 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                         foreach (DataRow dr in dt.Rows)
                         {
                             string dataIds = "";
-                            int flagupd3 = int.Parse(dr["allprocessflag"].ToString());
-                            for (int k3 = 1; k3 <= flagupd3; k3++)
+                            int allprocessflag = int.Parse(dr["allprocessflag"].ToString());
+                            for (int i = 1; i <= allprocessflag; i++)
                             {
-                                dataIds += k3.ToString() + ",";
-                                string sql3 = @"select processname from AfterprocessSeq where OrderId=@OrderId and createdate>'2025-02-01'  and processflag=@processflag";
-                                DataTable dtSeq = DBHelper.GetDataTable(sql3, DBHelper.cytconnstr, new SqlParameter[] {
+                                dataIds += i.ToString() + ",";
+                                string seqSql = @"select processname from AfterprocessSeq where OrderId=@OrderId and createdate>'2025-02-01'  and processflag=@processflag";
+                                DataTable dtSeq = DBHelper.GetDataTable(seqSql, DBHelper.cytconnstr, new SqlParameter[] {
                                     new SqlParameter("@OrderId", (object)BeanMainData.ThirdPlatformOrderNo ?? DBNull.Value),
-                                    new SqlParameter("@processflag", k3) });
-                                object dt3 = (dtSeq != null && dtSeq.Rows.Count > 0) ? dtSeq.Rows[0][0] : null;
-                                string processname = Convert.ToString(dt3);
+                                    new SqlParameter("@processflag", i) });
+                                object processdt = (dtSeq != null && dtSeq.Rows.Count > 0) ? dtSeq.Rows[0][0] : null;
+                                string processname = Convert.ToString(processdt);
 
                                 InsertAfterprocessTime(dr["AfterprocessId"], processname);
                             }
                             InsertAfterprocessTime(dr["AfterprocessId"], "入仓自动完成所有工序");
 
                             string processlist = dr["processlist"].ToString();
-                            string updsql7 = "update receive_haogong set memo='入仓自动完成所有工序',[OkHaoGong]=@OkHaoGong,OkDate=getdate(),[isallok]=1,okprocessflag=@okprocessflag where id=@id";
-                            DBHelper.ExcuteNonQuery(updsql7, DBHelper.cytconnstr, new SqlParameter[] {
+                            string updateSql = "update receive_haogong set memo='入仓自动完成所有工序',[OkHaoGong]=@OkHaoGong,OkDate=getdate(),[isallok]=1,okprocessflag=@okprocessflag where id=@id";
+                            DBHelper.ExcuteNonQuery(updateSql, DBHelper.cytconnstr, new SqlParameter[] {
                                 new SqlParameter("@OkHaoGong", processlist),
                                 new SqlParameter("@okprocessflag", dataIds),
                                 new SqlParameter("@id", dr["id"]) });
 
-                            string[] dzxstr = processlist.Split('.');
-                            updsql7 = "update Afterprocess set processflag=@processflag,nowprocess=@nowprocess,updatedate=getdate(),isrequire=1 where id=@id";
-                            DBHelper.ExcuteNonQuery(updsql7, DBHelper.cytconnstr, new SqlParameter[] {
-                                new SqlParameter("@processflag", flagupd3),
-                                new SqlParameter("@nowprocess", dzxstr[dzxstr.Length - 1]),
+                            string[] processParts = processlist.Split('.');
+                            updateSql = "update Afterprocess set processflag=@processflag,nowprocess=@nowprocess,updatedate=getdate(),isrequire=1 where id=@id";
+                            DBHelper.ExcuteNonQuery(updateSql, DBHelper.cytconnstr, new SqlParameter[] {
+                                new SqlParameter("@processflag", allprocessflag),
+                                new SqlParameter("@nowprocess", processParts[processParts.Length - 1]),
                                 new SqlParameter("@id", dr["AfterprocessId"]) });
                             flagoff = 2;
                         }
@@ -506,7 +506,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     {
                         Util.PrintOrder.PrintPro(Convert.ToString(BeanMainData.ThirdPlatformOrderNo), Convert.ToString(BeanMainData.UserId), Convert.ToString(BeanMainData.CytMallId), msg, BeanMainData.QitemTitle, Convert.ToString(BeanMainData.PrintFileName), Convert.ToString(BeanMainData.CountAndItem), 0L, BeanMainData.StartDate.ToString("yyyy-MM-dd HH:mm:ss"));
                     }
-                    orderBll.SaveLoginfo(UserName, UserName + "-手工输入入仓-异常备注-印得好窗口操作，订单号：" + BeanMainData.CytMallId + ",生产订单号：" + BeanMainData.ThirdPlatformOrderNo + "备注：" + msg);
+                    orderBll.SaveLoginfo(logUser, logUser + "-手工输入入仓-异常备注-印得好窗口操作，订单号：" + BeanMainData.CytMallId + ",生产订单号：" + BeanMainData.ThirdPlatformOrderNo + "备注：" + msg);
                     msgtxtb.ScrollToCaret();
                     InitCtrl();
                     return;
@@ -523,15 +523,15 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     sLogisticsOrder beanOr = ilist[0];
                     if (beanOr.ThirdPlatformId == 4 && beanOr.Qitems.Contains("名片"))
                     {
-                        string msg0 = "手工入仓：" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff");
+                        string remark = "手工入仓：" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff");
 
-                        string msg1 = "";
+                        string errmsg = "";
 
-                        if (Util.Order.AdditionGoodsQtyByYC(Convert.ToInt32(this.UserId), Convert.ToInt32(beanOr.Id), Convert.ToInt32(LogisticsStatus.IncomingWarehouse), Convert.ToInt32(beanOr.Goods_Qty), msg0, ref msg1))
+                        if (Util.Order.AdditionGoodsQtyByYC(Convert.ToInt32(this.UserId), Convert.ToInt32(beanOr.Id), Convert.ToInt32(LogisticsStatus.IncomingWarehouse), Convert.ToInt32(beanOr.Goods_Qty), remark, ref errmsg))
                         {
                             try
                             {
-                                orderBll.SaveLoginfo(UserName, UserName + "-手工输入入仓-追加订单-印得好窗口操作，订单号：" + BeanMainData.CytMallId + ",生产订单号：" + BeanMainData.ThirdPlatformOrderNo);
+                                orderBll.SaveLoginfo(logUser, logUser + "-手工输入入仓-追加订单-印得好窗口操作，订单号：" + BeanMainData.CytMallId + ",生产订单号：" + BeanMainData.ThirdPlatformOrderNo);
 
                                 Util.PrintOrder.Print_Addtion(beanOr.Id + "-001");
                                 Util.Order.SoveYdhInfo(this.txt_selectValue.Text.Trim());
@@ -554,12 +554,12 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                             return;
 
                         }
-                        MessageBox.Show(msg1, "错误");
-                        msgtxtb.Text = msgtxtb.Text + "\r\n" + DateTime.Now + "名片追加入仓失败：" + msg1;
+                        MessageBox.Show(errmsg, "错误");
+                        msgtxtb.Text = msgtxtb.Text + "\r\n" + DateTime.Now + "名片追加入仓失败：" + errmsg;
                     }
                     else
                     {
-                        sAddOrder frm = new sAddOrder(BeanOrderNo, this.RoleId, a, this.ThirdPlatformName);
+                        sAddOrder frm = new sAddOrder(BeanOrderNo, this.RoleId, status, this.ThirdPlatformName);
                         frm.StartPosition = FormStartPosition.CenterParent;
                         frm.ShowDialog();
                     }
@@ -663,7 +663,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     }
 
                     orderBean.NeedingAttention = BeanMainData.NeedingAttention;
-                    orderBean.Status = a;
+                    orderBean.Status = status;
                     orderBean.OrderForm = (int)OrderFrom.Platform;
                     if (BeanMainData.shopId != null)
                     {
@@ -788,7 +788,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 int orderid=0;
                 // This fetch happens before saving because its first row feeds the shipping
                 // prompt.
-                IList<sTsHpOrder> by = Util.Order.GetOrderByHP(Convert.ToString(orderBean.CytMallId));
+                IList<sTsHpOrder> list = Util.Order.GetOrderByHP(Convert.ToString(orderBean.CytMallId));
 
                
 
@@ -823,7 +823,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                         if (dtmerge != null && dtmerge.Rows != null && dtmerge.Rows.Count > 0)
                         {
                             string MergeOrderIds = "";
-                            bool IsXinDan = true;
+                            bool isToday = true;
                             // Only the newest row is examined. If it was created today, this order
                             // joins the existing merge; otherwise the old merge is dissolved
                             // below.
@@ -832,13 +832,13 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                 string str = Convert.ToDateTime(dr["CreateDate"]).ToShortDateString();
                                 if (str == DateTime.Now.ToShortDateString())
                                 {
-                                    IsXinDan = true;
+                                    isToday = true;
                                     MergeOrderIds = Convert.ToString(dr["MergeOrderIds"]);
                                     break;
                                 }
                                 else
                                 {
-                                    IsXinDan = false;
+                                    isToday = false;
                                     MergeOrderIds = Convert.ToString(dr["MergeOrderIds"]);
                                     break;
                                 }
@@ -851,7 +851,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                             }
                             ids = ids.TrimEnd(',');
 
-                            if (IsXinDan)
+                            if (isToday)
                             {
                                 //1和2一起，自动把1的MergeOrderIds改为1+2的ids
                                 string[] mergeIdArr = MergeOrderIds.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
@@ -918,16 +918,16 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                         new SqlParameter("@Operator", operator1) });
                                 }
 
-                                if (by == null || by.Count == 0) return;
-                                sPromptBox frm = new sPromptBox(by[0].ids, by[0].ShipTo, by[0].CellPhone, by[0].RegionFullName + by[0].Address, orderid.ToString(), ThirdPlatformId, Convert.ToString(orderBean.CytMallId), txt_selectValue.Text.Trim(),UserName);
+                                if (list == null || list.Count == 0) return;
+                                sPromptBox frm = new sPromptBox(list[0].ids, list[0].ShipTo, list[0].CellPhone, list[0].RegionFullName + list[0].Address, orderid.ToString(), ThirdPlatformId, Convert.ToString(orderBean.CytMallId), txt_selectValue.Text.Trim(),UserName);
                                 frm.StartPosition = FormStartPosition.CenterParent;
                                 frm.LabelPrinted = ThirdPlatformId != "2";
                                 frm.ShowDialog();
                             }
                         }
-                        else if (by != null && by.Count > 0)
+                        else if (list != null && list.Count > 0)
                         {
-                            sPromptBox frm = new sPromptBox(by[0].ids, by[0].ShipTo, by[0].CellPhone, by[0].RegionFullName + by[0].Address, orderid.ToString(), ThirdPlatformId, Convert.ToString(orderBean.CytMallId), txt_selectValue.Text.Trim(),UserName);
+                            sPromptBox frm = new sPromptBox(list[0].ids, list[0].ShipTo, list[0].CellPhone, list[0].RegionFullName + list[0].Address, orderid.ToString(), ThirdPlatformId, Convert.ToString(orderBean.CytMallId), txt_selectValue.Text.Trim(),UserName);
                             frm.StartPosition = FormStartPosition.CenterParent;
                             frm.LabelPrinted = ThirdPlatformId != "2";
                             frm.ShowDialog();
