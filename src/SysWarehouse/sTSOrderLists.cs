@@ -500,7 +500,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 string sqly = string.Format(@"SELECT  nowprocess,processlist,isnull([allprocessflag],0) allprocessflag,isnull([processflag],0) processflag ,
             isnull([isrequire],0) isrequire FROM [Lanrarel_System].[dbo].[Afterprocess] where    makedate>'2025-02-01' and [OrderId] = {0}", SqlNumber(sdata.ThirdPlatformOrderNo));
                 DataTable dtytt = Helper.DBHelper.GetDataTable(sqly, Helper.DBHelper.cytconnstr);
-                string sql = "";
+                string msg = "";
                 foreach (DataRow dr in dtytt.Rows)
                 {
                     string processlist = Convert.ToString(dr["processlist"]);
@@ -514,7 +514,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     // the next step.
                     if (isrequire == 1 && allprocessflag != processflag)
                     {
-                        sql += "总工序【" + processlist + "】;";
+                        msg += "总工序【" + processlist + "】;";
                         // The list is split on ',', and the item for the next step is found by its
                         // "n." prefix. For example, processflag 1 looks for "2." in an item such
                         // as "2.粘盒".
@@ -543,7 +543,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                 isallokwc = false;
                                 // The "not finished" message is put in front of the accumulated
                                 // 总工序 text, so the reason comes first in the remark.
-                                sql = "未完成下一步工序【" + nextstr + (hjg == "" ? "" : hjg) + "】暂不能入仓！"+sql;
+                                msg = "未完成下一步工序【" + nextstr + (hjg == "" ? "" : hjg) + "】暂不能入仓！"+msg;
                                 break;
                             }
                             isallokwc = false;
@@ -559,32 +559,32 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 {
                     // A blocked order is flagged as unusual, and the message is printed on the
                     // packing slip. The method then returns, so nothing is booked.
-                    string usql = string.Format("update yinorder set UnusualStatus='异常备注',UnusualUser='{0}',UnusualRemark='入仓软件自动识别添加:{1}' where CytMallId={2}", SqlText(UserName), SqlText(sql), SqlNumber(sdata.CytMallId));
+                    string usql = string.Format("update yinorder set UnusualStatus='异常备注',UnusualUser='{0}',UnusualRemark='入仓软件自动识别添加:{1}' where CytMallId={2}", SqlText(UserName), SqlText(msg), SqlNumber(sdata.CytMallId));
                     Helper.DBHelper.ExcuteNonQuery(usql, Helper.DBHelper.cytconnstr);
                     //保存到装箱单
                     if (IsNewPrint.IsNewP)
                     {
-                        SocketUtil.PrintOrder.PrintProNew(Convert.ToString(sdata.ThirdPlatformOrderNo), Convert.ToString(sdata.UserId), Convert.ToString(sdata.CytMallId), sql, sdata.QitemTitle, Convert.ToString(sdata.PrintFileName), Convert.ToString(sdata.CountAndItem), 0, sdata.StartDate.ToString("yyyy-MM-dd HH:mm:ss"));
+                        SocketUtil.PrintOrder.PrintProNew(Convert.ToString(sdata.ThirdPlatformOrderNo), Convert.ToString(sdata.UserId), Convert.ToString(sdata.CytMallId), msg, sdata.QitemTitle, Convert.ToString(sdata.PrintFileName), Convert.ToString(sdata.CountAndItem), 0, sdata.StartDate.ToString("yyyy-MM-dd HH:mm:ss"));
                     }
                     else
                     {
-                        SocketUtil.PrintOrder.PrintPro(Convert.ToString(sdata.ThirdPlatformOrderNo), Convert.ToString(sdata.UserId), Convert.ToString(sdata.CytMallId), sql, sdata.QitemTitle, Convert.ToString(sdata.PrintFileName), Convert.ToString(sdata.CountAndItem), 0, sdata.StartDate.ToString("yyyy-MM-dd HH:mm:ss"));
+                        SocketUtil.PrintOrder.PrintPro(Convert.ToString(sdata.ThirdPlatformOrderNo), Convert.ToString(sdata.UserId), Convert.ToString(sdata.CytMallId), msg, sdata.QitemTitle, Convert.ToString(sdata.PrintFileName), Convert.ToString(sdata.CountAndItem), 0, sdata.StartDate.ToString("yyyy-MM-dd HH:mm:ss"));
                     }
-                    orderBll.SaveLoginfo(ShuakaUser.MyName, ShuakaUser.MyName + "-扫码入仓-异常备注-特殊后工列表操作，订单号：" + sdata.CytMallId + ",生产订单号：" + sdata.ThirdPlatformOrderNo +"备注："+ sql);
+                    orderBll.SaveLoginfo(ShuakaUser.MyName, ShuakaUser.MyName + "-扫码入仓-异常备注-特殊后工列表操作，订单号：" + sdata.CytMallId + ",生产订单号：" + sdata.ThirdPlatformOrderNo +"备注："+ msg);
                     return;
                 }
 
             //判断大版是否已经下单和切成品
-            bool isHNotCp = false;
+            bool isDiaoPaiBan = false;
             int banflag = orderBll.getbanflag(sdata.CytMallId, 0);
             // A banflag of 0 means no regular 大版 state was found. The order is then checked
             // against the 调拍 大版 flag instead.
             if (banflag == 0)
             {
-                isHNotCp = true;
+                isDiaoPaiBan = true;
                 banflag = orderBll.getdiaopaibanflag(sdata.CytMallId, 0);
             }
-            if (!isHNotCp)
+            if (!isDiaoPaiBan)
             {
                 int hjgflag = orderBll.getbanhjg(sdata.CytMallId, 0);
                 if (hjgflag == 1)
@@ -648,13 +648,13 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                     Helper.DBHelper.ExcuteNonQuery(sqld, Helper.DBHelper.cytconnstr);
                 }
             }
-            int flag = 0;
-            string remakstr = "";
-            orderBll.getordermsg(sdata.CytMallId, ref flag, ref remakstr);
+            int kuans = 0;
+            string memo = "";
+            orderBll.getordermsg(sdata.CytMallId, ref kuans, ref memo);
             // When the order holds more than one 款, the shipping remark is shown before intake.
-            if (flag > 1)
+            if (kuans > 1)
             {
-                MessageBox.Show("当前订单  " + flag + "  款, 发货备注：" + remakstr);
+                MessageBox.Show("当前订单  " + kuans + "  款, 发货备注：" + memo);
             }
 
                 // 订单存在则自动入仓
@@ -673,8 +673,8 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                        && (!ConfigurationManager.AppSettings["TypeContainTS-Q9"].Contains(RDateBean.ThirdPlatformId.ToString()))) || RDateBean.Qitems.Contains("名片"))
                     {
                         string remark = "手工入仓：" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff");
-                        String xfmresult = "";
-                        if (SocketUtil.Order.AdditionGoodsQtyByYC(currentState, Convert.ToInt32(UserId), Convert.ToInt32(RDateBean.Id), currentState, Convert.ToInt32(RDateBean.Goods_Qty), remark, "", out xfmresult))//入仓
+                        String errmsg = "";
+                        if (SocketUtil.Order.AdditionGoodsQtyByYC(currentState, Convert.ToInt32(UserId), Convert.ToInt32(RDateBean.Id), currentState, Convert.ToInt32(RDateBean.Goods_Qty), remark, "", out errmsg))//入仓
                         {
                             // A failure to print or save after a successful append is only shown
                             // to the user. The append itself stays, and the log line is still
@@ -693,7 +693,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                         }
                         else
                         {
-                            MessageBox.Show(xfmresult, "错误");
+                            MessageBox.Show(errmsg, "错误");
                         }
                     }
                     else
@@ -860,11 +860,11 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             }
 
             int resultFlag = 0;
-            String xfmMessage = "订单入仓:南海总仓(省内预计次日到达,省外预计2~3日到达)";
+            String remark = "订单入仓:南海总仓(省内预计次日到达,省外预计2~3日到达)";
             // The BackWayBillCode role replaces the warehouse message with the platform name.
             if(RoleId == Convert.ToInt32(RoleInfo.BackWayBillCodeRole))
             {
-                xfmMessage ="订单生成:"+ ThirdPlatformName;
+                remark ="订单生成:"+ ThirdPlatformName;
             }
             var list =(IList<sTsHpOrder>) SocketUtil.Order.GetOrderByHP(Convert.ToString(orderBean.CytMallId));
             // When GetOrderByHP returns rows, the merge fields are cleared before saving. The
@@ -873,7 +873,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             {            
                 orderBean.MergeOrderIdInfos = "";
                 orderBean.MergeOrderIds = "";
-                bool result = SocketUtil.Order.SaveOrderBySql(orderBean, ref resultFlag, Convert.ToInt32(UserId), xfmMessage, ShuakaUser.MyName + "-打卡扫码入仓", ShuakaUser.MyName);
+                bool result = SocketUtil.Order.SaveOrderBySql(orderBean, ref resultFlag, Convert.ToInt32(UserId), remark, ShuakaUser.MyName + "-打卡扫码入仓", ShuakaUser.MyName);
                 if (result)
                 {
                     #region 保存印捷入仓自动
@@ -889,8 +889,8 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                         if (dtfh != null && dtfh.Rows != null && dtfh.Rows.Count > 0)
                         {
                             #region 已经有合并订单
-                            string cytmallid = "";
-                            bool isYgetIt = true;
+                            string mergeOrderIds = "";
+                            bool isToday = true;
 
                             // Only the first, newest row is looked at, because both branches
                             // break. A merge created today is reused as it is, and an older one is
@@ -900,14 +900,14 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                 string createdate = Convert.ToDateTime(dr["CreateDate"]).ToShortDateString();
                                 if (createdate == DateTime.Now.ToShortDateString())
                                 {
-                                    isYgetIt = true;
-                                    cytmallid = Convert.ToString(dr["MergeOrderIds"]);
+                                    isToday = true;
+                                    mergeOrderIds = Convert.ToString(dr["MergeOrderIds"]);
                                     break;
                                 }
                                 else
                                 {
-                                    isYgetIt = false;
-                                    cytmallid = Convert.ToString(dr["MergeOrderIds"]);
+                                    isToday = false;
+                                    mergeOrderIds = Convert.ToString(dr["MergeOrderIds"]);
                                     break;
                                 }
                             }
@@ -920,10 +920,10 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                 ids += cymid + ",";
                             }
                             ids = ids.TrimEnd(',');
-                            if (isYgetIt)
+                            if (isToday)
                             {
                                 //更新最新的合并订单
-                                sql = string.Format("update LogisticsOrder set isauto=1,MergeOrderIds='{0}',MergeOrderIdInfos='{1}' where cytmallid in ({2})", SqlText(cytmallid), SqlText(cytmallid), SqlNumberList(cytmallid));
+                                sql = string.Format("update LogisticsOrder set isauto=1,MergeOrderIds='{0}',MergeOrderIdInfos='{1}' where cytmallid in ({2})", SqlText(mergeOrderIds), SqlText(mergeOrderIds), SqlNumberList(mergeOrderIds));
                                 Helper.DBHelper.ExcuteNonQuery(sql, Helper.DBHelper.yjconnstr);
                                 //非平台2时打印最新的
                                 if (ThirdPlatformId != "2")
@@ -943,28 +943,28 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                             {
                                 //更新最新的合并订单
                                 string ids2 = ids;
-                                sql = string.Format("update LogisticsOrder set isauto=1,MergeOrderIds='{0}',MergeOrderIdInfos='{1}' where MergeOrderIds='{2}'", SqlText(ids2), SqlText(ids2), SqlText(cytmallid));
+                                sql = string.Format("update LogisticsOrder set isauto=1,MergeOrderIds='{0}',MergeOrderIdInfos='{1}' where MergeOrderIds='{2}'", SqlText(ids2), SqlText(ids2), SqlText(mergeOrderIds));
                                 Helper.DBHelper.ExcuteNonQuery(sql, Helper.DBHelper.yjconnstr);
-                                string xx = "印捷合并订单【" + ids2 + "】一起发货；";
+                                string mergeMemo = "印捷合并订单【" + ids2 + "】一起发货；";
 
                                 // The old merge text for the previous ids is removed from
                                 // DeliveryMemo before the new text is appended, so the memo holds
                                 // only the current merge.
-                                sql = string.Format("update Himall_orders set  MergeOrderIds='{0}',DeliveryMemo=REPLACE(DeliveryMemo,'印捷合并订单【{1}】一起发货；','')+'{2}' where MergeOrderIds='{3}'", SqlText(ids2), SqlText(cytmallid), SqlText(xx), SqlText(cytmallid));
+                                sql = string.Format("update Himall_orders set  MergeOrderIds='{0}',DeliveryMemo=REPLACE(DeliveryMemo,'印捷合并订单【{1}】一起发货；','')+'{2}' where MergeOrderIds='{3}'", SqlText(ids2), SqlText(mergeOrderIds), SqlText(mergeMemo), SqlText(mergeOrderIds));
                                 Helper.DBHelper.ExcuteNonQuery(sql, Helper.DBHelper.kiyconnstr);
                                 foreach (string s in ids2.Split(','))
                                 {
                                     string username = string.IsNullOrWhiteSpace(UserName) ? "印捷入仓" : UserName;
                                     sql = string.Format(@"INSERT INTO Himall_OrderOperationLogs ([OrderId] ,[Operator]  ,[OperateDate]  ,[OperateContent]) 
-                                            VALUES ({0} ,'{1}',getdate(),'{2}') ", SqlNumber(s), SqlText(username), SqlText(xx));
+                                            VALUES ({0} ,'{1}',getdate(),'{2}') ", SqlNumber(s), SqlText(username), SqlText(mergeMemo));
                                     Helper.DBHelper.ExcuteNonQuery(sql, Helper.DBHelper.kiyconnstr);
                                 }
                                 // The orders listed in list[0].ids lose their earlier merge and
                                 // memo text, and each one gets a log line saying so.
                                 foreach (string s in list[0].ids.Split(','))
                                 {
-                                    string xx2 = "印捷合并订单【" + ids2 + "】一起发货；";
-                                    sql = string.Format("update Himall_orders set  MergeOrderIds='',DeliveryMemo=REPLACE(DeliveryMemo,'{0}','') where id='{1}'", SqlText(xx2), SqlText(s));
+                                    string cancelMemo = "印捷合并订单【" + ids2 + "】一起发货；";
+                                    sql = string.Format("update Himall_orders set  MergeOrderIds='',DeliveryMemo=REPLACE(DeliveryMemo,'{0}','') where id='{1}'", SqlText(cancelMemo), SqlText(s));
                                     Helper.DBHelper.ExcuteNonQuery(sql, Helper.DBHelper.kiyconnstr);
                                     string username = string.IsNullOrWhiteSpace(UserName) ? "印捷入仓" : UserName;
                                     sql = string.Format(@"INSERT INTO Himall_OrderOperationLogs ([OrderId] ,[Operator]  ,[OperateDate]  ,[OperateContent]) 
@@ -1007,7 +1007,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             else
             {
                 // Without merged orders, the save and print go straight ahead with no prompt.
-                bool result = SocketUtil.Order.SaveOrderBySql(orderBean, ref resultFlag, Convert.ToInt32(UserId), xfmMessage, ShuakaUser.MyName + "-打卡扫码入仓", ShuakaUser.MyName);
+                bool result = SocketUtil.Order.SaveOrderBySql(orderBean, ref resultFlag, Convert.ToInt32(UserId), remark, ShuakaUser.MyName + "-打卡扫码入仓", ShuakaUser.MyName);
                 if (result)
                 {
                     #region 保存印捷入仓自动
