@@ -454,18 +454,17 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
         //查询
         private void query(string cytmallid)
         {
-            string typeString = cytmallid;
             // Param is cleared first because it is shared. Values left from an earlier call would
             // otherwise be sent along with this one.
             SocketUtil.Param.Clear();
-            SocketUtil.Param.put("orderNO", typeString);
+            SocketUtil.Param.put("orderNO", cytmallid);
             SocketUtil.Param.put("roleId", RoleId);
             SocketUtil.Param.put("Type", 0);
             pub.Map map = SocketUtil.Order.GetOrderByThirdPlatfrom(SocketUtil.Param);
             // A reply without "data" is an error reply, and its errMsg is shown to the user.
             if (!map.containKey("data"))
             {
-                MessageBox.Show((String)map.get("errMsg"));
+                MessageBox.Show(map.get("errMsg"));
                 return;
             }
             GetOrderInfo(map.get("data"));
@@ -866,7 +865,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             {
                 remark ="订单生成:"+ ThirdPlatformName;
             }
-            var list =(IList<sTsHpOrder>) SocketUtil.Order.GetOrderByHP(Convert.ToString(orderBean.CytMallId));
+            var list = SocketUtil.Order.GetOrderByHP(Convert.ToString(orderBean.CytMallId));
             // When GetOrderByHP returns rows, the merge fields are cleared before saving. The
             // merge is then rebuilt from the LogisticsOrder rows found afterwards.
             if (list != null&&list.Count>0)
@@ -942,17 +941,16 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                             else
                             {
                                 //更新最新的合并订单
-                                string ids2 = ids;
-                                sql = string.Format("update LogisticsOrder set isauto=1,MergeOrderIds='{0}',MergeOrderIdInfos='{1}' where MergeOrderIds='{2}'", SqlText(ids2), SqlText(ids2), SqlText(mergeOrderIds));
+                                sql = string.Format("update LogisticsOrder set isauto=1,MergeOrderIds='{0}',MergeOrderIdInfos='{1}' where MergeOrderIds='{2}'", SqlText(ids), SqlText(ids), SqlText(mergeOrderIds));
                                 Helper.DBHelper.ExcuteNonQuery(sql, Helper.DBHelper.yjconnstr);
-                                string mergeMemo = "印捷合并订单【" + ids2 + "】一起发货；";
+                                string mergeMemo = "印捷合并订单【" + ids + "】一起发货；";
 
                                 // The old merge text for the previous ids is removed from
                                 // DeliveryMemo before the new text is appended, so the memo holds
                                 // only the current merge.
-                                sql = string.Format("update Himall_orders set  MergeOrderIds='{0}',DeliveryMemo=REPLACE(DeliveryMemo,'印捷合并订单【{1}】一起发货；','')+'{2}' where MergeOrderIds='{3}'", SqlText(ids2), SqlText(mergeOrderIds), SqlText(mergeMemo), SqlText(mergeOrderIds));
+                                sql = string.Format("update Himall_orders set  MergeOrderIds='{0}',DeliveryMemo=REPLACE(DeliveryMemo,'印捷合并订单【{1}】一起发货；','')+'{2}' where MergeOrderIds='{3}'", SqlText(ids), SqlText(mergeOrderIds), SqlText(mergeMemo), SqlText(mergeOrderIds));
                                 Helper.DBHelper.ExcuteNonQuery(sql, Helper.DBHelper.kiyconnstr);
-                                foreach (string s in ids2.Split(','))
+                                foreach (string s in ids.Split(','))
                                 {
                                     string username = string.IsNullOrWhiteSpace(UserName) ? "印捷入仓" : UserName;
                                     sql = string.Format(@"INSERT INTO Himall_OrderOperationLogs ([OrderId] ,[Operator]  ,[OperateDate]  ,[OperateContent]) 
@@ -963,7 +961,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                 // memo text, and each one gets a log line saying so.
                                 foreach (string s in list[0].ids.Split(','))
                                 {
-                                    string cancelMemo = "印捷合并订单【" + ids2 + "】一起发货；";
+                                    string cancelMemo = "印捷合并订单【" + ids + "】一起发货；";
                                     sql = string.Format("update Himall_orders set  MergeOrderIds='',DeliveryMemo=REPLACE(DeliveryMemo,'{0}','') where id='{1}'", SqlText(cancelMemo), SqlText(s));
                                     Helper.DBHelper.ExcuteNonQuery(sql, Helper.DBHelper.kiyconnstr);
                                     string username = string.IsNullOrWhiteSpace(UserName) ? "印捷入仓" : UserName;

@@ -332,7 +332,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                                     Values(@OrderId, getdate(),@ManagerId,@ManagerName,@AfterprocessId, @UserCardID,'入仓自动完成所有工序',@OkHaoGong,getdate(),1,@okprocessflag)";
                                     DBHelper.ExcuteNonQuery(updateSql, DBHelper.cytconnstr, new SqlParameter[] {
                                         new SqlParameter("@OrderId", (object)BeanMainData.ThirdPlatformOrderNo ?? DBNull.Value),
-                                        new SqlParameter("@ManagerId", (object)ShuakaUser.Id ?? DBNull.Value),
+                                        new SqlParameter("@ManagerId", ShuakaUser.Id),
                                         new SqlParameter("@ManagerName", ShuakaUser.MyName ?? ""),
                                         new SqlParameter("@AfterprocessId", dr["id"]),
                                         new SqlParameter("@UserCardID", ShuakaUser.IDNo ?? ""),
@@ -780,7 +780,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 }
                 string msg = "登录人：" + this.UserName + (string.IsNullOrWhiteSpace(ShuakaUser.MyName) ? "" : "打卡人=" + ShuakaUser.MyName);
                 string Remarks = "订单入仓:南海总仓(省内预计次日到达,省外预计2~3日到达)" ;
-                if (Convert.ToInt32(RoleId) == Convert.ToInt32(RoleInfo.YinMiSalesManager))
+                if (RoleId == Convert.ToInt32(RoleInfo.YinMiSalesManager))
                 {
                     Remarks = "订单生成:" + ThirdPlatformName;
                 }
