@@ -80,16 +80,16 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             // Items[7] and Items[10] are meant to be the two date pickers that BindDate inserts
             // during Load. Any change to the toolbar items or to the order of calls in Load shifts
             // which item these indexes read.
-            string text = this.pageToolStrip.Items[7].Text;
-            string str2 = this.pageToolStrip.Items[10].Text;
+            string startDate = this.pageToolStrip.Items[7].Text;
+            string endDate = this.pageToolStrip.Items[10].Text;
             // comItem holds the page size. InitData adds only "200" and selects it, so
             // SelectedItem is non-null once InitData has run.
-            string str3 = this.comItem.SelectedItem.ToString();
-            string lab_page = this.lab_page.Text;
+            string pageSize = this.comItem.SelectedItem.ToString();
+            string page = this.lab_page.Text;
             string keyWord = this.pagetxt_keyWord.Text;
             try
             {
-                IList<sPage> list = PrintOrder.GetDaBanOdeerList(keyWord, text, str2, lab_page, str3);
+                IList<sPage> list = PrintOrder.GetDaBanOdeerList(keyWord, startDate, endDate, page, pageSize);
                 // A null or empty result resets all counters to zero and unbinds the grid so no
                 // stale rows stay visible.
                 if ((list == null) || (list.Count < 1))
@@ -104,20 +104,20 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 {
                     // Only the first sPage is read. Its intCount is the total across all pages,
                     // not the number of rows on this page.
-                    int num = Convert.ToInt32(list[0].intCount);
-                    this.lab_sumCount.Text = num.ToString();
+                    int allnum = Convert.ToInt32(list[0].intCount);
+                    this.lab_sumCount.Text = allnum.ToString();
                     // Convert.ToInt32 throws if comItem's text is not numeric. That cannot happen
                     // while the list holds only "200".
-                    int num2 = Convert.ToInt32(this.comItem.Text);
+                    int pageSizeNum = Convert.ToInt32(this.comItem.Text);
                     // This is a ceiling division. With a page size of 200, a total of 400 gives 2
                     // pages and 450 gives 3.
-                    if ((num % num2) == 0)
+                    if ((allnum % pageSizeNum) == 0)
                     {
-                        this.lab_sumPage.Text = (num / num2).ToString();
+                        this.lab_sumPage.Text = (allnum / pageSizeNum).ToString();
                     }
                     else
                     {
-                        this.lab_sumPage.Text = ((num / num2) + 1).ToString();
+                        this.lab_sumPage.Text = ((allnum / pageSizeNum) + 1).ToString();
                     }
                     this.pageDg.DataSource = list[0].dgData;
                 }
@@ -149,16 +149,16 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 }
                 else
                 {
-                    int num = Convert.ToInt32(result.Tables[1].Rows[0][0]);
-                    this.lab_sumCount.Text = num.ToString();
-                    int num2 = Convert.ToInt32(this.comItem.Text);
-                    if ((num % num2) == 0)
+                    int allnum = Convert.ToInt32(result.Tables[1].Rows[0][0]);
+                    this.lab_sumCount.Text = allnum.ToString();
+                    int pageSizeNum = Convert.ToInt32(this.comItem.Text);
+                    if ((allnum % pageSizeNum) == 0)
                     {
-                        this.lab_sumPage.Text = (num / num2).ToString();
+                        this.lab_sumPage.Text = (allnum / pageSizeNum).ToString();
                     }
                     else
                     {
-                        this.lab_sumPage.Text = ((num / num2) + 1).ToString();
+                        this.lab_sumPage.Text = ((allnum / pageSizeNum) + 1).ToString();
                     }
                     this.pageDg.DataSource = result.Tables[0];
                 }
