@@ -35,22 +35,22 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             if (code == (int)Keys.Enter)          // 如果是回车键
             {
                 ShuakaUser.isuser = true;
-                string IDI = tbno.Text.ToString();
-                if (string.IsNullOrEmpty(IDI))
+                string idno = tbno.Text;
+                if (string.IsNullOrEmpty(idno))
                 {
                     MessageBox.Show("请先打卡登录");
                     return;
                 }
-                else if (IDI.StartsWith("0"))
+                else if (idno.StartsWith("0"))
                 {
                     // Leading zeros are dropped, so "00123" is looked up as "123".
-                    IDI = IDI.TrimStart('0');
+                    idno = idno.TrimStart('0');
                 }
                 try
                 {
                     // Only enabled employees match.
                     string sql = " select IDIMEI,myname,idno,id    from [Lanrarel_System].[dbo].[Management]  where  Enabled=1 and  idno=@idno ";
-                    DataTable dt = DBHelper.GetDataTable(sql, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@idno", IDI) });
+                    DataTable dt = DBHelper.GetDataTable(sql, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@idno", idno) });
                     if (dt != null && dt.Rows.Count > 0)
                     {
                         // Each row overwrites the shared user, so with several matching rows the
