@@ -17,7 +17,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
         public bool LabelPrinted;
         string RecordId;
         string ThirdPlatformId;
-        int DateType = 1;
+        int PrintFlag = 1;
 
         public sPromptBox(string ids, string shipTo, string cellPhone, string address, string recordId, string thirdPlatformId, string mallId, string userName)
             : this(ids, shipTo, cellPhone, address, recordId, thirdPlatformId, mallId, mallId, userName)
@@ -29,12 +29,12 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
         {
         }
 
-        public sPromptBox(string ids, string shipTo, string cellPhone, string address, string recordId, string thirdPlatformId, string mallId, string orderNo, string userName, string daBanNo, int dateType)
+        public sPromptBox(string ids, string shipTo, string cellPhone, string address, string recordId, string thirdPlatformId, string mallId, string orderNo, string userName, string daBanNo, int printFlag)
         {
             InitializeComponent();
             RecordId = recordId;
             ThirdPlatformId = thirdPlatformId;
-            DateType = dateType;
+            PrintFlag = printFlag;
             lab_msg.Text = "订单" + orderNo + "与以下订单合并一起发货：\n" + ids
                 + "\n收货人：" + shipTo + "\n电话：" + cellPhone + "\n地址：" + address
                 + (string.IsNullOrEmpty(daBanNo) ? "" : "\n大版号：" + daBanNo) + "\n操作人：" + userName;
@@ -46,9 +46,9 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
             if (!LabelPrinted)
             {
                 if (IsNewPrint.IsNewP)
-                    Util.PrintOrder.PrintNew(RecordId, ThirdPlatformId, YinorderSorder.Id, DateType);
+                    Util.PrintOrder.PrintNew(RecordId, ThirdPlatformId, YinorderSorder.Id, PrintFlag);
                 else
-                    Util.PrintOrder.Print(RecordId, ThirdPlatformId, YinorderSorder.Id, DateType);
+                    Util.PrintOrder.Print(RecordId, ThirdPlatformId, YinorderSorder.Id, PrintFlag);
             }
             this.Close();
         }
