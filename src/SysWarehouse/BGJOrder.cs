@@ -174,9 +174,9 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 }
                 // Orders ganged on a rotary press also drop the sub-order id, whatever their
                 // product.
-                string zsql = "select count(1) from yinorder where isnull(pinbantype,'')='轮转机拼版' and  cytmallid=@cytmallid";
-                int zcount = Convert.ToInt32(QueryFirstValue(zsql, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@cytmallid", BeanOrderNo) }));
-                if (zcount > 0)
+                string rotarySql = "select count(1) from yinorder where isnull(pinbantype,'')='轮转机拼版' and  cytmallid=@cytmallid";
+                int rotaryCount = Convert.ToInt32(QueryFirstValue(rotarySql, DBHelper.cytconnstr, new SqlParameter[] { new SqlParameter("@cytmallid", BeanOrderNo) }));
+                if (rotaryCount > 0)
                 {
                     YinorderSorder.Id = 0;
                 }

@@ -496,11 +496,11 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 orderBll.SaveLoginfo(ShuakaUser.MyName, ShuakaUser.MyName + "-扫码入仓-查询订单-特殊后工列表操作，订单号："+ sdata.CytMallId + ",生产订单号："+ sdata.ThirdPlatformOrderNo);
               //没处理完工序不能入仓
               bool isallokwc = true;
-                string sqly = string.Format(@"SELECT  nowprocess,processlist,isnull([allprocessflag],0) allprocessflag,isnull([processflag],0) processflag ,
+                string sql = string.Format(@"SELECT  nowprocess,processlist,isnull([allprocessflag],0) allprocessflag,isnull([processflag],0) processflag ,
             isnull([isrequire],0) isrequire FROM [Lanrarel_System].[dbo].[Afterprocess] where    makedate>'2025-02-01' and [OrderId] = {0}", SqlNumber(sdata.ThirdPlatformOrderNo));
-                DataTable dtytt = Helper.DBHelper.GetDataTable(sqly, Helper.DBHelper.cytconnstr);
+                DataTable dtprocess = Helper.DBHelper.GetDataTable(sql, Helper.DBHelper.cytconnstr);
                 string msg = "";
-                foreach (DataRow dr in dtytt.Rows)
+                foreach (DataRow dr in dtprocess.Rows)
                 {
                     string processlist = Convert.ToString(dr["processlist"]);
                     int allprocessflag = Convert.ToInt32(dr["allprocessflag"]);
@@ -637,12 +637,12 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                 }
                 //更新调拍大版生产时间
                 string sqld = string.Format("select top 1 timeid from DzDaBanTime where gsid=9 and banid=(select top 1 banid from DzDaBan where banid=(select dabanid from yinorder where cytmallid={0}))", SqlNumber(sdata.CytMallId));
-                object objct = Helper.DBHelper.ExecuteScalar2(sqld, Helper.DBHelper.cytconnstr);
+                object timeidobj = Helper.DBHelper.ExecuteScalar2(sqld, Helper.DBHelper.cytconnstr);
                 // The timing row is closed only if one exists, and usedtime is set in whole
                 // minutes.
-                if (objct != null)
+                if (timeidobj != null)
                 {
-                    long timeid = long.Parse(objct.ToString());
+                    long timeid = long.Parse(timeidobj.ToString());
                     sqld = string.Format("update DzDaBanTime set stoptime=getdate(),usedtime=DATEDIFF(minute,startime,getdate()) where timeid={0}", timeid);
                     Helper.DBHelper.ExcuteNonQuery(sqld, Helper.DBHelper.cytconnstr);
                 }
