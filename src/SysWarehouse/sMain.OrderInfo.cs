@@ -267,7 +267,7 @@ namespace TALTANO.YJ.LogisticsSystem.SysWarehouse
                                     Values(@OrderId, getdate(),@ManagerId,@ManagerName,@AfterprocessId,@UserCardID,'入仓自动完成所有工序',@OkHaoGong,getdate(),1,@okprocessflag)";
                                     DBHelper.ExcuteNonQuery(sqlhaogong, DBHelper.cytconnstr,
                                         new SqlParameter("@OrderId", (object)orderMassage.ThirdPlatformOrderNo ?? DBNull.Value),
-                                        new SqlParameter("@ManagerId", (object)ShuakaUser.Id ?? DBNull.Value),
+                                        new SqlParameter("@ManagerId", ShuakaUser.Id),
                                         new SqlParameter("@ManagerName", ShuakaUser.MyName ?? ""),
                                         new SqlParameter("@AfterprocessId", dr["id"].ToString()),
                                         new SqlParameter("@UserCardID", ShuakaUser.IDNo ?? ""),
